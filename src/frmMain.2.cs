@@ -1,0 +1,396 @@
+using System;
+using System.Windows.Forms;
+
+using System.Collections.Generic;
+using System.Data;
+
+
+using System.Drawing.Drawing2D;
+using System.Data.Common;
+using System.Security.Cryptography;
+using System.Net.NetworkInformation;
+
+namespace ThaiReferSync
+{
+    /// <summary>
+    /// Summary description for frmMain.
+    /// </summary>
+    public partial class frmMain : System.Windows.Forms.Form
+    {
+        private void DownloadHistRes()
+        {
+            string hcode = "";
+            string req_no = "";
+            string hn = "";
+            string an = "";
+            string pname = "";
+            string fname = "";
+            string lname = "";
+            string age = "";
+            string sex = "";
+            string addrpart = "";
+            string pttype_id = "";
+            string pttype_name = "";
+            string pttypeno = "";
+            string hospmain = "";
+            string hospsub = "";
+            string drugallergy = "";
+            string moopart = "";
+            string tmbpart = "";
+            string amppart = "";
+            string chwpart = "";
+            string cid = "";
+            string father = "";
+            string mother = "";
+
+            _db_req_info = wsServiceClient.wsGetData_Req_Info(ThaiReferSync.Properties.Settings.Default.Self_Hospcode);
+            if (_db_req_info.req_no != null)
+            {
+                req_no = _db_req_info.req_no;
+                hcode = _db_req_info.hcode;
+                cid = _db_req_info.cid;
+                hn = _db_req_info.hn;
+                pname = _db_req_info.pname;
+                fname = _db_req_info.fname;
+                lname = _db_req_info.lname;
+                age = _db_req_info.age;
+                sex = _db_req_info.sex;
+                addrpart = _db_req_info.addrpart;
+                moopart = _db_req_info.moopart;
+                chwpart = _db_req_info.chwpart;
+                amppart = _db_req_info.amppart;
+                tmbpart = _db_req_info.tmbpart;
+
+                pttype_name = _db_req_info.pttype_name;
+                pttypeno = _db_req_info.pttypeno;
+                hospmain = _db_req_info.hospmain;
+                hospsub = _db_req_info.hospsub;
+                drugallergy = _db_req_info.drugallergy;
+
+                father = _db_req_info.Father;
+                mother = _db_req_info.Mother;
+
+                string conStr = "";
+                conStr = "insert into hist_info";
+                conStr += "(hcode, req_no, cid, hn, pname, fname, lname, age, sex, addrpart, moopart, tmbpart, ";
+                conStr += " amppart, chwpart, pttype_id, pttype_name, pttypeno, hospmain, hospsub, ";
+                conStr += " drugallergy, user_save, father, mother) ";
+
+                conStr += " values('" + hcode + "','" + req_no + "','" + cid + "','" + hn + "', ";
+                conStr += " '" + pname + "','" + fname + "','" + lname + "','" + age + "','" + sex + "','" + addrpart + "', ";
+                conStr += " '" + moopart
+                    + "','" + tmbpart + "','" + amppart + "','" + chwpart + "','" + pttype_id + "', ";
+
+                conStr += " '" + pttype_name + "','" + pttypeno + "','" + hospmain + "','" + hospsub + "', ";
+                conStr += " '" + drugallergy + "', ";
+
+                conStr += " '" + an + "','" + father + "','" + mother + "')";
+
+                int v1 = iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+
+                if (v1 > 0)
+                {
+                    List<ThaiReferSync.ws.DB_Req_Drug> _db_req_drug = new List<ThaiReferSync.ws.DB_Req_Drug>(wsServiceClient.wsGetData_Req_Drug(_db_referoutDW.hcode, req_no));
+
+                    conStr = "delete from hist_drug where hcode = '" + _db_referoutDW.hcode + "' and req_no = '" + req_no + "' ";
+                    long v = 1;
+                    foreach (ThaiReferSync.ws.DB_Req_Drug _info in _db_req_drug)
+                    {
+                        try
+                        {
+                            var stockname = _info.stockname;
+                            if (stockname.Length > 0)
+                            {
+                                DateTime timeH = Convert.ToDateTime(_info.makedate.ToString());
+                                string md = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
+
+                                conStr = "insert into hist_drug(hcode, req_no, hn, subsuffix, makedate, stockname, touse, toorder, memo1, memo2) values('";
+                                conStr += Properties.Settings.Default.Self_Hospcode + "','" + req_no + "', '" + hn + "', '" + v + "', '" + md + "', '";
+                                conStr += _info.stockname.Replace("'", "") + "', '" + _info.touse.Replace("'", "") + "', '" + _info.toorder.Replace("'", "") + "', '" + _info.memo1.Replace("'", "") + "', '" + _info.memo2.Replace("'", "") + "')";
+                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            }
+
+                        }
+                        catch (Exception ex)
+                        {
+
+                        }
+
+                        v++;
+                    }
+
+                    List<ThaiReferSync.ws.DB_Req_Lab> _db_req_lab = new List<ThaiReferSync.ws.DB_Req_Lab>(wsServiceClient.wsGetData_Req_Lab(_db_referoutDW.hcode, req_no));
+
+                    conStr = "delete from hist_lab where hcode = '" + _db_referoutDW.hcode + "' and req_no = '" + req_no + "' ";
+                    foreach (ThaiReferSync.ws.DB_Req_Lab _info in _db_req_lab)
+                    {
+                        try
+                        {
+                            var labname = _info.labname;
+                            if (labname.Length > 0)
+                            {
+                                DateTime timeH = Convert.ToDateTime(_info.resdate.ToString());
+                                string rd = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
+                                conStr = "insert into hist_lab(hcode, req_no, hn, labroom, reqno, labname, resvalue, norvalue, resdate) values('";
+                                conStr += Properties.Settings.Default.Self_Hospcode + "','" + req_no + "', '" + hn + "', '" + _info.labroom + "', '" + _info.reqno + "', '";
+                                conStr += _info.labname.Replace("'", "") + "', '" + _info.resvalue.Replace("'", "") + "', '" + _info.norvalue.Replace("'", "") + "', '";
+                                conStr += rd + "') ";
+                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            }
+
+                        }
+                        catch (Exception ex)
+                        {
+
+                        }
+
+                        v++;
+                    }
+
+                    conStr = "select * from hist_xray where req_no = '" + req_no + "' ";
+                    DataTable dt = iClass.GetDataTable(_connstring, conStr, "SQL Server", "wcf");
+                    if (dt.Rows.Count > 0)
+                    {
+                        for(int z = 0; z < dt.Rows.Count; z++)
+                        {
+                            string reqno = dt.Rows[z]["reqno"].ToString();
+                            if(reqno.Length > 0)
+                            {
+                                DateTime timeH = Convert.ToDateTime(dt.Rows[z]["resdate"].ToString());
+                                string rd = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
+                                conStr = "insert into hist_xray(hcode, req_no, hn, xrayroom, reqno, resvalue, resdate) values('";
+                                conStr += Properties.Settings.Default.Self_Hospcode + "','" + req_no + "', '" + hn + "', '" + dt.Rows[z]["xrayroom"].ToString() + "', '" + dt.Rows[z]["reqno"].ToString() + "', '";
+                                conStr += dt.Rows[z]["resvalue"].ToString().Replace("'", "") + "', '";
+                                conStr += rd + "') ";
+                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            }
+                        }
+                    }
+
+                    conStr = "select * from hist_treat where req_no = '" + req_no + "' ";
+                    DataTable dt1 = iClass.GetDataTable(_connstring, conStr, "SQL Server", "wcf");
+                    if (dt1.Rows.Count > 0)
+                    {
+                        for (int z = 0; z < dt1.Rows.Count; z++)
+                        {
+                            string stockname = dt1.Rows[z]["stockname"].ToString();
+                            if (stockname.Length > 0)
+                            {
+                                DateTime timeH = Convert.ToDateTime(dt1.Rows[z]["makedate"].ToString());
+                                string md = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
+                                conStr = "insert into hist_treat(refer_no, hn, subsuffix, makedate, stockname) values('";
+                                conStr += Properties.Settings.Default.Self_Hospcode + "','" + req_no + "', '" + hn + "', '" + dt1.Rows[z]["subsuffix"].ToString() + "', '" + md + "', '";
+                                conStr += dt1.Rows[z]["stockname"].ToString().Replace("'", "") + "') ";
+                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            }
+                        }
+                    }
+
+                    wsServiceClient.wsUpdateReq_status(req_no, "ok");
+
+                }
+            }
+        }
+
+        private void Download_referOut_FW_DW()
+        {
+            _db_referoutDW = wsServiceClient.wsGetData_ReferOut_forward(ThaiReferSync.Properties.Settings.Default.Self_Hospcode, ThaiReferSync.Properties.Settings.Default.Passcode);
+            string v0 = "";
+
+            if (_db_referoutDW.refer_no != null)
+            {
+                try
+                {
+                    String conStr = "";
+                    v0 = "BBB";
+
+                    if (_db_referoutDW.refer_no.Substring(0, 5) != ThaiReferSync.Properties.Settings.Default.Self_Hospcode)
+                    {
+                        return;
+                    }
+
+                    string v1 = iClass.GetFormatDate(_db_referoutDW.refer_date.Value, false, ConfigDB.GetSelfDBType());
+                    string v2 = iClass.GetFormatDate(_db_referoutDW.expire_date.Value, false, ConfigDB.GetSelfDBType());
+                    string v3 = "'" + iClass.GetFormatDate(System.DateTime.Now, false, ConfigDB.GetSelfDBType()) + "'";
+                    string conscious = "";
+                    string e = "";
+                    string v = _db_referoutDW.v;
+                    string m = _db_referoutDW.m;
+                    string evm = "NULL";
+                    string pupilr = _db_referoutDW.pupilr;
+                    string pupill = _db_referoutDW.pupill;
+                    string t = _db_referoutDW.t;
+                    string p = _db_referoutDW.p;
+                    string r = _db_referoutDW.r;
+                    string bp = _db_referoutDW.bp;
+                    string spo2 = _db_referoutDW.spo2;
+                    string Send_spclty_id = _db_referoutDW.Send_spclty_id;
+                    string clinicgroup = "";
+                    string ClinicSub = "";
+                    string Load_time = _db_referoutDW.Load_time;
+
+                    if (_db_referoutDW.conscious == null || _db_referoutDW.conscious.ToString() == "")
+                    {
+                        conscious = "NULL";
+                    }
+                    else
+                    {
+                        conscious = _db_referoutDW.conscious;
+                    }
+
+                    if (_db_referoutDW.e == null || _db_referoutDW.e.ToString() == "")
+                    {
+                        e = "";
+                    }
+                    else
+                    {
+                        e = _db_referoutDW.e;
+                    }
+
+                    if (_db_referoutDW.v == null || _db_referoutDW.v.ToString() == "")
+                    {
+                        v = "";
+                    }
+                    else
+                    {
+                        v = _db_referoutDW.v;
+                    }
+
+                    if (_db_referoutDW.m == null || _db_referoutDW.m.ToString() == "")
+                    {
+                        m = "";
+                    }
+                    else
+                    {
+                        m = _db_referoutDW.m;
+                    }
+
+                    if (_db_referoutDW.pupilr == null || _db_referoutDW.pupilr.ToString() == "")
+                    {
+                        pupilr = "";
+                    }
+                    else
+                    {
+                        pupilr = _db_referoutDW.pupilr;
+                    }
+
+                    if (_db_referoutDW.pupill == null || _db_referoutDW.pupill.ToString() == "")
+                    {
+                        pupill = "";
+                    }
+                    else
+                    {
+                        pupill = _db_referoutDW.pupill;
+                    }
+
+                    if (_db_referoutDW.t == null || _db_referoutDW.t.ToString() == "")
+                    {
+                        t = "";
+                    }
+                    else
+                    {
+                        t = _db_referoutDW.t;
+                    }
+                    if (_db_referoutDW.p == null || _db_referoutDW.p.ToString() == "")
+                    {
+                        p = "";
+                    }
+                    else
+                    {
+                        p = _db_referoutDW.p;
+                    }
+                    if (_db_referoutDW.r == null || _db_referoutDW.r.ToString() == "")
+                    {
+                        r = "";
+                    }
+                    else
+                    {
+                        r = _db_referoutDW.r;
+                    }
+                    if (_db_referoutDW.bp == null || _db_referoutDW.bp.ToString() == "")
+                    {
+                        bp = "";
+                    }
+                    else
+                    {
+                        bp = _db_referoutDW.bp;
+                    }
+                    if (_db_referoutDW.spo2 == null || _db_referoutDW.spo2.ToString() == "")
+                    {
+                        spo2 = "";
+                    }
+                    else
+                    {
+                        spo2 = _db_referoutDW.spo2;
+                    }
+                    if (_db_referoutDW.Send_spclty_id == null || _db_referoutDW.Send_spclty_id.ToString() == "")
+                    {
+                        Send_spclty_id = "";
+                    }
+
+                    if (_db_referoutDW.ClinicGroup == null || _db_referoutDW.ClinicGroup.ToString() == "")
+                    {
+                        clinicgroup = "NULL";
+                    }
+                    else
+                    {
+                        clinicgroup = _db_referoutDW.ClinicGroup.ToString();
+                    }
+                    
+                    if (_db_referoutDW.ClinicSub == null || _db_referoutDW.ClinicSub.ToString() == "")
+                    {
+                        ClinicSub = "NULL";
+                    }
+                    else
+                    {
+                        ClinicSub = _db_referoutDW.ClinicSub.ToString();
+                    }
+
+                    conStr = "insert into referout";
+                    conStr += "(refer_no, refertype_id, refer_date, refer_time, station_id, station_name, location_id, location_name, cid, hn, pname, ";
+                    conStr += " fname, lname, age, sex, addrpart, moopart, tmbpart, amppart, chwpart, pttype_id,pttype_name, pttypeno, ";
+                    conStr += " hospmain, hospsub, typept_id, strength_id, doctor_id, doctor_name, refer_hospcode, cause_referout_id, ";
+                    conStr += " expire_date, loads_id, is_coordinate_not, is_coordinate_no, is_coordinate_doctor, is_coordinate_nurse, ";
+                    conStr += " is_dead_refer, is_dead_er, is_dead_ward , ";
+                    conStr += " coordinate_id, memo, memodiag, drugallergy, cc,vn,user_save, ";
+                    conStr += " conscious, e, v, m, evm_total, pupil_right, pupil_left,t,p,r,bp,spo2, ";
+                    conStr += " Send_spclty_id,load_date,load_time,clinicgroup,clinicsub,father,mother,from_hospcode,is_upload) ";
+                    conStr += " values('" + _db_referoutDW.refer_no + "','" + _db_referoutDW.refertype_id + "', '" + v1 + "', ";
+                    conStr += " '" + _db_referoutDW.refer_time + "', '" + _db_referoutDW.station_id + "', '" + _db_referoutDW.station_name + "', ";
+                    conStr += " '" + _db_referoutDW.location_id + "', '" + _db_referoutDW.location_name + "', ";
+                    conStr += " '" + _db_referoutDW.cid + "', '" + _db_referoutDW.hn + "', ";
+                    conStr += " '" + _db_referoutDW.pname + "', '" + _db_referoutDW.fname + "','" + _db_referoutDW.lname + "', ";
+                    conStr += " '" + _db_referoutDW.age + "', '" + _db_referoutDW.sex + "', '" + _db_referoutDW.addrpart + "', '" + _db_referoutDW.moopart + "', ";
+                    conStr += " '" + _db_referoutDW.tmbpart + "', '" + _db_referoutDW.amppart + "', '" + _db_referoutDW.chwpart + "', ";
+                    conStr += " '" + _db_referoutDW.pttype_id + "', '" + _db_referoutDW.pttype_name + "', ";
+                    conStr += " '" + _db_referoutDW.pttypeno + "', '" + _db_referoutDW.hospmain + "', ";
+                    conStr += " '" + _db_referoutDW.hospsub + "', '" + _db_referoutDW.typept_id + "', '" + _db_referoutDW.strength_id + "', ";
+                    conStr += " '" + _db_referoutDW.doctor_id + "','" + _db_referoutDW.doctor_name + "', ";
+                    conStr += " '" + _db_referoutDW.refer_hospcode + "', '" + _db_referoutDW.cause_referout_id + "', ";
+                    conStr += " '" + v2 + "', '" + _db_referoutDW.loads_id + "', '" + _db_referoutDW.is_coordinate_not + "', ";
+                    conStr += " '" + _db_referoutDW.is_coordinate_no + "', '" + _db_referoutDW.is_coordinate_doctor + "', ";
+                    conStr += " '" + _db_referoutDW.is_coordinate_nurse + "', '" + _db_referoutDW.is_dead_refer + "', ";
+                    conStr += " '" + _db_referoutDW.is_dead_er + "', '" + _db_referoutDW.is_dead_ward + "', ";
+                    conStr += " '" + _db_referoutDW.coordinate_id + "', '" + _db_referoutDW.memo.Replace("'", "") + "', ";
+                    conStr += " '" + _db_referoutDW.memodiag.Replace("'", "") + "', '" + _db_referoutDW.drugallergy + "', '" + _db_referoutDW.cc + "', ";
+                    conStr += " '" + _db_referoutDW.vn + "', '" + _db_referoutDW.user_save + "', ";
+                    conStr += " " + conscious + ",'" + e + "','" + v + "','" + m + "', ";
+                    conStr += " '" + evm + "','" + pupilr + "','" + pupill + "','" + t + "','" + p + "','" + r + "','" + bp + "','" + spo2 + "', ";
+                    conStr += " '" + Send_spclty_id + "'," + v3 + ",'" + Load_time + "','" + clinicgroup + "','" + ClinicSub + "', ";
+                    conStr += " '" + _db_referoutDW.Father + "','" + _db_referoutDW.Mother + "','" + _db_referoutDW.from_hospcode + "',1) ";
+
+                    int v4 = iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                    if (v4 > 0)
+                    {
+                        wsServiceClient.wsUpdate_ReferOut_forward(_db_referoutDW.hcode, _db_referoutDW.refer_no);
+                    }
+                }
+                catch (Exception ex)
+                {
+
+                }
+            }
+        }
+      
+    }
+}
