@@ -13,9 +13,7 @@ using System.Data.OleDb;//olddb
 using System.Data.Odbc;//odds
 
 using DevExpress.XtraEditors;
-using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Data.Filtering;
 
 
 using System.Net;

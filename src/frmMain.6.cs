@@ -1,4 +1,3 @@
-using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using System;

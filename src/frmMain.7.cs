@@ -7,7 +7,6 @@ using System.Net;
 using System.ServiceModel;
 using System.Windows.Forms;
 using ThaiReferSync.ws;
-using ThaiReferSync.BLL;
 using csBiz.Extension;
 
 
@@ -282,6 +281,66 @@ namespace ThaiReferSync
             // polling.
             tGetData_ReferIn.Enabled = true;
             tGetData_ReferIn.Start();
+        }
+
+        private void tDownload_From_DW_Tick(object sender, EventArgs e)
+        {
+            // Same pattern as tGetData_ReferIn_Tick: no overlapping ticks, settings reloaded.
+            tDownload_From_DW.Enabled = false;
+            tDownload_From_DW.Stop();
+
+            try
+            {
+                Properties.Settings.Default.Reload();
+
+                if (Properties.Settings.Default.Self_Active)
+                {
+                    Action[] steps = {
+                        Download_ReferOut_DW, Download_ReferOut_Consult_DW, Download_ReferBack_DW, Download_QC_DW,
+                        Download_referOut_FW_DW, DownloadHistRes,
+                        Update_Status_ReferOut_IsDownload_DW_to_Client, Update_Status_Consult_IsDownload_DW_to_Client,
+                        () => Update_Status_ReferOut_IsForward_DW_to_Client(Properties.Settings.Default.Self_Hospcode, ""),
+                        Update_Status_ReferBack_IsDownload_DW_to_Client };
+                    // Each step runs on its own, so one that fails does not stop the others.
+                    foreach (Action step in steps)
+                    {
+                        try { step(); }
+                        catch (Exception ex) { }
+                    }
+                }
+            }
+            catch (Exception ex) { }
+
+            tDownload_From_DW.Enabled = true;
+            tDownload_From_DW.Start();
+        }
+
+        private void FindData_ReferIn()
+        {
+            // With a request key configured, requests are answered without asking anyone.
+            if (Properties.Settings.Default.Reqkey != "")
+            {
+                ChkHistReq();
+                return;
+            }
+
+            string sql = "select * from histlog where to_hos = '" + SqlText(Properties.Settings.Default.Self_Hospcode) + "' and status = 'req'";
+            DataTable dt = iClass.GetDataTable(_connstring, sql, "SQL Server", "wcf");
+            if (dt.Rows.Count > 0)
+            {
+                DataRow row = dt.Rows[0];
+                frmHistPopup._From_hos = row["from_hos"].ToString();
+                frmHistPopup._From_hosname = row["from_hosname"].ToString();
+                frmHistPopup._req_no = row["req_no"].ToString();
+                frmHistPopup._cid = row["cid"].ToString();
+                frmHistPopup._keycode = row["keycode"].ToString();
+                frmHistPopup._fname = row["fname"].ToString();
+                frmHistPopup._lname = row["lname"].ToString();
+                using (frmHistPopup popup = new frmHistPopup())
+                {
+                    popup.ShowDialog(this);
+                }
+            }
         }
 
         private void Synchronize_DW_Click(object sender, EventArgs e)

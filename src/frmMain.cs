@@ -3,19 +3,27 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraBars;
 
-using csBiz.Core.Interface;
-using csBiz.Core.Service;
-using csBiz.Core;
 using csBiz.Utils;
-using csBiz.Core.Forms;
 using csBiz.Extension;
 
 namespace ThaiReferSync
 {
     public partial class frmMain : Form
     {
+        ws.ServiceClient wsServiceClient = new ws.ServiceClient();
+        ws.DB_ReferOut _db_referoutDW = new ws.DB_ReferOut();
+        ws.DB_Req_Info _db_req_info = new ws.DB_Req_Info();
+        // The central database, which the "wcf" path reaches through the referral service.
+        string _connstring = Properties.Settings.Default.Central_ConnectionString;
+        // The alert sound played when new referrals arrive.
+        string _file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "alert.wav");
+
+        public frmMain()
+        {
+            InitializeComponent();
+        }
+
         private static string SqlText(string value)
         {
             return value == null ? "" : value.Replace("'", "''");

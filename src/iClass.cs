@@ -1257,7 +1257,7 @@ namespace ThaiReferSync
         {
             string file;
             string result = string.Empty;
-            string dir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase.Replace(@"file:///", "")) + "\\ReferConfig.ini";
+            string dir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "ReferConfig.ini");
 
             StreamReader reader = new StreamReader(dir);
             while ((file = reader.ReadLine()) != null)
