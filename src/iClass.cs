@@ -31,6 +31,13 @@ namespace ThaiReferSync
         FbCommand fbCom = new FbCommand();
         OleDbCommand oLeCom = new OleDbCommand();
 
+        public iClass()
+        {
+            // Mono's OleDbCommand throws NotImplementedException from Dispose, and from its
+            // finalizer that would end the process.
+            GC.SuppressFinalize(oLeCom);
+        }
+
         //SQL Variable
         private SqlConnection Conn;
         private SqlDataAdapter Da;

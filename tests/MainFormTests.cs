@@ -1,0 +1,43 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ThaiReferSync.Tests
+{
+    public class MainFormTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void RaiseTick(Timer timer)
+        {
+            typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void MainForm_TimersAndSyncButton_RunTheirHandlers()
+        {
+            Properties.Settings.Default.Self_Active = false;
+            using (frmMain form = new frmMain())
+            {
+                foreach (string name in new[] { "tGetData_ReferIn", "tDownload_From_DW" })
+                {
+                    Timer timer = Field<Timer>(form, name);
+                    Assert.True(timer.Enabled && timer.Interval > 0, name);
+                    // Each tick handler stops its timer while it works and starts it again after.
+                    timer.Stop();
+                    RaiseTick(timer);
+                    Assert.True(timer.Enabled, name);
+                }
+
+                Timer download = Field<Timer>(form, "tDownload_From_DW");
+                download.Stop();
+                Field<ToolStripButton>(form, "Synchronize_DW").PerformClick();
+                Assert.True(download.Enabled);
+            }
+        }
+    }
+}
