@@ -9,7 +9,7 @@ namespace ThaiReferSync
     public partial class frmHistPopup : Form
     {
         iClass iClass = new iClass();
-        string Strconn = "server=203.0.113.10;UID=sa; PWD=<password>; Database='referdb_dw'";
+        string Strconn = Properties.Settings.Default.Central_ConnectionString;
 
         /// <summary>
         /// These request fields are static and must be set before the form is shown. The load

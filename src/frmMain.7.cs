@@ -387,7 +387,7 @@ namespace ThaiReferSync
             {
                 // The endpoint depends on the Service_Zone setting. Both Address and ListenUri are
                 // replaced so calls go to the zone's service rather than the configured default.
-                string URLAuthority = "http://ekg-consult.example/" + Properties.Settings.Default.Service_Zone + "/WebService1.asmx";
+                string URLAuthority = Properties.Settings.Default.EKGConsult_Address + Properties.Settings.Default.Service_Zone + "/WebService1.asmx";
 
                 System.ServiceModel.EndpointAddress remoteAddress = new System.ServiceModel.EndpointAddress(URLAuthority);
                 wse.Endpoint.Address = remoteAddress;

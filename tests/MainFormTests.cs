@@ -5,6 +5,7 @@ using Xunit;
 
 namespace ThaiReferSync.Tests
 {
+    [Collection("database")]
     public class MainFormTests
     {
         private static T Field<T>(object owner, string name)
@@ -20,7 +21,9 @@ namespace ThaiReferSync.Tests
         [Fact]
         public void MainForm_TimersAndSyncButton_RunTheirHandlers()
         {
+            TestDb.Reset();
             Properties.Settings.Default.Self_Active = false;
+            Properties.Settings.Default.Save();
             using (frmMain form = new frmMain())
             {
                 foreach (string name in new[] { "tGetData_ReferIn", "tDownload_From_DW" })

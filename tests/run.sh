@@ -4,6 +4,7 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+bash stubs/setup.sh || exit 1
 dotnet build tests/ThaiReferSync.Tests.csproj -nologo -v q || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 xvfb-run -a mono "$runner" tests/bin/Debug/net48/ThaiReferSync.Tests.dll -noshadow -parallel none 2>&1 | tee /tmp/thairefersync-tests.log

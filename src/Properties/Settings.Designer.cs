@@ -69,7 +69,7 @@ namespace ThaiReferSync.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("localhost")]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
         public string Self_Server {
             get {
                 return ((string)(this["Self_Server"]));
@@ -141,7 +141,7 @@ namespace ThaiReferSync.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("localhost")]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
         public string HIS_Server {
             get {
                 return ((string)(this["HIS_Server"]));
@@ -213,7 +213,7 @@ namespace ThaiReferSync.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("server=localhost;UID=refer;PWD=refer;Database='referdb_dw'")]
+        [global::System.Configuration.DefaultSettingValueAttribute("server=127.0.0.1;UID=refer;PWD=refer;Database='referdb_dw'")]
         public string Central_ConnectionString {
             get {
                 return ((string)(this["Central_ConnectionString"]));
@@ -225,7 +225,7 @@ namespace ThaiReferSync.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8733/")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8733/")]
         public string EKGConsult_Address {
             get {
                 return ((string)(this["EKGConsult_Address"]));

@@ -1,0 +1,833 @@
+-- Schema of the program's own database ("referdb", database type "My Sql").
+-- Columns are text: the program writes every value, dates included, as SQL text.
+-- is_download starts at 0 (not yet checked against the central server).
+
+CREATE TABLE IF NOT EXISTS hist_info (
+  hcode text NULL,
+  req_no text NULL,
+  cid text NULL,
+  hn text NULL,
+  pname text NULL,
+  fname text NULL,
+  lname text NULL,
+  age text NULL,
+  sex text NULL,
+  addrpart text NULL,
+  moopart text NULL,
+  tmbpart text NULL,
+  amppart text NULL,
+  chwpart text NULL,
+  pttype_id text NULL,
+  pttype_name text NULL,
+  pttypeno text NULL,
+  hospmain text NULL,
+  hospsub text NULL,
+  drugallergy text NULL,
+  user_save text NULL,
+  father text NULL,
+  mother text NULL
+);
+
+CREATE TABLE IF NOT EXISTS hist_drug (
+  hcode text NULL,
+  req_no text NULL,
+  hn text NULL,
+  subsuffix text NULL,
+  makedate text NULL,
+  stockname text NULL,
+  touse text NULL,
+  toorder text NULL,
+  memo1 text NULL,
+  memo2 text NULL
+);
+
+CREATE TABLE IF NOT EXISTS hist_lab (
+  hcode text NULL,
+  req_no text NULL,
+  hn text NULL,
+  labroom text NULL,
+  reqno text NULL,
+  labname text NULL,
+  resvalue text NULL,
+  norvalue text NULL,
+  resdate text NULL
+);
+
+CREATE TABLE IF NOT EXISTS hist_xray (
+  hcode text NULL,
+  req_no text NULL,
+  hn text NULL,
+  xrayroom text NULL,
+  reqno text NULL,
+  resvalue text NULL,
+  resdate text NULL
+);
+
+CREATE TABLE IF NOT EXISTS hist_treat (
+  hcode text NULL,
+  refer_no text NULL,
+  hn text NULL,
+  subsuffix text NULL,
+  makedate text NULL,
+  stockname text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referout (
+  refer_no text NULL,
+  refertype_id text NULL,
+  refer_date text NULL,
+  refer_time text NULL,
+  station_id text NULL,
+  station_name text NULL,
+  location_id text NULL,
+  location_name text NULL,
+  cid text NULL,
+  hn text NULL,
+  pname text NULL,
+  fname text NULL,
+  lname text NULL,
+  age text NULL,
+  sex text NULL,
+  addrpart text NULL,
+  moopart text NULL,
+  tmbpart text NULL,
+  amppart text NULL,
+  chwpart text NULL,
+  pttype_id text NULL,
+  pttype_name text NULL,
+  pttypeno text NULL,
+  hospmain text NULL,
+  hospsub text NULL,
+  typept_id text NULL,
+  strength_id text NULL,
+  doctor_id text NULL,
+  doctor_name text NULL,
+  refer_hospcode text NULL,
+  cause_referout_id text NULL,
+  expire_date text NULL,
+  loads_id text NULL,
+  is_coordinate_not text NULL,
+  is_coordinate_no text NULL,
+  is_coordinate_doctor text NULL,
+  is_coordinate_nurse text NULL,
+  is_dead_refer text NULL,
+  is_dead_er text NULL,
+  is_dead_ward text NULL,
+  coordinate_id text NULL,
+  memo text NULL,
+  memodiag text NULL,
+  drugallergy text NULL,
+  cc text NULL,
+  vn text NULL,
+  user_save text NULL,
+  conscious text NULL,
+  e text NULL,
+  v text NULL,
+  m text NULL,
+  evm_total text NULL,
+  pupil_right text NULL,
+  pupil_left text NULL,
+  t text NULL,
+  p text NULL,
+  r text NULL,
+  bp text NULL,
+  spo2 text NULL,
+  Send_spclty_id text NULL,
+  load_date text NULL,
+  load_time text NULL,
+  clinicgroup text NULL,
+  clinicsub text NULL,
+  father text NULL,
+  mother text NULL,
+  from_hospcode text NULL,
+  is_upload text NULL,
+  is_download text NULL DEFAULT '0',
+  forward_flag text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referout_reply (
+  hcode text NULL,
+  referout_no text NULL,
+  refertype_id text NULL,
+  referout_date text NULL,
+  referout_time text NULL,
+  station_id text NULL,
+  station_name text NULL,
+  location_id text NULL,
+  location_name text NULL,
+  cid text NULL,
+  hn text NULL,
+  pname text NULL,
+  fname text NULL,
+  lname text NULL,
+  age text NULL,
+  sex text NULL,
+  addrpart text NULL,
+  moopart text NULL,
+  tmbpart text NULL,
+  amppart text NULL,
+  chwpart text NULL,
+  pttype_id text NULL,
+  pttype_name text NULL,
+  pttypeno text NULL,
+  hospmain text NULL,
+  hospsub text NULL,
+  typept_id text NULL,
+  strength_id text NULL,
+  doctor_id text NULL,
+  doctor_name text NULL,
+  refer_hospcode text NULL,
+  cause_referout_id text NULL,
+  expire_date text NULL,
+  loads_id text NULL,
+  is_coordinate_doctor text NULL,
+  is_coordinate_nurse text NULL,
+  coordinate_id text NULL,
+  memo text NULL,
+  memodiag text NULL,
+  drugallergy text NULL,
+  cc text NULL,
+  vn text NULL,
+  user_save text NULL,
+  conscious text NULL,
+  e text NULL,
+  v text NULL,
+  m text NULL,
+  evm_total text NULL,
+  pupil_right text NULL,
+  pupil_left text NULL,
+  t text NULL,
+  p text NULL,
+  r text NULL,
+  bp text NULL,
+  spo2 text NULL,
+  father text NULL,
+  mother text NULL,
+  Send_spclty_id text NULL,
+  load_time text NULL,
+  clinicgroup text NULL,
+  clinicsub text NULL,
+  save_date text NULL,
+  save_time text NULL,
+  app_date text NULL,
+  showdata_date text NULL,
+  showdata_time text NULL,
+  warfarin_note text NULL,
+  ett_no text NULL,
+  ett_mark text NULL,
+  sync_memo text NULL,
+  refer_no_his text NULL,
+  level_acute text NULL,
+  receive_no text NULL,
+  receive_date text NULL,
+  receive_time text NULL,
+  receive_station_id text NULL,
+  receive_spclty_id text NULL,
+  load_date text NULL,
+  typept_id_end text NULL,
+  strength_id_end text NULL,
+  memoDiag_end text NULL,
+  hn_tohosp text NULL,
+  level_acute_end text NULL,
+  bed_id text NULL,
+  bedtype text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referout_reply_diag (
+  hcode text NULL,
+  rec_no text NULL,
+  referout_no text NULL,
+  icd10 text NULL,
+  diagtype_id text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referout_reply_vitalsign (
+  hcode text NULL,
+  referout_no text NULL,
+  vital_time1 text NULL,
+  e1 text NULL,
+  v1 text NULL,
+  m1 text NULL,
+  pupil_r1 text NULL,
+  pupil_l1 text NULL,
+  t1 text NULL,
+  pr1 text NULL,
+  rr1 text NULL,
+  bp1 text NULL,
+  spo21 text NULL,
+  vital_time2 text NULL,
+  e2 text NULL,
+  v2 text NULL,
+  m2 text NULL,
+  pupil_r2 text NULL,
+  pupil_l2 text NULL,
+  t2 text NULL,
+  pr2 text NULL,
+  rr2 text NULL,
+  bp2 text NULL,
+  spo22 text NULL,
+  vital_time3 text NULL,
+  e3 text NULL,
+  v3 text NULL,
+  m3 text NULL,
+  pupil_r3 text NULL,
+  pupil_l3 text NULL,
+  t3 text NULL,
+  pr3 text NULL,
+  rr3 text NULL,
+  bp3 text NULL,
+  spo23 text NULL,
+  vital_time4 text NULL,
+  e4 text NULL,
+  v4 text NULL,
+  m4 text NULL,
+  pupil_r4 text NULL,
+  pupil_l4 text NULL,
+  t4 text NULL,
+  pr4 text NULL,
+  rr4 text NULL,
+  bp4 text NULL,
+  spo24 text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referout_reply_drug (
+  hcode text NULL,
+  referout_no text NULL,
+  hn text NULL,
+  subsuffix text NULL,
+  makedate text NULL,
+  stockname text NULL,
+  touse text NULL,
+  toorder text NULL,
+  memo1 text NULL,
+  memo2 text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referout_reply_treat (
+  hcode text NULL,
+  referout_no text NULL,
+  hn text NULL,
+  subsuffix text NULL,
+  makedate text NULL,
+  stockname text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referout_reply_lab (
+  hcode text NULL,
+  referout_no text NULL,
+  hn text NULL,
+  labroom text NULL,
+  reqno text NULL,
+  labname text NULL,
+  resvalue text NULL,
+  norvalue text NULL,
+  resdate text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referout_reply_xray (
+  hcode text NULL,
+  referout_no text NULL,
+  hn text NULL,
+  xrayroom text NULL,
+  reqno text NULL,
+  resvalue text NULL,
+  resdate text NULL
+);
+
+CREATE TABLE IF NOT EXISTS trauma (
+  refer_no text NULL,
+  symptoms text NULL,
+  acc_date text NULL,
+  acc_time text NULL,
+  sign_date text NULL,
+  sign_time text NULL,
+  treat_et text NULL,
+  treat_tt text NULL,
+  treat_o2 text NULL,
+  o2 text NULL,
+  treat_ng text NULL,
+  treat_fc text NULL,
+  treat_iv text NULL,
+  iv_text text NULL,
+  treat_other text NULL,
+  other_text text NULL,
+  assess_detail text NULL
+);
+
+CREATE TABLE IF NOT EXISTS trauma_detail (
+  rec_no text NULL,
+  refer_no text NULL,
+  ddate text NULL,
+  dtime text NULL,
+  conscious text NULL,
+  e text NULL,
+  v text NULL,
+  m text NULL,
+  evm_total text NULL,
+  pupil_right text NULL,
+  pupil_left text NULL,
+  t text NULL,
+  p text NULL,
+  r text NULL,
+  bp text NULL
+);
+
+CREATE TABLE IF NOT EXISTS stroke_new (
+  refer_no text NULL,
+  age text NULL,
+  dm text NULL,
+  onset_date text NULL,
+  onset_time text NULL,
+  exclusion text NULL,
+  wheelup_time text NULL,
+  refer_date text NULL,
+  refer_time text NULL,
+  ccpi text NULL,
+  manage text NULL,
+  diagnosis text NULL,
+  doctor_id text NULL,
+  doctor_name text NULL,
+  on_warfarin text NULL
+);
+
+CREATE TABLE IF NOT EXISTS labour (
+  refer_no text NULL,
+  symptoms text NULL,
+  labour_date text NULL,
+  labour_time text NULL,
+  deliver text NULL,
+  sex text NULL,
+  wight text NULL,
+  apgarscore text NULL,
+  npo_date text NULL,
+  npo_time text NULL,
+  risk_core text NULL,
+  risk_pph text NULL,
+  risk_severe text NULL,
+  risk_preterm text NULL,
+  risk_fetal text NULL,
+  risk_cpd text NULL,
+  drug_oxytocin text NULL,
+  drug_mgso4 text NULL,
+  drug_dexamethasone text NULL,
+  drug_ampicillin text NULL
+);
+
+CREATE TABLE IF NOT EXISTS labour_detail (
+  rec_no text NULL,
+  refer_no text NULL,
+  ddate text NULL,
+  dtime text NULL,
+  conscious text NULL,
+  e text NULL,
+  v text NULL,
+  m text NULL,
+  evm_total text NULL,
+  pupil_right text NULL,
+  pupil_left text NULL,
+  t text NULL,
+  p text NULL,
+  r text NULL,
+  bp text NULL,
+  fhs text NULL
+);
+
+CREATE TABLE IF NOT EXISTS heart (
+  refer_no text NULL,
+  symptoms text NULL,
+  heart_date text NULL,
+  heart_time text NULL,
+  angina_id text NULL,
+  dyspnea_id text NULL,
+  syncope text NULL,
+  cardiac_arrest text NULL,
+  note_pi text NULL,
+  dm text NULL,
+  family text NULL,
+  dyslipidemia text NULL,
+  prior_ptca text NULL,
+  ht text NULL,
+  smoking text NULL,
+  prior_cabg text NULL,
+  asa text NULL,
+  heparin_lmwh text NULL,
+  beta_blocker text NULL,
+  apd_inhibitor text NULL,
+  gp_inhibitor text NULL,
+  acei_arb text NULL,
+  warfarin text NULL,
+  direct_antithrombin text NULL,
+  statin text NULL
+);
+
+CREATE TABLE IF NOT EXISTS heart_detail (
+  rec_no text NULL,
+  refer_no text NULL,
+  ddate text NULL,
+  dtime text NULL,
+  conscious text NULL,
+  e text NULL,
+  v text NULL,
+  m text NULL,
+  evm_total text NULL,
+  pupil_right text NULL,
+  pupil_left text NULL,
+  t text NULL,
+  p text NULL,
+  r text NULL,
+  bp text NULL
+);
+
+CREATE TABLE IF NOT EXISTS newborn (
+  refer_no text NULL,
+  symptoms text NULL,
+  birth_date text NULL,
+  birth_time text NULL,
+  sex text NULL,
+  age text NULL,
+  weight text NULL,
+  apgarscore text NULL,
+  vit_k text NULL,
+  hbv text NULL,
+  thyroid text NULL,
+  treat_et text NULL,
+  treat_et_value text NULL,
+  treat_et_depth text NULL,
+  treat_o2 text NULL,
+  o2 text NULL,
+  treat_ng text NULL,
+  treat_fc text NULL,
+  treat_bg text NULL,
+  treat_bg_value text NULL,
+  treat_iv text NULL,
+  iv_text text NULL,
+  assess_detail text NULL,
+  mather_age text NULL,
+  mather_week text NULL,
+  mather_days text NULL,
+  mather_g text NULL,
+  mather_p text NULL,
+  mather_a text NULL,
+  mather_problem text NULL
+);
+
+CREATE TABLE IF NOT EXISTS newborn_detail (
+  rec_no text NULL,
+  refer_no text NULL,
+  ddate text NULL,
+  dtime text NULL,
+  meet_id text NULL,
+  t text NULL,
+  p text NULL,
+  r text NULL,
+  bp text NULL
+);
+
+CREATE TABLE IF NOT EXISTS sepsis (
+  refer_no text NULL,
+  ccpi text NULL,
+  syndrome text NULL,
+  diagnosis text NULL,
+  diagnosis_date text NULL,
+  diagnosis_time text NULL,
+  nacl text NULL,
+  nacl_then text NULL,
+  anti1 text NULL,
+  anti1_date text NULL,
+  anti1_time text NULL,
+  anti2 text NULL,
+  anti2_date text NULL,
+  anti2_time text NULL,
+  doctor_id text NULL,
+  doctor_name text NULL,
+  chk_ett text NULL,
+  ett_no text NULL,
+  ett_mark text NULL,
+  management text NULL,
+  central text NULL,
+  central_date text NULL,
+  central_time text NULL,
+  wheelup_date text NULL,
+  wheelup_time text NULL,
+  sirs1 text NULL,
+  sirs2 text NULL,
+  sirs3 text NULL,
+  sirs4 text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referout_consult_reply (
+  hcode text NULL,
+  referout_no text NULL,
+  refertype_id text NULL,
+  referout_date text NULL,
+  referout_time text NULL,
+  station_id text NULL,
+  station_name text NULL,
+  location_id text NULL,
+  location_name text NULL,
+  cid text NULL,
+  hn text NULL,
+  pname text NULL,
+  fname text NULL,
+  lname text NULL,
+  age text NULL,
+  sex text NULL,
+  addrpart text NULL,
+  moopart text NULL,
+  tmbpart text NULL,
+  amppart text NULL,
+  chwpart text NULL,
+  pttype_id text NULL,
+  pttype_name text NULL,
+  pttypeno text NULL,
+  hospmain text NULL,
+  hospsub text NULL,
+  typept_id text NULL,
+  strength_id text NULL,
+  doctor_id text NULL,
+  doctor_name text NULL,
+  refer_hospcode text NULL,
+  cause_referout_id text NULL,
+  expire_date text NULL,
+  loads_id text NULL,
+  is_coordinate_doctor text NULL,
+  is_coordinate_nurse text NULL,
+  coordinate_id text NULL,
+  memo text NULL,
+  memodiag text NULL,
+  drugallergy text NULL,
+  cc text NULL,
+  vn text NULL,
+  user_save text NULL,
+  conscious text NULL,
+  e text NULL,
+  v text NULL,
+  m text NULL,
+  evm_total text NULL,
+  pupil_right text NULL,
+  pupil_left text NULL,
+  t text NULL,
+  p text NULL,
+  r text NULL,
+  bp text NULL,
+  spo2 text NULL,
+  father text NULL,
+  mother text NULL,
+  Send_spclty_id text NULL,
+  load_time text NULL,
+  clinicgroup text NULL,
+  clinicsub text NULL,
+  save_date text NULL,
+  save_time text NULL,
+  app_date text NULL,
+  showdata_date text NULL,
+  showdata_time text NULL,
+  warfarin_note text NULL,
+  ett_no text NULL,
+  ett_mark text NULL,
+  sync_memo text NULL,
+  refer_no_his text NULL,
+  level_acute text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referout_qc (
+  referout_no text NULL,
+  airway text NULL,
+  breath text NULL,
+  fluid text NULL,
+  ekg text NULL,
+  spo2 text NULL,
+  bleeding text NULL,
+  spine text NULL,
+  extrem text NULL,
+  pelvic text NULL,
+  qc_problem text NULL,
+  qc_fix text NULL,
+  arrive_time text NULL,
+  hn_tohosp text NULL,
+  admit_ward text NULL,
+  doctor text NULL,
+  nurse text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referback_reply (
+  hcode text NULL,
+  referback_no text NULL,
+  referout_no text NULL,
+  referback_date text NULL,
+  referback_time text NULL,
+  cid text NULL,
+  pname text NULL,
+  fname text NULL,
+  lname text NULL,
+  doctor_id text NULL,
+  doctor_name text NULL,
+  refer_hospcode text NULL,
+  cause_referback_id text NULL,
+  hhc_detail text NULL,
+  age text NULL,
+  sex text NULL,
+  memo text NULL,
+  memodiag text NULL,
+  drugallergy text NULL,
+  telephone text NULL,
+  patient_move text NULL,
+  O2 text NULL,
+  Suction text NULL,
+  Respirator text NULL,
+  nurse text NULL,
+  doctor text NULL,
+  etc text NULL,
+  patient_move_etc text NULL,
+  conscious text NULL,
+  e text NULL,
+  v text NULL,
+  m text NULL,
+  evm_total text NULL,
+  pupil_right text NULL,
+  pupil_left text NULL,
+  t text NULL,
+  p text NULL,
+  r text NULL,
+  bp text NULL,
+  spo2 text NULL,
+  load_detail text NULL,
+  pick_drug text NULL,
+  get_drug text NULL,
+  ward text NULL,
+  rightname text NULL,
+  hn text NULL,
+  location_id text NULL,
+  location_name text NULL,
+  memofollowup text NULL,
+  from_hospname text NULL,
+  to_hospname text NULL,
+  cause_referback_name text NULL,
+  referback_patient_type text NULL,
+  admitdate text NULL,
+  dischdate text NULL,
+  savedatadate text NULL,
+  savedatatime text NULL,
+  warfarin_note text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referback_reply_diag (
+  hcode text NULL,
+  rec_no text NULL,
+  referback_no text NULL,
+  icd10 text NULL,
+  diagtype_id text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referback_reply_medical (
+  hcode text NULL,
+  referback_no text NULL,
+  hn text NULL,
+  suffix text NULL,
+  treatdetail text NULL,
+  treattype text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referback_reply_drug (
+  hcode text NULL,
+  referback_no text NULL,
+  hn text NULL,
+  subsuffix text NULL,
+  makedate text NULL,
+  stockname text NULL,
+  touse text NULL,
+  toorder text NULL,
+  memo1 text NULL,
+  memo2 text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referback_reply_treat (
+  hcode text NULL,
+  referback_no text NULL,
+  hn text NULL,
+  subsuffix text NULL,
+  makedate text NULL,
+  stockname text NULL,
+  touse text NULL,
+  toorder text NULL,
+  memo1 text NULL,
+  memo2 text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referback_reply_lab (
+  hcode text NULL,
+  referback_no text NULL,
+  hn text NULL,
+  labroom text NULL,
+  reqno text NULL,
+  labname text NULL,
+  resvalue text NULL,
+  norvalue text NULL,
+  resdate text NULL
+);
+
+CREATE TABLE IF NOT EXISTS referback_reply_xray (
+  hcode text NULL,
+  referback_no text NULL,
+  hn text NULL,
+  xrayroom text NULL,
+  reqno text NULL,
+  resvalue text NULL,
+  resdate text NULL
+);
+
+CREATE TABLE IF NOT EXISTS EKGConsult (
+  hcode text NULL,
+  refer_no text NULL,
+  consultNote text NULL,
+  consultMail text NULL,
+  consultTimeToSent text NULL,
+  consultDoctorID text NULL,
+  consultDoctorName text NULL,
+  consultRecall text NULL,
+  hn text NULL
+);
+
+CREATE TABLE IF NOT EXISTS EKGConsultImages (
+  refer_no text NULL,
+  consultImage mediumblob NULL
+);
+
+CREATE TABLE IF NOT EXISTS referout_consult (
+  from_hospcode text NULL,
+  refer_no text NULL,
+  refer_date text NULL,
+  refer_time text NULL,
+  is_download text NULL DEFAULT '0'
+);
+
+CREATE TABLE IF NOT EXISTS referback (
+  refer_no text NULL,
+  refer_date text NULL,
+  is_download text NULL DEFAULT '0'
+);
+
+CREATE TABLE IF NOT EXISTS sysconfig (
+  ctrlcode text NULL,
+  code text NULL,
+  config text NULL
+);
+
+CREATE TABLE IF NOT EXISTS ClinicGroup (
+  ClinicGroup_id text NULL,
+  ClinicGroup_name text NULL
+);
+
+CREATE TABLE IF NOT EXISTS ClinicGroupSub (
+  ClinicSub_name text NULL,
+  ClinicGroup_Subid text NULL,
+  ClinicSub_id text NULL
+);
+
+CREATE TABLE IF NOT EXISTS users (
+  user_id text NULL,
+  user_name text NULL,
+  user_password text NULL
+);
+
+INSERT INTO sysconfig (ctrlcode, code, config) VALUES ('103', 'service_address', 'http://localhost:8732/api');
