@@ -830,4 +830,4 @@ CREATE TABLE IF NOT EXISTS users (
   user_password text NULL
 );
 
-INSERT INTO sysconfig (ctrlcode, code, config) VALUES ('103', 'service_address', 'http://localhost:8732/api');
+INSERT INTO sysconfig (ctrlcode, code, config) VALUES ('103', 'service_address', 'http://127.0.0.1:8732/api');

@@ -577,9 +577,7 @@ namespace ThaiReferSync
                                     {
                                         var ddate = Convert.ToDateTime(dt.Rows[nn]["makedate"].ToString());
                                         var sdate = iClass.GetFormatDate(ddate, true, ConfigDB.GetSelfDBType());
-                                        // hist_treat takes five columns but is given six values,
-                                        // with the hospital code first.
-                                        sql = "insert into hist_treat(refer_no, hn, subsuffix, makedate, stockname) values('" +
+                                        sql = "insert into hist_treat(hcode, refer_no, hn, subsuffix, makedate, stockname) values('" +
                                             SqlText(Properties.Settings.Default.Self_Hospcode) + "','" + SqlText(_req_no) + "', '" + SqlText(hn) +
                                             "', '" + SqlText(dt.Rows[nn]["subsuffix"]) + "', '" +
                                             sdate + "', '" + dt.Rows[nn]["stockname"].ToString().Replace("'", "") + "') ";

@@ -90,9 +90,9 @@ namespace ThaiReferSync
 
                 if (v1 > 0)
                 {
-                    List<ThaiReferSync.ws.DB_Req_Drug> _db_req_drug = new List<ThaiReferSync.ws.DB_Req_Drug>(wsServiceClient.wsGetData_Req_Drug(_db_referoutDW.hcode, req_no));
+                    List<ThaiReferSync.ws.DB_Req_Drug> _db_req_drug = new List<ThaiReferSync.ws.DB_Req_Drug>(wsServiceClient.wsGetData_Req_Drug(_db_req_info.hcode, req_no));
 
-                    conStr = "delete from hist_drug where hcode = '" + _db_referoutDW.hcode + "' and req_no = '" + req_no + "' ";
+                    conStr = "delete from hist_drug where hcode = '" + _db_req_info.hcode + "' and req_no = '" + req_no + "' ";
                     long v = 1;
                     foreach (ThaiReferSync.ws.DB_Req_Drug _info in _db_req_drug)
                     {
@@ -119,9 +119,9 @@ namespace ThaiReferSync
                         v++;
                     }
 
-                    List<ThaiReferSync.ws.DB_Req_Lab> _db_req_lab = new List<ThaiReferSync.ws.DB_Req_Lab>(wsServiceClient.wsGetData_Req_Lab(_db_referoutDW.hcode, req_no));
+                    List<ThaiReferSync.ws.DB_Req_Lab> _db_req_lab = new List<ThaiReferSync.ws.DB_Req_Lab>(wsServiceClient.wsGetData_Req_Lab(_db_req_info.hcode, req_no));
 
-                    conStr = "delete from hist_lab where hcode = '" + _db_referoutDW.hcode + "' and req_no = '" + req_no + "' ";
+                    conStr = "delete from hist_lab where hcode = '" + _db_req_info.hcode + "' and req_no = '" + req_no + "' ";
                     foreach (ThaiReferSync.ws.DB_Req_Lab _info in _db_req_lab)
                     {
                         try
@@ -167,7 +167,7 @@ namespace ThaiReferSync
                         }
                     }
 
-                    conStr = "select * from hist_treat where req_no = '" + req_no + "' ";
+                    conStr = "select * from hist_treat where refer_no = '" + req_no + "' ";
                     DataTable dt1 = iClass.GetDataTable(_connstring, conStr, "SQL Server", "wcf");
                     if (dt1.Rows.Count > 0)
                     {
@@ -178,7 +178,7 @@ namespace ThaiReferSync
                             {
                                 DateTime timeH = Convert.ToDateTime(dt1.Rows[z]["makedate"].ToString());
                                 string md = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
-                                conStr = "insert into hist_treat(refer_no, hn, subsuffix, makedate, stockname) values('";
+                                conStr = "insert into hist_treat(hcode, refer_no, hn, subsuffix, makedate, stockname) values('";
                                 conStr += Properties.Settings.Default.Self_Hospcode + "','" + req_no + "', '" + hn + "', '" + dt1.Rows[z]["subsuffix"].ToString() + "', '" + md + "', '";
                                 conStr += dt1.Rows[z]["stockname"].ToString().Replace("'", "") + "') ";
                                 iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));

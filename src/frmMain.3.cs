@@ -204,6 +204,12 @@ namespace ThaiReferSync
                             }
                         }//END
 
+                        // An appointment that came with the referral is booked in an SSB HIS.
+                        if (app_chk != "" && ConfigDB.GetHisType() == "SSB")
+                        {
+                            SendToSSB(dtRoot.Rows[0]["cid"].ToString(), app_chk, dtRoot.Rows[0]["hcode"].ToString(), clinicgroup_chk, clinicsub_chk);
+                        }
+
                         //update IsSave=true ที่ refer server
                         bool issave = wsServiceClient.UpdateReferOut_IsSave_DW_to_Client(dtRoot.Rows[0]["hcode"].ToString(), dtRoot.Rows[0]["refer_no"].ToString());
                         if (issave)

@@ -40,13 +40,11 @@ namespace ThaiReferSync
             {
                 try
                 {
-                    MessageBox.Show("Debug Mode: Start Service");
                     dData = dClient.DownloadData(iClass.GetSysconfig("103", "service_address") + "/GetConsult/" + ThaiReferSync.Properties.Settings.Default.Self_Hospcode + "/" + ThaiReferSync.Properties.Settings.Default.Passcode);
                     dStream = new MemoryStream(dData);
                     dReader = new StreamReader(dStream);
                     dJson = dReader.ReadToEnd();
                     dt_temps = JsonConvert.DeserializeObject<DataTable>(dJson);
-                    MessageBox.Show("Debug Mode: Return" + dt_temps.Rows.Count + " Row(s)");    //DebugMsg
 
                     if (dt_temps.Rows.Count != 0)
                     {

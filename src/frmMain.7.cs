@@ -638,6 +638,8 @@ namespace ThaiReferSync
 
         private void DownloadAttechImage(string refer_no)
         {
+            // A consult's attached images are its EKG-consult images.
+            DownloadEKGConsult(refer_no);
         }
 
 

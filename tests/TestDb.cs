@@ -50,6 +50,8 @@ namespace ThaiReferSync.Tests
         /// <summary>Empties every table but the program's sysconfig, and sets this hospital up.</summary>
         public static void Reset()
         {
+            // As Program.Main does: no synchronization context for the forms the tests build.
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
             foreach (string db in new[] { Self, His, Central })
             {
                 foreach (DataRow row in Query(db, "select table_name from information_schema.tables where table_schema = '" + db + "'").Rows)
