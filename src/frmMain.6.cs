@@ -357,7 +357,7 @@ namespace ThaiReferSync
                                     var request_datemake = this.iClass.GetFormatDate(d.makedate.Value, false, ConfigDB.GetSelfDBType());
 
                                     qyury2 =
-                                        "insert into referback_reply_treat (hcode, referback_no, hn, subsuffix, makedate, stockname, touse, toorder, memo1, memo2) " +
+                                        "insert into referback_reply_treat (hcode, referback_no, hn, subsuffix, makedate, stockname) " +
                                         " values(" +
                                         "'" + d.hcode + "', " +
                                         " '" + d.refer_no + "', " +

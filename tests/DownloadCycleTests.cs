@@ -78,5 +78,84 @@ namespace ThaiReferSync.Tests
                 Assert.True(Count(S, table) == 1, table);
             }
         }
+        [Fact]
+        public void OtherSteps_ConsultReferBackQcForwardHistoryAnswerAndStatus_EachDoTheirPart()
+        {
+            TestDb.Run(C,
+                // an incoming consult
+                "insert into referout_consult set " + Referral + ", refer_no = '22222000011', refertype_id = '01'",
+                "insert into referout_diag set hcode = '22222', refer_no = '22222000011', rec_no = '1', icd10 = 'I10', diagtype_id = '1'",
+                // a refer-back
+                "insert into referback set hcode = '22222', refer_no = 'B0001', refer_hospcode = '11111', referout_no = '11111000001', " +
+                    "refer_date = '2026-12-02', admitdate = '2026-12-01', dischdate = '2026-12-02', fname = 'Somsri', cid = '3100000000002'",
+                "insert into referback_diag set hcode = '22222', refer_no = 'B0001', rec_no = '1', icd10 = 'J18', diagtype_id = '1'",
+                "insert into referback_drug set hcode = '22222', refer_no = 'B0001', hn = '9', subsuffix = '1', makedate = '2026-12-02', stockname = 'Amoxicillin'",
+                "insert into referback_lab set hcode = '22222', refer_no = 'B0001', hn = '9', labname = 'CBC', resvalue = '9', resdate = '2026-12-02'",
+                "insert into referback_medical set hcode = '22222', refer_no = 'B0001', hn = '9', suffix = '1', treattype = 'OPD', treatdetail = 'rest'",
+                "insert into referback_treat set hcode = '22222', refer_no = 'B0001', hn = '9', subsuffix = '1', makedate = '2026-12-02', stockname = 'Dressing'",
+                "insert into referback_xray set hcode = '22222', refer_no = 'B0001', hn = '9', xrayroom = 'X', reqno = '3', resvalue = 'ok', resdate = '2026-12-02'",
+                // a QC result of one of our referrals
+                "insert into referout_qc set hcode = '11111', refer_no = '11111000001', airway = 'ok', doctor = 'Dr. A'",
+                // our referral 11111000009, forwarded by 33333, already downloaded (3) and flagged Y
+                "insert into referout set hcode = '11111', refer_no = '11111000009', refer_hospcode = '44444', from_hospcode = '33333', " +
+                    "refer_date = '2026-12-01', expire_date = '2026-12-31', memo = '', memodiag = '', is_save = 1, is_forward = 1, is_download = '3', forward_flag = 'Y'",
+                // the answer of 33333 to our history request Q0001
+                "insert into histlog set req_no = 'Q0001', from_hos = '11111', to_hos = '33333', cid = '3100000000003', status = 'res'",
+                "insert into hist_info set hcode = '33333', req_no = 'Q0001', cid = '3100000000003', hn = '77', fname = 'Mana'",
+                "insert into hist_drug set hcode = '33333', req_no = 'Q0001', hn = '77', subsuffix = '1', makedate = '2026-11-01', stockname = 'Metformin', touse = 'oral', toorder = '60', memo1 = '', memo2 = ''",
+                "insert into hist_lab set hcode = '33333', req_no = 'Q0001', hn = '77', labroom = 'Lab', reqno = '1', labname = 'FBS', resvalue = '110', norvalue = '70-100', resdate = '2026-11-01'",
+                "insert into hist_xray set hcode = '33333', req_no = 'Q0001', hn = '77', xrayroom = 'X', reqno = '2', resvalue = 'clear', resdate = '2026-11-01'",
+                "insert into hist_treat set hcode = '33333', refer_no = 'Q0001', hn = '77', subsuffix = '1', makedate = '2026-11-01', stockname = 'Insulin'",
+                // the download state of a consult and a refer-back that this hospital sent
+                "insert into referout_consult set hcode = '11111', refer_no = '11111000021', is_save = 1, is_download = '1'",
+                "insert into referback set hcode = '11111', refer_no = 'B0009', is_save = 1, is_download = 1");
+            TestDb.Run(S,
+                "insert into referout_consult (from_hospcode, refer_no, refer_date) values ('11111', '11111000021', '2026-12-01')",
+                "insert into referback (refer_no, refer_date) values ('B0009', '2026-12-01')");
+
+            SyncNow();
+
+            Assert.Equal(1, Count(S, "referout_consult_reply where referout_no = '22222000011'"));
+            Assert.Equal(1, Count(S, "referout_reply_diag where referout_no = '22222000011'"));
+            Assert.Equal(1, Count(C, "referout_consult where refer_no = '22222000011' and is_save = 1"));
+
+            Assert.Equal(1, Count(S, "referback_reply where referback_no = 'B0001' and fname = 'Somsri'"));
+            foreach (string table in new[] { "diag", "drug", "lab", "medical", "treat", "xray" })
+            {
+                Assert.True(Count(S, "referback_reply_" + table + " where referback_no = 'B0001'") == 1, table);
+            }
+            Assert.Equal(1, Count(C, "referback where refer_no = 'B0001' and is_save = 1"));
+
+            Assert.Equal(1, Count(S, "referout_qc where referout_no = '11111000001' and doctor = 'Dr. A'"));
+            Assert.Equal(1, Count(C, "referout_qc where is_download = 1"));
+
+            // forwarded: downloaded into referout, then its download state and forward flag taken
+            Assert.Equal(1, Count(S, "referout where refer_no = '11111000009' and from_hospcode = '33333' and is_download = '3' and forward_flag = 'Y'"));
+            Assert.Equal(1, Count(C, "referout where refer_no = '11111000009' and is_forward_download = 1 and is_fw_download = 1"));
+
+            Assert.Equal(1, Count(S, "hist_info where req_no = 'Q0001' and fname = 'Mana'"));
+            foreach (string table in new[] { "hist_drug", "hist_lab", "hist_xray" })
+            {
+                Assert.True(Count(S, table + " where req_no = 'Q0001'") == 1, table);
+            }
+            Assert.Equal(1, Count(S, "hist_treat where refer_no = 'Q0001' and stockname = 'Insulin'"));
+            Assert.Equal("ok", TestDb.Scalar(C, "select status from histlog where req_no = 'Q0001'"));
+
+            Assert.Equal("1", TestDb.Scalar(S, "select is_download from referout_consult where refer_no = '11111000021'"));
+            Assert.Equal("1", TestDb.Scalar(S, "select is_download from referback where refer_no = 'B0009'"));
+        }
+
+        [Fact]
+        public void WrongPasscode_LeavesTheProgramsDatabaseUnchanged()
+        {
+            TestDb.Run(C, "insert into referout set " + Referral + ", refer_no = '22222000001', refertype_id = '01'");
+            Properties.Settings.Default.Passcode = "wrong";
+            Properties.Settings.Default.Save();
+
+            SyncNow();
+
+            Assert.Equal(0, Count(S, "referout_reply"));
+            Assert.Equal(0, Count(C, "referout where is_save = 1"));
+        }
     }
 }
