@@ -99,5 +99,27 @@ namespace ThaiReferSync.Tests
             Assert.Equal("cancel", Status("R5"));
             Assert.Equal(0L, TestDb.Scalar(C, "select count(*) from hist_info"));
         }
+        [Fact]
+        public void WithoutRequestKey_StaffSignIn_ThenTheHistoryIsSent()
+        {
+            TestDb.Run(TestDb.Self, "insert into users (user_id, user_name, user_password) values ('n1', 'Nurse A', 'pw')");
+            Request("R6", "3100000000005", "K9");
+            FormDriver.WhenShown<frmHistPopup>(popup =>
+            {
+                FormDriver.WhenShown<frmLogin>(login =>
+                {
+                    login.Controls.Find("txtUser", true)[0].Text = "n1";
+                    login.Controls.Find("txtPassword", true)[0].Text = "pw";
+                    FormDriver.Click(login, "btnOK");
+                });
+                FormDriver.Click(popup, "simpleButton1");
+            });
+
+            Tick();
+
+            Assert.Equal("res", Status("R6"));
+            Assert.Equal("Nurse A", TestDb.Scalar(C, "select res_name from histlog where req_no = 'R6'"));
+            Assert.Equal("HbA1c", TestDb.Scalar(C, "select labname from hist_lab where req_no = 'R6'"));
+        }
     }
 }
