@@ -26,8 +26,9 @@ namespace ThaiReferSync
             {
                 TextBox box = new TextBox { Name = "txt" + TextSettings[i, 0], Dock = DockStyle.Fill };
                 box.UseSystemPasswordChar = TextSettings[i, 0].EndsWith("Password");
-                tableLayoutPanel1.Controls.Add(new Label { Text = TextSettings[i, 1], AutoSize = true, Anchor = AnchorStyles.Left });
-                tableLayoutPanel1.Controls.Add(box);
+                // Below the four rows of the designer (active flag and the three choice lists).
+                tableLayoutPanel1.Controls.Add(new Label { Text = TextSettings[i, 1], AutoSize = true, Anchor = AnchorStyles.Left }, 0, 4 + i);
+                tableLayoutPanel1.Controls.Add(box, 1, 4 + i);
                 textBoxes.Add(TextSettings[i, 0], box);
             }
         }

@@ -68,7 +68,10 @@ namespace ThaiReferSync.Tests
             Properties.Settings s = Properties.Settings.Default;
             foreach (SettingsProperty p in s.Properties)
             {
-                s[p.Name] = TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString((string)p.DefaultValue);
+                if (p.Attributes.ContainsKey(typeof(UserScopedSettingAttribute)))
+                {
+                    s[p.Name] = TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString((string)p.DefaultValue);
+                }
             }
             s.Self_Hospcode = Hospcode;
             s.Passcode = Passcode;

@@ -211,27 +211,21 @@ namespace ThaiReferSync.Properties {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("server=127.0.0.1;UID=refer;PWD=refer;Database='referdb_dw'")]
         public string Central_ConnectionString {
             get {
                 return ((string)(this["Central_ConnectionString"]));
             }
-            set {
-                this["Central_ConnectionString"] = value;
-            }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8733/")]
         public string EKGConsult_Address {
             get {
                 return ((string)(this["EKGConsult_Address"]));
-            }
-            set {
-                this["EKGConsult_Address"] = value;
             }
         }
     }
