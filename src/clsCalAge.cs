@@ -12,21 +12,16 @@ namespace ThaiReferSync
 
         public clsCalAge(DateTime now, DateTime birth)
         {
-            years = now.Year - birth.Year;
-            months = now.Month - birth.Month;
-            days = now.Day - birth.Day;
-            if (days < 0)
+            // Whole months first; a birthday on a day the month lacks (31st, 29 February) falls
+            // on its last day. The days are what is left after them.
+            int totalMonths = (now.Year - birth.Year) * 12 + now.Month - birth.Month;
+            if (birth.AddMonths(totalMonths) > now)
             {
-                // Borrow the length of the month before the current one.
-                DateTime previous = now.AddMonths(-1);
-                days += DateTime.DaysInMonth(previous.Year, previous.Month);
-                months--;
+                totalMonths--;
             }
-            if (months < 0)
-            {
-                months += 12;
-                years--;
-            }
+            years = totalMonths / 12;
+            months = totalMonths % 12;
+            days = (now.Date - birth.AddMonths(totalMonths).Date).Days;
         }
 
         public override string ToString()

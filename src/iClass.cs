@@ -1282,6 +1282,7 @@ namespace ThaiReferSync
                     break;
                 }
             }
+            reader.Close();
             return result;
         }
         //
