@@ -25,7 +25,7 @@ namespace ThaiReferSync.Tests
         {
             using (frmMain form = new frmMain())
             {
-                ToolStripButton sync = (ToolStripButton)typeof(frmMain).GetField("Synchronize_DW", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                ToolStripButton sync = FormDriver.Field<ToolStripButton>(form, "Synchronize_DW");
                 for (int i = 0; i < times; i++)
                 {
                     sync.PerformClick();

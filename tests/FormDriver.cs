@@ -25,9 +25,21 @@ namespace ThaiReferSync.Tests
             timer.Start();
         }
 
+        /// <summary>A control or component the form's designer holds in a private field.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
         public static void Click(Form form, string button)
         {
-            ((Button)form.GetType().GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+            Field<Button>(form, button).PerformClick();
+        }
+
+        /// <summary>One tick of a timer, as its interval would raise it.</summary>
+        public static void RaiseTick(Timer timer)
+        {
+            typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
         }
     }
 }

@@ -47,8 +47,7 @@ namespace ThaiReferSync.Tests
         {
             using (frmMain form = new frmMain())
             {
-                Timer timer = (Timer)typeof(frmMain).GetField("tGetData_ReferIn", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
+                FormDriver.RaiseTick(FormDriver.Field<Timer>(form, "tGetData_ReferIn"));
             }
         }
 

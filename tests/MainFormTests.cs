@@ -8,16 +8,6 @@ namespace ThaiReferSync.Tests
     [Collection("database")]
     public class MainFormTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        private static void RaiseTick(Timer timer)
-        {
-            typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
-        }
-
         [Fact]
         public void MainForm_TimersAndSyncButton_RunTheirHandlers()
         {
@@ -28,17 +18,17 @@ namespace ThaiReferSync.Tests
             {
                 foreach (string name in new[] { "tGetData_ReferIn", "tDownload_From_DW" })
                 {
-                    Timer timer = Field<Timer>(form, name);
+                    Timer timer = FormDriver.Field<Timer>(form, name);
                     Assert.True(timer.Enabled && timer.Interval > 0, name);
                     // Each tick handler stops its timer while it works and starts it again after.
                     timer.Stop();
-                    RaiseTick(timer);
+                    FormDriver.RaiseTick(timer);
                     Assert.True(timer.Enabled, name);
                 }
 
-                Timer download = Field<Timer>(form, "tDownload_From_DW");
+                Timer download = FormDriver.Field<Timer>(form, "tDownload_From_DW");
                 download.Stop();
-                Field<ToolStripButton>(form, "Synchronize_DW").PerformClick();
+                FormDriver.Field<ToolStripButton>(form, "Synchronize_DW").PerformClick();
                 Assert.True(download.Enabled);
             }
         }

@@ -13,11 +13,6 @@ namespace ThaiReferSync.Tests
             TestDb.Reset();
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         [Fact]
         public void SettingsDialog_SavesTheSettings_WhileTheDownloadTimerWaits()
         {
@@ -25,7 +20,7 @@ namespace ThaiReferSync.Tests
             string hisTypeShown = null;
             using (frmMain form = new frmMain())
             {
-                Timer download = Field<Timer>(form, "tDownload_From_DW");
+                Timer download = FormDriver.Field<Timer>(form, "tDownload_From_DW");
                 FormDriver.WhenShown<frmConfigDB_Self>(dialog =>
                 {
                     pausedWhileOpen = !download.Enabled;
@@ -35,7 +30,7 @@ namespace ThaiReferSync.Tests
                     hisType.SelectedValue = "JHCIS";
                     FormDriver.Click(dialog, "btnSave");
                 });
-                Field<ToolStripButton>(form, "toolStripButton1").PerformClick();
+                FormDriver.Field<ToolStripButton>(form, "toolStripButton1").PerformClick();
                 Assert.True(download.Enabled);
             }
 
