@@ -350,13 +350,14 @@ namespace ThaiReferSync
 
         private void ตงคาการทำงานToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The download timer is stopped before the settings dialog opens. This handler does
-            // not restart it; toolStripButton1_Click does.
             tDownload_From_DW.Enabled = false;
             tDownload_From_DW.Stop();
 
             frmConfigDB_Self _frmConfigDB_Self = new frmConfigDB_Self();
             _frmConfigDB_Self.ShowDialog(this);
+
+            tDownload_From_DW.Enabled = true;
+            tDownload_From_DW.Start();
         }
 
         private void simpleButton4_Click(object sender, EventArgs e)

@@ -22,9 +22,15 @@ mysql referdb < sql/referdb.sql
 mysql hisdb < stubs/hisdb.sql
 mysql referdb_dw < stubs/ReferServer/referdb_dw.sql
 
-pkill -f ReferServer.exe || true
+# Ends only the stand-in that an earlier run started, by the id it kept.
+if [ -f /tmp/referserver.pid ]; then
+  pid=$(cat /tmp/referserver.pid)
+  kill "$pid" 2>/dev/null || true
+  for i in $(seq 1 10); do kill -0 "$pid" 2>/dev/null || break; sleep 1; done
+fi
 dotnet build stubs/ReferServer/ReferServer.csproj -nologo -v q >/dev/null
 nohup mono stubs/ReferServer/bin/Debug/net48/ReferServer.exe > /tmp/referserver.log 2>&1 &
+echo $! > /tmp/referserver.pid
 for i in $(seq 1 30); do
   curl -s -o /dev/null http://127.0.0.1:8732/api/ && break
   sleep 1

@@ -21,6 +21,10 @@ namespace ThaiReferSync.Tests
             using (frmMain form = new frmMain())
             {
                 Timer download = FormDriver.Field<Timer>(form, "tDownload_From_DW");
+                FormDriver.WhenShown<frmConfigDB_Self>(dialog => FormDriver.Click(dialog, "btnCancel"));
+                FormDriver.Field<ToolStripMenuItem>(form, "ตงคาการทำงานToolStripMenuItem").PerformClick();
+                Assert.True(download.Enabled);
+
                 FormDriver.WhenShown<frmConfigDB_Self>(dialog =>
                 {
                     pausedWhileOpen = !download.Enabled;
