@@ -76,23 +76,23 @@ namespace ThaiReferSync
                 conStr += " amppart, chwpart, pttype_id, pttype_name, pttypeno, hospmain, hospsub, ";
                 conStr += " drugallergy, user_save, father, mother) ";
 
-                conStr += " values('" + hcode + "','" + req_no + "','" + cid + "','" + hn + "', ";
-                conStr += " '" + pname + "','" + fname + "','" + lname + "','" + age + "','" + sex + "','" + addrpart + "', ";
-                conStr += " '" + moopart
-                    + "','" + tmbpart + "','" + amppart + "','" + chwpart + "','" + pttype_id + "', ";
+                conStr += " values(" + Param(hcode) + "," + Param(req_no) + "," + Param(cid) + "," + Param(hn) + ", ";
+                conStr += " " + Param(pname) + "," + Param(fname) + "," + Param(lname) + "," + Param(age) + "," + Param(sex) + "," + Param(addrpart) + ", ";
+                conStr += " " + Param(moopart)
+                    + "," + Param(tmbpart) + "," + Param(amppart) + "," + Param(chwpart) + "," + Param(pttype_id) + ", ";
 
-                conStr += " '" + pttype_name + "','" + pttypeno + "','" + hospmain + "','" + hospsub + "', ";
-                conStr += " '" + drugallergy + "', ";
+                conStr += " " + Param(pttype_name) + "," + Param(pttypeno) + "," + Param(hospmain) + "," + Param(hospsub) + ", ";
+                conStr += " " + Param(drugallergy) + ", ";
 
-                conStr += " '" + an + "','" + father + "','" + mother + "')";
+                conStr += " " + Param(an) + "," + Param(father) + "," + Param(mother) + ")";
 
-                int v1 = iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                int v1 = iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                 if (v1 > 0)
                 {
                     List<ThaiReferSync.ws.DB_Req_Drug> _db_req_drug = new List<ThaiReferSync.ws.DB_Req_Drug>(wsServiceClient.wsGetData_Req_Drug(_db_req_info.hcode, req_no));
 
-                    conStr = "delete from hist_drug where hcode = '" + _db_req_info.hcode + "' and req_no = '" + req_no + "' ";
+                    conStr = "delete from hist_drug where hcode = " + Param(_db_req_info.hcode) + " and req_no = " + Param(req_no) + " ";
                     long v = 1;
                     foreach (ThaiReferSync.ws.DB_Req_Drug _info in _db_req_drug)
                     {
@@ -104,10 +104,10 @@ namespace ThaiReferSync
                                 DateTime timeH = Convert.ToDateTime(_info.makedate.ToString());
                                 string md = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
 
-                                conStr = "insert into hist_drug(hcode, req_no, hn, subsuffix, makedate, stockname, touse, toorder, memo1, memo2) values('";
-                                conStr += Properties.Settings.Default.Self_Hospcode + "','" + req_no + "', '" + hn + "', '" + v + "', '" + md + "', '";
-                                conStr += _info.stockname.Replace("'", "") + "', '" + _info.touse.Replace("'", "") + "', '" + _info.toorder.Replace("'", "") + "', '" + _info.memo1.Replace("'", "") + "', '" + _info.memo2.Replace("'", "") + "')";
-                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                conStr = "insert into hist_drug(hcode, req_no, hn, subsuffix, makedate, stockname, touse, toorder, memo1, memo2) values(";
+                                conStr += Param(Properties.Settings.Default.Self_Hospcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(v) + ", " + Param(md) + ", ";
+                                conStr += Param(_info.stockname.Replace("'", "")) + ", " + Param(_info.touse.Replace("'", "")) + ", " + Param(_info.toorder.Replace("'", "")) + ", " + Param(_info.memo1.Replace("'", "")) + ", " + Param(_info.memo2.Replace("'", "")) + ")";
+                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             }
 
                         }
@@ -121,7 +121,7 @@ namespace ThaiReferSync
 
                     List<ThaiReferSync.ws.DB_Req_Lab> _db_req_lab = new List<ThaiReferSync.ws.DB_Req_Lab>(wsServiceClient.wsGetData_Req_Lab(_db_req_info.hcode, req_no));
 
-                    conStr = "delete from hist_lab where hcode = '" + _db_req_info.hcode + "' and req_no = '" + req_no + "' ";
+                    conStr = "delete from hist_lab where hcode = " + Param(_db_req_info.hcode) + " and req_no = " + Param(req_no) + " ";
                     foreach (ThaiReferSync.ws.DB_Req_Lab _info in _db_req_lab)
                     {
                         try
@@ -131,11 +131,11 @@ namespace ThaiReferSync
                             {
                                 DateTime timeH = Convert.ToDateTime(_info.resdate.ToString());
                                 string rd = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
-                                conStr = "insert into hist_lab(hcode, req_no, hn, labroom, reqno, labname, resvalue, norvalue, resdate) values('";
-                                conStr += Properties.Settings.Default.Self_Hospcode + "','" + req_no + "', '" + hn + "', '" + _info.labroom + "', '" + _info.reqno + "', '";
-                                conStr += _info.labname.Replace("'", "") + "', '" + _info.resvalue.Replace("'", "") + "', '" + _info.norvalue.Replace("'", "") + "', '";
-                                conStr += rd + "') ";
-                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                conStr = "insert into hist_lab(hcode, req_no, hn, labroom, reqno, labname, resvalue, norvalue, resdate) values(";
+                                conStr += Param(Properties.Settings.Default.Self_Hospcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(_info.labroom) + ", " + Param(_info.reqno) + ", ";
+                                conStr += Param(_info.labname.Replace("'", "")) + ", " + Param(_info.resvalue.Replace("'", "")) + ", " + Param(_info.norvalue.Replace("'", "")) + ", ";
+                                conStr += Param(rd) + ") ";
+                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             }
 
                         }
@@ -147,8 +147,8 @@ namespace ThaiReferSync
                         v++;
                     }
 
-                    conStr = "select * from hist_xray where req_no = '" + req_no + "' ";
-                    DataTable dt = iClass.GetDataTable(_connstring, conStr, "SQL Server", "wcf");
+                    conStr = "select * from hist_xray where req_no = " + Param(req_no) + " ";
+                    DataTable dt = iClass.GetDataTable(_connstring, conStr, "SQL Server", "wcf", TakeParams());
                     if (dt.Rows.Count > 0)
                     {
                         for(int z = 0; z < dt.Rows.Count; z++)
@@ -158,17 +158,17 @@ namespace ThaiReferSync
                             {
                                 DateTime timeH = Convert.ToDateTime(dt.Rows[z]["resdate"].ToString());
                                 string rd = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
-                                conStr = "insert into hist_xray(hcode, req_no, hn, xrayroom, reqno, resvalue, resdate) values('";
-                                conStr += Properties.Settings.Default.Self_Hospcode + "','" + req_no + "', '" + hn + "', '" + dt.Rows[z]["xrayroom"].ToString() + "', '" + dt.Rows[z]["reqno"].ToString() + "', '";
-                                conStr += dt.Rows[z]["resvalue"].ToString().Replace("'", "") + "', '";
-                                conStr += rd + "') ";
-                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                conStr = "insert into hist_xray(hcode, req_no, hn, xrayroom, reqno, resvalue, resdate) values(";
+                                conStr += Param(Properties.Settings.Default.Self_Hospcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(dt.Rows[z]["xrayroom"].ToString()) + ", " + Param(dt.Rows[z]["reqno"].ToString()) + ", ";
+                                conStr += Param(dt.Rows[z]["resvalue"].ToString().Replace("'", "")) + ", ";
+                                conStr += Param(rd) + ") ";
+                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             }
                         }
                     }
 
-                    conStr = "select * from hist_treat where refer_no = '" + req_no + "' ";
-                    DataTable dt1 = iClass.GetDataTable(_connstring, conStr, "SQL Server", "wcf");
+                    conStr = "select * from hist_treat where refer_no = " + Param(req_no) + " ";
+                    DataTable dt1 = iClass.GetDataTable(_connstring, conStr, "SQL Server", "wcf", TakeParams());
                     if (dt1.Rows.Count > 0)
                     {
                         for (int z = 0; z < dt1.Rows.Count; z++)
@@ -178,10 +178,10 @@ namespace ThaiReferSync
                             {
                                 DateTime timeH = Convert.ToDateTime(dt1.Rows[z]["makedate"].ToString());
                                 string md = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
-                                conStr = "insert into hist_treat(hcode, refer_no, hn, subsuffix, makedate, stockname) values('";
-                                conStr += Properties.Settings.Default.Self_Hospcode + "','" + req_no + "', '" + hn + "', '" + dt1.Rows[z]["subsuffix"].ToString() + "', '" + md + "', '";
-                                conStr += dt1.Rows[z]["stockname"].ToString().Replace("'", "") + "') ";
-                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                conStr = "insert into hist_treat(hcode, refer_no, hn, subsuffix, makedate, stockname) values(";
+                                conStr += Param(Properties.Settings.Default.Self_Hospcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(dt1.Rows[z]["subsuffix"].ToString()) + ", " + Param(md) + ", ";
+                                conStr += Param(dt1.Rows[z]["stockname"].ToString().Replace("'", "")) + ") ";
+                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             }
                         }
                     }
@@ -211,12 +211,12 @@ namespace ThaiReferSync
 
                     string v1 = iClass.GetFormatDate(_db_referoutDW.refer_date.Value, false, ConfigDB.GetSelfDBType());
                     string v2 = iClass.GetFormatDate(_db_referoutDW.expire_date.Value, false, ConfigDB.GetSelfDBType());
-                    string v3 = "'" + iClass.GetFormatDate(System.DateTime.Now, false, ConfigDB.GetSelfDBType()) + "'";
+                    string v3 = Param(iClass.GetFormatDate(System.DateTime.Now, false, ConfigDB.GetSelfDBType()));
                     string conscious = "";
                     string e = "";
                     string v = _db_referoutDW.v;
                     string m = _db_referoutDW.m;
-                    string evm = "NULL";
+                    string evm = null;
                     string pupilr = _db_referoutDW.pupilr;
                     string pupill = _db_referoutDW.pupill;
                     string t = _db_referoutDW.t;
@@ -231,7 +231,7 @@ namespace ThaiReferSync
 
                     if (_db_referoutDW.conscious == null || _db_referoutDW.conscious.ToString() == "")
                     {
-                        conscious = "NULL";
+                        conscious = null;
                     }
                     else
                     {
@@ -330,7 +330,7 @@ namespace ThaiReferSync
 
                     if (_db_referoutDW.ClinicGroup == null || _db_referoutDW.ClinicGroup.ToString() == "")
                     {
-                        clinicgroup = "NULL";
+                        clinicgroup = null;
                     }
                     else
                     {
@@ -339,7 +339,7 @@ namespace ThaiReferSync
                     
                     if (_db_referoutDW.ClinicSub == null || _db_referoutDW.ClinicSub.ToString() == "")
                     {
-                        ClinicSub = "NULL";
+                        ClinicSub = null;
                     }
                     else
                     {
@@ -355,31 +355,31 @@ namespace ThaiReferSync
                     conStr += " coordinate_id, memo, memodiag, drugallergy, cc,vn,user_save, ";
                     conStr += " conscious, e, v, m, evm_total, pupil_right, pupil_left,t,p,r,bp,spo2, ";
                     conStr += " Send_spclty_id,load_date,load_time,clinicgroup,clinicsub,father,mother,from_hospcode,is_upload) ";
-                    conStr += " values('" + _db_referoutDW.refer_no + "','" + _db_referoutDW.refertype_id + "', '" + v1 + "', ";
-                    conStr += " '" + _db_referoutDW.refer_time + "', '" + _db_referoutDW.station_id + "', '" + _db_referoutDW.station_name + "', ";
-                    conStr += " '" + _db_referoutDW.location_id + "', '" + _db_referoutDW.location_name + "', ";
-                    conStr += " '" + _db_referoutDW.cid + "', '" + _db_referoutDW.hn + "', ";
-                    conStr += " '" + _db_referoutDW.pname + "', '" + _db_referoutDW.fname + "','" + _db_referoutDW.lname + "', ";
-                    conStr += " '" + _db_referoutDW.age + "', '" + _db_referoutDW.sex + "', '" + _db_referoutDW.addrpart + "', '" + _db_referoutDW.moopart + "', ";
-                    conStr += " '" + _db_referoutDW.tmbpart + "', '" + _db_referoutDW.amppart + "', '" + _db_referoutDW.chwpart + "', ";
-                    conStr += " '" + _db_referoutDW.pttype_id + "', '" + _db_referoutDW.pttype_name + "', ";
-                    conStr += " '" + _db_referoutDW.pttypeno + "', '" + _db_referoutDW.hospmain + "', ";
-                    conStr += " '" + _db_referoutDW.hospsub + "', '" + _db_referoutDW.typept_id + "', '" + _db_referoutDW.strength_id + "', ";
-                    conStr += " '" + _db_referoutDW.doctor_id + "','" + _db_referoutDW.doctor_name + "', ";
-                    conStr += " '" + _db_referoutDW.refer_hospcode + "', '" + _db_referoutDW.cause_referout_id + "', ";
-                    conStr += " '" + v2 + "', '" + _db_referoutDW.loads_id + "', '" + _db_referoutDW.is_coordinate_not + "', ";
-                    conStr += " '" + _db_referoutDW.is_coordinate_no + "', '" + _db_referoutDW.is_coordinate_doctor + "', ";
-                    conStr += " '" + _db_referoutDW.is_coordinate_nurse + "', '" + _db_referoutDW.is_dead_refer + "', ";
-                    conStr += " '" + _db_referoutDW.is_dead_er + "', '" + _db_referoutDW.is_dead_ward + "', ";
-                    conStr += " '" + _db_referoutDW.coordinate_id + "', '" + _db_referoutDW.memo.Replace("'", "") + "', ";
-                    conStr += " '" + _db_referoutDW.memodiag.Replace("'", "") + "', '" + _db_referoutDW.drugallergy + "', '" + _db_referoutDW.cc + "', ";
-                    conStr += " '" + _db_referoutDW.vn + "', '" + _db_referoutDW.user_save + "', ";
-                    conStr += " " + conscious + ",'" + e + "','" + v + "','" + m + "', ";
-                    conStr += " '" + evm + "','" + pupilr + "','" + pupill + "','" + t + "','" + p + "','" + r + "','" + bp + "','" + spo2 + "', ";
-                    conStr += " '" + Send_spclty_id + "'," + v3 + ",'" + Load_time + "','" + clinicgroup + "','" + ClinicSub + "', ";
-                    conStr += " '" + _db_referoutDW.Father + "','" + _db_referoutDW.Mother + "','" + _db_referoutDW.from_hospcode + "',1) ";
+                    conStr += " values(" + Param(_db_referoutDW.refer_no) + "," + Param(_db_referoutDW.refertype_id) + ", " + Param(v1) + ", ";
+                    conStr += " " + Param(_db_referoutDW.refer_time) + ", " + Param(_db_referoutDW.station_id) + ", " + Param(_db_referoutDW.station_name) + ", ";
+                    conStr += " " + Param(_db_referoutDW.location_id) + ", " + Param(_db_referoutDW.location_name) + ", ";
+                    conStr += " " + Param(_db_referoutDW.cid) + ", " + Param(_db_referoutDW.hn) + ", ";
+                    conStr += " " + Param(_db_referoutDW.pname) + ", " + Param(_db_referoutDW.fname) + "," + Param(_db_referoutDW.lname) + ", ";
+                    conStr += " " + Param(_db_referoutDW.age) + ", " + Param(_db_referoutDW.sex) + ", " + Param(_db_referoutDW.addrpart) + ", " + Param(_db_referoutDW.moopart) + ", ";
+                    conStr += " " + Param(_db_referoutDW.tmbpart) + ", " + Param(_db_referoutDW.amppart) + ", " + Param(_db_referoutDW.chwpart) + ", ";
+                    conStr += " " + Param(_db_referoutDW.pttype_id) + ", " + Param(_db_referoutDW.pttype_name) + ", ";
+                    conStr += " " + Param(_db_referoutDW.pttypeno) + ", " + Param(_db_referoutDW.hospmain) + ", ";
+                    conStr += " " + Param(_db_referoutDW.hospsub) + ", " + Param(_db_referoutDW.typept_id) + ", " + Param(_db_referoutDW.strength_id) + ", ";
+                    conStr += " " + Param(_db_referoutDW.doctor_id) + "," + Param(_db_referoutDW.doctor_name) + ", ";
+                    conStr += " " + Param(_db_referoutDW.refer_hospcode) + ", " + Param(_db_referoutDW.cause_referout_id) + ", ";
+                    conStr += " " + Param(v2) + ", " + Param(_db_referoutDW.loads_id) + ", " + Param(_db_referoutDW.is_coordinate_not) + ", ";
+                    conStr += " " + Param(_db_referoutDW.is_coordinate_no) + ", " + Param(_db_referoutDW.is_coordinate_doctor) + ", ";
+                    conStr += " " + Param(_db_referoutDW.is_coordinate_nurse) + ", " + Param(_db_referoutDW.is_dead_refer) + ", ";
+                    conStr += " " + Param(_db_referoutDW.is_dead_er) + ", " + Param(_db_referoutDW.is_dead_ward) + ", ";
+                    conStr += " " + Param(_db_referoutDW.coordinate_id) + ", " + Param(_db_referoutDW.memo.Replace("'", "")) + ", ";
+                    conStr += " " + Param(_db_referoutDW.memodiag.Replace("'", "")) + ", " + Param(_db_referoutDW.drugallergy) + ", " + Param(_db_referoutDW.cc) + ", ";
+                    conStr += " " + Param(_db_referoutDW.vn) + ", " + Param(_db_referoutDW.user_save) + ", ";
+                    conStr += " " + Param(conscious) + "," + Param(e) + "," + Param(v) + "," + Param(m) + ", ";
+                    conStr += " " + Param(evm) + "," + Param(pupilr) + "," + Param(pupill) + "," + Param(t) + "," + Param(p) + "," + Param(r) + "," + Param(bp) + "," + Param(spo2) + ", ";
+                    conStr += " " + Param(Send_spclty_id) + "," + v3 + "," + Param(Load_time) + "," + Param(clinicgroup) + "," + Param(ClinicSub) + ", ";
+                    conStr += " " + Param(_db_referoutDW.Father) + "," + Param(_db_referoutDW.Mother) + "," + Param(_db_referoutDW.from_hospcode) + ",1) ";
 
-                    int v4 = iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                    int v4 = iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                     if (v4 > 0)
                     {
                         wsServiceClient.wsUpdate_ReferOut_forward(_db_referoutDW.hcode, _db_referoutDW.refer_no);

@@ -93,7 +93,7 @@ namespace ThaiReferSync
                 string clinicgroup_chk = dtRoot.Rows[0]["ClinicGroup"].ToString();
                 string clinicsub_chk = dtRoot.Rows[0]["ClinicSub"].ToString();
                 string loadtime_chk = dtRoot.Rows[0]["Load_time"].ToString();
-                if (dtRoot.Rows[0]["conscious"].ToString() == null || dtRoot.Rows[0]["conscious"].ToString() == "") { conscious_chk = "NULL"; }
+                if (dtRoot.Rows[0]["conscious"].ToString() == null || dtRoot.Rows[0]["conscious"].ToString() == "") { conscious_chk = null; }
                 if (dtRoot.Rows[0]["e"].ToString() == null || dtRoot.Rows[0]["e"].ToString() == "") { e_chk = ""; }
                 if (dtRoot.Rows[0]["v"].ToString() == null || dtRoot.Rows[0]["v"].ToString() == "") { v_chk = ""; }
                 if (dtRoot.Rows[0]["m"].ToString() == null || dtRoot.Rows[0]["m"].ToString() == "") { m_chk = ""; }
@@ -110,16 +110,16 @@ namespace ThaiReferSync
                 if (dtRoot.Rows[0]["ClinicSub"].ToString() == null || dtRoot.Rows[0]["ClinicSub"].ToString() == "") { clinicsub_chk = ""; }
                 if (dtRoot.Rows[0]["Load_time"].ToString() == null || dtRoot.Rows[0]["Load_time"].ToString() == "") { loadtime_chk = ""; }
                 strSQL = " select * from referout_reply ";
-                strSQL += " where referout_no = '" + dtRoot.Rows[0]["refer_no"].ToString() + "' ";
+                strSQL += " where referout_no = " + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
                 strSQL += " and receive_no is not null ";
 
-                DataTable dt = iClass.GetDataTable(ConfigDB.GetConnectionString(), strSQL, ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                DataTable dt = iClass.GetDataTable(ConfigDB.GetConnectionString(), strSQL, ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                 //ถ้ายังไม่เคยมีข้อมูล ให้เพิ่ม
 
                 if (dt.Rows.Count == 0)
                 {
-                    strSQL = "delete from referout_reply where referout_no = '" + dtRoot.Rows[0]["refer_no"].ToString() + "' ";
-                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                    strSQL = "delete from referout_reply where referout_no = " + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
+                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                     //เพิ่มข้อมูลใบ Refer
                     strSQL = "insert into referout_reply";
@@ -141,40 +141,40 @@ namespace ThaiReferSync
                         app_date_reply = iClass.GetFormatDate(Convert.ToDateTime(dtRoot.Rows[0]["app_date"].ToString()), false, ConfigDB.GetSelfDBType());
                     }
                     strSQL += " showdata_date, showdata_time,warfarin_note,ett_no,ett_mark,sync_memo,refer_no_his,level_acute) ";
-                    strSQL += " values('" + dtRoot.Rows[0]["hcode"].ToString() + "','" + dtRoot.Rows[0]["refer_no"].ToString() + "',";
-                    strSQL += "'" + dtRoot.Rows[0]["refertype_id"].ToString() + "', ";
-                    strSQL += " '" + referout_chk + "','" + dtRoot.Rows[0]["refer_time"].ToString() + "','" + dtRoot.Rows[0]["station_id"].ToString() + "', '" + dtRoot.Rows[0]["station_name"].ToString() + "', ";
-                    strSQL += " '" + dtRoot.Rows[0]["location_id"].ToString() + "','" + dtRoot.Rows[0]["location_name"].ToString() + "','" + dtRoot.Rows[0]["cid"].ToString() + "', ";
-                    strSQL += " '" + dtRoot.Rows[0]["hn"].ToString() + "','" + dtRoot.Rows[0]["pname"].ToString() + "','" + dtRoot.Rows[0]["fname"].ToString() + "', ";
-                    strSQL += " '" + dtRoot.Rows[0]["lname"].ToString() + "','" + dtRoot.Rows[0]["age"].ToString() + "','" + dtRoot.Rows[0]["sex"].ToString() + "', ";
-                    strSQL += " '" + dtRoot.Rows[0]["addrpart"].ToString() + "', ";
-                    strSQL += " '" + dtRoot.Rows[0]["moopart"].ToString() + "','" + dtRoot.Rows[0]["tmbpart"].ToString() + "','" + dtRoot.Rows[0]["amppart"].ToString() + "', ";
-                    strSQL += " '" + dtRoot.Rows[0]["chwpart"].ToString() + "','" + dtRoot.Rows[0]["pttype_id"].ToString() + "','" + dtRoot.Rows[0]["pttype_name"].ToString() + "', ";
-                    strSQL += " '" + dtRoot.Rows[0]["pttypeno"].ToString() + "','" + dtRoot.Rows[0]["hospmain"].ToString() + "','" + dtRoot.Rows[0]["hospsub"].ToString() + "', ";
-                    strSQL += " '" + dtRoot.Rows[0]["typept_id"].ToString() + "','" + dtRoot.Rows[0]["strength_id"].ToString() + "','" + dtRoot.Rows[0]["doctor_id"].ToString() + "', ";
-                    strSQL += " '" + dtRoot.Rows[0]["doctor_name"].ToString() + "','" + dtRoot.Rows[0]["refer_hospcode"].ToString() + "','" + dtRoot.Rows[0]["cause_referout_id"].ToString() + "', ";
-                    strSQL += " '" + expire_chk + "','" + dtRoot.Rows[0]["loads_id"].ToString() + "','" + dtRoot.Rows[0]["is_coordinate_doctor"].ToString() + "', ";
-                    strSQL += " '" + dtRoot.Rows[0]["is_coordinate_nurse"].ToString() + "','" + dtRoot.Rows[0]["coordinate_id"].ToString() + "','" + dtRoot.Rows[0]["memo"].ToString() + "', ";
-                    strSQL += " '" + dtRoot.Rows[0]["memodiag"].ToString() + "', '" + dtRoot.Rows[0]["drugallergy"].ToString() + "', '" + dtRoot.Rows[0]["cc"].ToString() + "', ";
-                    strSQL += " '" + dtRoot.Rows[0]["vn"].ToString() + "', '" + dtRoot.Rows[0]["user_save"].ToString() + "', "; 
-                    strSQL += " '" + conscious_chk + "','" + e_chk + "','" + v_chk + "', ";
-                    strSQL += " '" + m_chk + "','" + evm_total_chk + "','" + pupil_right_chk + "', ";
-                    strSQL += " '" + pupil_left_chk + "','" + t_chk + "','" + p_chk + "', ";
-                    strSQL += " '" + r_chk + "','" + bp_chk + "','" + spo2_chk + "', '" + dtRoot.Rows[0]["Father"].ToString() + "', '" + dtRoot.Rows[0]["Mother"].ToString() + "', ";
-                    strSQL += " '" + spclty_chk + "','" + loadtime_chk + "', '" + clinicgroup_chk + "', '" + clinicsub_chk + "', ";
+                    strSQL += " values(" + Param(dtRoot.Rows[0]["hcode"].ToString()) + "," + Param(dtRoot.Rows[0]["refer_no"].ToString()) + ",";
+                    strSQL += Param(dtRoot.Rows[0]["refertype_id"].ToString()) + ", ";
+                    strSQL += " " + Param(referout_chk) + "," + Param(dtRoot.Rows[0]["refer_time"].ToString()) + "," + Param(dtRoot.Rows[0]["station_id"].ToString()) + ", " + Param(dtRoot.Rows[0]["station_name"].ToString()) + ", ";
+                    strSQL += " " + Param(dtRoot.Rows[0]["location_id"].ToString()) + "," + Param(dtRoot.Rows[0]["location_name"].ToString()) + "," + Param(dtRoot.Rows[0]["cid"].ToString()) + ", ";
+                    strSQL += " " + Param(dtRoot.Rows[0]["hn"].ToString()) + "," + Param(dtRoot.Rows[0]["pname"].ToString()) + "," + Param(dtRoot.Rows[0]["fname"].ToString()) + ", ";
+                    strSQL += " " + Param(dtRoot.Rows[0]["lname"].ToString()) + "," + Param(dtRoot.Rows[0]["age"].ToString()) + "," + Param(dtRoot.Rows[0]["sex"].ToString()) + ", ";
+                    strSQL += " " + Param(dtRoot.Rows[0]["addrpart"].ToString()) + ", ";
+                    strSQL += " " + Param(dtRoot.Rows[0]["moopart"].ToString()) + "," + Param(dtRoot.Rows[0]["tmbpart"].ToString()) + "," + Param(dtRoot.Rows[0]["amppart"].ToString()) + ", ";
+                    strSQL += " " + Param(dtRoot.Rows[0]["chwpart"].ToString()) + "," + Param(dtRoot.Rows[0]["pttype_id"].ToString()) + "," + Param(dtRoot.Rows[0]["pttype_name"].ToString()) + ", ";
+                    strSQL += " " + Param(dtRoot.Rows[0]["pttypeno"].ToString()) + "," + Param(dtRoot.Rows[0]["hospmain"].ToString()) + "," + Param(dtRoot.Rows[0]["hospsub"].ToString()) + ", ";
+                    strSQL += " " + Param(dtRoot.Rows[0]["typept_id"].ToString()) + "," + Param(dtRoot.Rows[0]["strength_id"].ToString()) + "," + Param(dtRoot.Rows[0]["doctor_id"].ToString()) + ", ";
+                    strSQL += " " + Param(dtRoot.Rows[0]["doctor_name"].ToString()) + "," + Param(dtRoot.Rows[0]["refer_hospcode"].ToString()) + "," + Param(dtRoot.Rows[0]["cause_referout_id"].ToString()) + ", ";
+                    strSQL += " " + Param(expire_chk) + "," + Param(dtRoot.Rows[0]["loads_id"].ToString()) + "," + Param(dtRoot.Rows[0]["is_coordinate_doctor"].ToString()) + ", ";
+                    strSQL += " " + Param(dtRoot.Rows[0]["is_coordinate_nurse"].ToString()) + "," + Param(dtRoot.Rows[0]["coordinate_id"].ToString()) + "," + Param(dtRoot.Rows[0]["memo"].ToString()) + ", ";
+                    strSQL += " " + Param(dtRoot.Rows[0]["memodiag"].ToString()) + ", " + Param(dtRoot.Rows[0]["drugallergy"].ToString()) + ", " + Param(dtRoot.Rows[0]["cc"].ToString()) + ", ";
+                    strSQL += " " + Param(dtRoot.Rows[0]["vn"].ToString()) + ", " + Param(dtRoot.Rows[0]["user_save"].ToString()) + ", "; 
+                    strSQL += " " + Param(conscious_chk) + "," + Param(e_chk) + "," + Param(v_chk) + ", ";
+                    strSQL += " " + Param(m_chk) + "," + Param(evm_total_chk) + "," + Param(pupil_right_chk) + ", ";
+                    strSQL += " " + Param(pupil_left_chk) + "," + Param(t_chk) + "," + Param(p_chk) + ", ";
+                    strSQL += " " + Param(r_chk) + "," + Param(bp_chk) + "," + Param(spo2_chk) + ", " + Param(dtRoot.Rows[0]["Father"].ToString()) + ", " + Param(dtRoot.Rows[0]["Mother"].ToString()) + ", ";
+                    strSQL += " " + Param(spclty_chk) + "," + Param(loadtime_chk) + ", " + Param(clinicgroup_chk) + ", " + Param(clinicsub_chk) + ", ";
                     if (dtRoot.Rows[0]["save_date"].ToString() != "")
                     {
-                        strSQL += " '" + save_time_reply + "','" + dtRoot.Rows[0]["save_time"].ToString() + "', ";
+                        strSQL += " " + Param(save_time_reply) + "," + Param(dtRoot.Rows[0]["save_time"].ToString()) + ", ";
                     }
                     if (dtRoot.Rows[0]["app_date"].ToString() != "")
                     {
-                        strSQL += " '" + app_date_reply + "', ";
+                        strSQL += " " + Param(app_date_reply) + ", ";
                     }
-                    strSQL += " '" + download_chk + "','" + save_time_chk + "', '" + dtRoot.Rows[0]["warfarin_note"].ToString() + "', ";
-                    strSQL += " '" + dtRoot.Rows[0]["ett_no"].ToString() + "', '" + dtRoot.Rows[0]["ett_mark"].ToString() + "', '" + dtRoot.Rows[0]["sync_memo"].ToString() + "', ";
-                    strSQL += " '" + dtRoot.Rows[0]["refer_no_his"].ToString() + "', '" + dtRoot.Rows[0]["level_acute"].ToString() + "') ";
+                    strSQL += " " + Param(download_chk) + "," + Param(save_time_chk) + ", " + Param(dtRoot.Rows[0]["warfarin_note"].ToString()) + ", ";
+                    strSQL += " " + Param(dtRoot.Rows[0]["ett_no"].ToString()) + ", " + Param(dtRoot.Rows[0]["ett_mark"].ToString()) + ", " + Param(dtRoot.Rows[0]["sync_memo"].ToString()) + ", ";
+                    strSQL += " " + Param(dtRoot.Rows[0]["refer_no_his"].ToString()) + ", " + Param(dtRoot.Rows[0]["level_acute"].ToString()) + ") ";
                     script = "EEE";
-                    int chk = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                    int chk = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                     script = "FFF";
                     if (chk > 0)
                     {
@@ -230,19 +230,19 @@ namespace ThaiReferSync
                             json = sr.ReadToEnd();
                             DataTable dx = JsonConvert.DeserializeObject<DataTable>(json);
 
-                            strSQL = "delete from referout_reply_diag where hcode = '" + dtRoot.Rows[0]["hcode"].ToString() + "' and referout_no = '" + dtRoot.Rows[0]["refer_no"].ToString() + "'";
-                            iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            strSQL = "delete from referout_reply_diag where hcode = " + Param(dtRoot.Rows[0]["hcode"].ToString()) + " and referout_no = " + Param(dtRoot.Rows[0]["refer_no"].ToString());
+                            iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             for (int i = 0; i < dx.Rows.Count; i++)
                             {
                                 try
                                 {
                                     strSQL = "insert into referout_reply_diag (hcode, rec_no, referout_no, icd10, diagtype_id) "
-                                        + " values('" + dx.Rows[i]["hcode"].ToString() + "', "
-                                        + " '" + dx.Rows[i]["rec_no"].ToString() + "', "
-                                        + " '" + dx.Rows[i]["refer_no"].ToString() + "', "
-                                        + " '" + dx.Rows[i]["icd10"].ToString() + "', "
-                                        + " '" + dx.Rows[i]["diagtype_id"].ToString() + "')";
-                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                        + " values(" + Param(dx.Rows[i]["hcode"].ToString()) + ", "
+                                        + " " + Param(dx.Rows[i]["rec_no"].ToString()) + ", "
+                                        + " " + Param(dx.Rows[i]["refer_no"].ToString()) + ", "
+                                        + " " + Param(dx.Rows[i]["icd10"].ToString()) + ", "
+                                        + " " + Param(dx.Rows[i]["diagtype_id"].ToString()) + ")";
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                 }
                                 catch (Exception ee)
                                 {
@@ -266,8 +266,8 @@ namespace ThaiReferSync
                             json = sr.ReadToEnd();
                             DataTable dz = JsonConvert.DeserializeObject<DataTable>(json);
 
-                            strSQL = "delete from referout_reply_vitalsign where hcode = '" + dtRoot.Rows[0]["hcode"].ToString() + "' and referout_no = '" + dtRoot.Rows[0]["refer_no"].ToString() + "'";
-                            iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            strSQL = "delete from referout_reply_vitalsign where hcode = " + Param(dtRoot.Rows[0]["hcode"].ToString()) + " and referout_no = " + Param(dtRoot.Rows[0]["refer_no"].ToString());
+                            iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             for (int i = 0; i < dz.Rows.Count; i++)
                             {
                                 strSQL = "insert into referout_reply_vitalsign(hcode, referout_no, ";
@@ -275,53 +275,53 @@ namespace ThaiReferSync
                                 strSQL += "vital_time2,e2,v2,m2,pupil_r2,pupil_l2,t2,pr2,rr2,bp2,spo22, ";
                                 strSQL += "vital_time3,e3,v3,m3,pupil_r3,pupil_l3,t3,pr3,rr3,bp3,spo23, ";
                                 strSQL += "vital_time4,e4,v4,m4,pupil_r4,pupil_l4,t4,pr4,rr4,bp4,spo24) ";
-                                strSQL += "values('" + dz.Rows[i]["hcode"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["refer_no"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["vital_time1"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["e1"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["v1"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["m1"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["pupil_r1"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["pupil_l1"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["t1"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["pr1"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["rr1"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["bp1"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["spo21"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["vital_time2"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["e2"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["v2"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["m2"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["pupil_r2"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["pupil_l2"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["t2"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["pr2"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["rr2"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["bp2"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["spo22"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["vital_time3"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["e3"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["v3"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["m3"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["pupil_r3"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["pupil_l3"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["t3"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["pr3"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["rr3"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["bp3"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["spo23"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["vital_time4"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["e4"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["v4"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["m4"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["pupil_r4"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["pupil_l4"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["t4"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["pr4"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["rr4"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["bp4"].ToString() + "', ";
-                                strSQL += "'" + dz.Rows[i]["spo24"].ToString() + "') ";
-                                int chk2 = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                strSQL += "values(" + Param(dz.Rows[i]["hcode"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["refer_no"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["vital_time1"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["e1"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["v1"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["m1"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["pupil_r1"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["pupil_l1"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["t1"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["pr1"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["rr1"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["bp1"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["spo21"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["vital_time2"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["e2"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["v2"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["m2"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["pupil_r2"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["pupil_l2"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["t2"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["pr2"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["rr2"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["bp2"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["spo22"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["vital_time3"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["e3"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["v3"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["m3"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["pupil_r3"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["pupil_l3"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["t3"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["pr3"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["rr3"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["bp3"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["spo23"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["vital_time4"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["e4"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["v4"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["m4"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["pupil_r4"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["pupil_l4"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["t4"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["pr4"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["rr4"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["bp4"].ToString()) + ", ";
+                                strSQL += Param(dz.Rows[i]["spo24"].ToString()) + ") ";
+                                int chk2 = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             }
                         }
                         catch (Exception ee)
@@ -339,25 +339,25 @@ namespace ThaiReferSync
                             json = sr.ReadToEnd();
                             DataTable dy = JsonConvert.DeserializeObject<DataTable>(json);
 
-                            strSQL = "delete from referout_reply_drug where hcode = '" + dtRoot.Rows[0]["hcode"].ToString() + "' and referout_no = '" + dtRoot.Rows[0]["refer_no"].ToString() + "'";
-                            iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            strSQL = "delete from referout_reply_drug where hcode = " + Param(dtRoot.Rows[0]["hcode"].ToString()) + " and referout_no = " + Param(dtRoot.Rows[0]["refer_no"].ToString());
+                            iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             for (int i = 0; i < dy.Rows.Count; i++)
                             {
                                 try
                                 {
                                     string makedate = iClass.GetFormatDate(Convert.ToDateTime(dy.Rows[i]["makedate"].ToString()), false, ConfigDB.GetSelfDBType());
                                     strSQL = "insert into referout_reply_drug (hcode, referout_no, hn, subsuffix, makedate, stockname, touse, toorder, memo1, memo2) "
-                                        + " values('" + dy.Rows[i]["hcode"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["refer_no"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["hn"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["subsuffix"].ToString() + "', "
-                                        + " '" + makedate + "', "
-                                        + " '" + dy.Rows[i]["stockname"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["touse"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["toorder"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["memo1"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["memo2"].ToString() + "')";
-                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                        + " values(" + Param(dy.Rows[i]["hcode"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["refer_no"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["hn"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["subsuffix"].ToString()) + ", "
+                                        + " " + Param(makedate) + ", "
+                                        + " " + Param(dy.Rows[i]["stockname"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["touse"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["toorder"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["memo1"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["memo2"].ToString()) + ")";
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                 }
                                 catch (Exception ee)
                                 {
@@ -382,21 +382,21 @@ namespace ThaiReferSync
                                 )
                             );
 
-                            strSQL = "delete from referout_reply_treat where hcode = '" + dtRoot.Rows[0]["hcode"].ToString() + "' and referout_no = '" + dtRoot.Rows[0]["refer_no"].ToString() + "'";
-                            iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            strSQL = "delete from referout_reply_treat where hcode = " + Param(dtRoot.Rows[0]["hcode"].ToString()) + " and referout_no = " + Param(dtRoot.Rows[0]["refer_no"].ToString());
+                            iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             foreach (ws.DB_ReferOut_Treat item in treatList)
                             {
                                 try
                                 {
                                     string chkmakedate = iClass.GetFormatDate((DateTime)(item.makedate), false, ConfigDB.GetSelfDBType());
                                     strSQL = "insert into referout_reply_treat (hcode, referout_no, hn, subsuffix, makedate, stockname) "
-                                        + " values('" + item.hcode + "', "
-                                        + " '" + item.refer_no + "', "
-                                        + " '" + item.hn + "', "
-                                        + " '" + item.subsuffix + "', "
-                                        + " '" + chkmakedate + "', "
-                                        + " '" + item.stockname + "')";
-                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                        + " values(" + Param(item.hcode) + ", "
+                                        + " " + Param(item.refer_no) + ", "
+                                        + " " + Param(item.hn) + ", "
+                                        + " " + Param(item.subsuffix) + ", "
+                                        + " " + Param(chkmakedate) + ", "
+                                        + " " + Param(item.stockname) + ")";
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                 }
                                 catch (Exception ee)
                                 {
@@ -418,24 +418,24 @@ namespace ThaiReferSync
                             json = sr.ReadToEnd();
                             DataTable dy = JsonConvert.DeserializeObject<DataTable>(json);
 
-                            strSQL = "delete from referout_reply_lab where hcode = '" + dtRoot.Rows[0]["hcode"].ToString() + "' and referout_no = '" + dtRoot.Rows[0]["refer_no"].ToString() + "'";
-                            iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            strSQL = "delete from referout_reply_lab where hcode = " + Param(dtRoot.Rows[0]["hcode"].ToString()) + " and referout_no = " + Param(dtRoot.Rows[0]["refer_no"].ToString());
+                            iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             for (int i = 0; i < dy.Rows.Count; i++)
                             {
                                 try
                                 {
                                     string resdate = iClass.GetFormatDate(Convert.ToDateTime(dy.Rows[i]["resdate"].ToString()), false, ConfigDB.GetSelfDBType());
                                     strSQL = "insert into referout_reply_lab (hcode, referout_no, hn, labroom, reqno, labname, resvalue, norvalue, resdate) "
-                                        + " values('" + dy.Rows[i]["hcode"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["refer_no"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["hn"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["labroom"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["reqno"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["labname"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["resvalue"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["norvalue"].ToString() + "', "
-                                        + " '" + resdate + "')";
-                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                        + " values(" + Param(dy.Rows[i]["hcode"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["refer_no"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["hn"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["labroom"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["reqno"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["labname"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["resvalue"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["norvalue"].ToString()) + ", "
+                                        + " " + Param(resdate) + ")";
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                 }
                                 catch (Exception ee)
                                 {
@@ -457,22 +457,22 @@ namespace ThaiReferSync
                             json = sr.ReadToEnd();
                             DataTable dy = JsonConvert.DeserializeObject<DataTable>(json);
 
-                            strSQL = "delete from referout_reply_xray where hcode = '" + dtRoot.Rows[0]["hcode"].ToString() + "' and referout_no = '" + dtRoot.Rows[0]["refer_no"].ToString() + "'";
-                            iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            strSQL = "delete from referout_reply_xray where hcode = " + Param(dtRoot.Rows[0]["hcode"].ToString()) + " and referout_no = " + Param(dtRoot.Rows[0]["refer_no"].ToString());
+                            iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             for (int i = 0; i < dy.Rows.Count; i++)
                             {
                                 try
                                 {
                                     string resdate = iClass.GetFormatDate(Convert.ToDateTime(dy.Rows[i]["resdate"].ToString()), false, ConfigDB.GetSelfDBType());
                                     strSQL = "insert into referout_reply_xray (hcode, referout_no, hn, xrayroom, reqno, resvalue, resdate) "
-                                        + " values('" + dy.Rows[i]["hcode"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["refer_no"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["hn"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["xrayroom"].ToString() + "', "  //เพิ่มแผนกรังสีวิทย์
-                                        + " '" + dy.Rows[i]["reqno"].ToString() + "', "
-                                        + " '" + dy.Rows[i]["resvalue"].ToString() + "', "
-                                        + " '" + resdate + "')";
-                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                        + " values(" + Param(dy.Rows[i]["hcode"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["refer_no"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["hn"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["xrayroom"].ToString()) + ", "  //เพิ่มแผนกรังสีวิทย์
+                                        + " " + Param(dy.Rows[i]["reqno"].ToString()) + ", "
+                                        + " " + Param(dy.Rows[i]["resvalue"].ToString()) + ", "
+                                        + " " + Param(resdate) + ")";
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                 }
                                 catch (Exception ee)
                                 {
@@ -492,8 +492,8 @@ namespace ThaiReferSync
                                 {
                                     ws.DB_Trauma dbTrauma = wsServiceClient.wsGetData_Trauma(dtRoot.Rows[0]["hcode"].ToString(), dtRoot.Rows[0]["refer_no"].ToString());
 
-                                    strSQL = "delete from trauma where refer_no = '" + dtRoot.Rows[0]["refer_no"].ToString() + "' ";
-                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                    strSQL = "delete from trauma where refer_no = " + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                                     script = "AAC";
                                     DateTime dt1 = Convert.ToDateTime(dbTrauma.acc_date.Value);
@@ -506,12 +506,12 @@ namespace ThaiReferSync
                                     strSQL = "insert into trauma"
                                         + "(refer_no, symptoms, acc_date, acc_time, sign_date, sign_time, treat_et, treat_tt, "
                                         + " treat_o2, o2, treat_ng, treat_fc, treat_iv, iv_text, treat_other, other_text, assess_detail) "
-                                        + "values('" + dbTrauma.refer_no + "', '" + dbTrauma.symptoms + "', '" + acc_date + "', "
-                                        + " '" + dbTrauma.acc_time + "', '" + sign_date + "', '" + dbTrauma.sign_time + "', '" + dbTrauma.treat_et + "', "
-                                        + " '" + dbTrauma.treat_tt + "', '" + dbTrauma.treat_o2 + "', '" + dbTrauma.o2 + "', '" + dbTrauma.treat_ng + "', "
-                                        + " '" + dbTrauma.treat_fc + "', '" + dbTrauma.treat_iv + "', '" + dbTrauma.iv_text + "', '" + dbTrauma.treat_other + "', "
-                                        + "  '" + dbTrauma.other_text + "', '" + dbTrauma.assess_detail + "') ";
-                                    int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                        + "values(" + Param(dbTrauma.refer_no) + ", " + Param(dbTrauma.symptoms) + ", " + Param(acc_date) + ", "
+                                        + " " + Param(dbTrauma.acc_time) + ", " + Param(sign_date) + ", " + Param(dbTrauma.sign_time) + ", " + Param(dbTrauma.treat_et) + ", "
+                                        + " " + Param(dbTrauma.treat_tt) + ", " + Param(dbTrauma.treat_o2) + ", " + Param(dbTrauma.o2) + ", " + Param(dbTrauma.treat_ng) + ", "
+                                        + " " + Param(dbTrauma.treat_fc) + ", " + Param(dbTrauma.treat_iv) + ", " + Param(dbTrauma.iv_text) + ", " + Param(dbTrauma.treat_other) + ", "
+                                        + "  " + Param(dbTrauma.other_text) + ", " + Param(dbTrauma.assess_detail) + ") ";
+                                    int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                     script = "AAE";
                                 }
                                 catch (Exception ee)
@@ -533,8 +533,8 @@ namespace ThaiReferSync
                                         )
                                     );
 
-                                    strSQL = "delete from trauma_detail where refer_no = '" + dtRoot.Rows[0]["refer_no"].ToString() + "' ";
-                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                    strSQL = "delete from trauma_detail where refer_no = " + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                     foreach (ws.DB_Trauma_Detail item in pa)
                                     {
                                         script = "AAG";
@@ -545,12 +545,12 @@ namespace ThaiReferSync
                                         strSQL = "insert into trauma_detail"
                                             + "(rec_no, refer_no, ddate, dtime, conscious, e, v, m, "
                                             + " evm_total, pupil_right, pupil_left, t, p, r, bp) "
-                                            + "values(" + TraumaRecNo.ToString() + ", '" + item.refer_no + "', '" + ddate + "', "
-                                            + " '" + item.dtime + "', " + item.conscious + ", " + item.e + ", " + item.v + ", "
+                                            + "values(" + TraumaRecNo.ToString() + ", " + Param(item.refer_no) + ", " + Param(ddate) + ", "
+                                            + " " + Param(item.dtime) + ", " + item.conscious + ", " + item.e + ", " + item.v + ", "
                                             + " " + item.m + ", " + item.evm_total + ", " + item.pupil_right + ", "
                                             + " " + item.pupil_left + ", " + item.t + ", " + item.p + ", " + item.r + ", "
-                                            + " '" + item.bp + "') ";
-                                        int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                            + " " + Param(item.bp) + ") ";
+                                        int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                         script = "AAI";
                                         TraumaRecNo++;
                                     }
@@ -573,8 +573,8 @@ namespace ThaiReferSync
                                     json = sr.ReadToEnd();
                                     DataTable dtStroke = JsonConvert.DeserializeObject<DataTable>(json);
 
-                                    strSQL = "delete from stroke_new where refer_no='" + dtRoot.Rows[0]["refer_no"].ToString() + "'";
-                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                    strSQL = "delete from stroke_new where refer_no=" + Param(dtRoot.Rows[0]["refer_no"].ToString());
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                     for (int j = 0; j < dtStroke.Rows.Count; j++)
                                     {
                                         DateTime dt1 = Convert.ToDateTime(dtStroke.Rows[j]["onset_date"].ToString());
@@ -584,17 +584,17 @@ namespace ThaiReferSync
 
                                         strSQL = "insert into stroke_new(refer_no,age,dm,onset_date,onset_time,exclusion,wheelup_time,refer_date,refer_time,";
                                         strSQL += "ccpi,manage,diagnosis,doctor_id,doctor_name,on_warfarin) values(";
-                                        strSQL += "'" + dtStroke.Rows[j]["refer_no"].ToString() + "','" + dtStroke.Rows[j]["age"].ToString() + "',";
-                                        strSQL += "'" + dtStroke.Rows[j]["dm"].ToString() + "','" + onset_date + "',";
-                                        strSQL += "'" + dtStroke.Rows[j]["onset_time"].ToString() + "',";
-                                        strSQL += "'" + dtStroke.Rows[j]["exclusion"].ToString() + "',";
-                                        strSQL += "'" + dtStroke.Rows[j]["wheelup_time"].ToString() + "',";
-                                        strSQL += "'" + refer_date + "','" + dtStroke.Rows[j]["refer_time"].ToString() + "',";
-                                        strSQL += "'" + dtStroke.Rows[j]["ccpi"].ToString() + "',";
-                                        strSQL += "'" + dtStroke.Rows[j]["manage"].ToString() + "','" + dtStroke.Rows[j]["diagnosis"].ToString() + "',";
-                                        strSQL += "'" + dtStroke.Rows[j]["doctor_id"].ToString() + "','" + dtStroke.Rows[j]["doctor_name"].ToString() + "',";
-                                        strSQL += "'" + dtStroke.Rows[j]["on_warfarin"].ToString() + "')";
-                                        iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                        strSQL += Param(dtStroke.Rows[j]["refer_no"].ToString()) + "," + Param(dtStroke.Rows[j]["age"].ToString()) + ",";
+                                        strSQL += Param(dtStroke.Rows[j]["dm"].ToString()) + "," + Param(onset_date) + ",";
+                                        strSQL += Param(dtStroke.Rows[j]["onset_time"].ToString()) + ",";
+                                        strSQL += Param(dtStroke.Rows[j]["exclusion"].ToString()) + ",";
+                                        strSQL += Param(dtStroke.Rows[j]["wheelup_time"].ToString()) + ",";
+                                        strSQL += Param(refer_date) + "," + Param(dtStroke.Rows[j]["refer_time"].ToString()) + ",";
+                                        strSQL += Param(dtStroke.Rows[j]["ccpi"].ToString()) + ",";
+                                        strSQL += Param(dtStroke.Rows[j]["manage"].ToString()) + "," + Param(dtStroke.Rows[j]["diagnosis"].ToString()) + ",";
+                                        strSQL += Param(dtStroke.Rows[j]["doctor_id"].ToString()) + "," + Param(dtStroke.Rows[j]["doctor_name"].ToString()) + ",";
+                                        strSQL += Param(dtStroke.Rows[j]["on_warfarin"].ToString()) + ")";
+                                        iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                         script = "AAL";
                                     }
                                 }
@@ -609,8 +609,8 @@ namespace ThaiReferSync
                                 {
                                     ws.DB_Labour lb = wsServiceClient.wsGetData_Labour(dtRoot.Rows[0]["hcode"].ToString(), dtRoot.Rows[0]["refer_no"].ToString());
 
-                                    strSQL = "delete from labour where refer_no='" + dtRoot.Rows[0]["refer_no"].ToString() + "' ";
-                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                    strSQL = "delete from labour where refer_no=" + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                     script = "AAP";
                                     DateTime dt1 = Convert.ToDateTime(lb.labour_date);
                                     string labour_date = iClass.GetFormatDate(dt1, false, ConfigDB.GetSelfDBType());
@@ -623,14 +623,14 @@ namespace ThaiReferSync
                                         + " deliver, sex, wight, apgarscore, npo_date, npo_time, risk_core, risk_pph, "
                                         + " risk_severe, risk_preterm, risk_fetal, risk_cpd, drug_oxytocin, drug_mgso4, "
                                         + " drug_dexamethasone, drug_ampicillin) "
-                                        + "values('" + lb.refer_no + "', '" + lb.symptoms + "', '" + labour_date + "', "
-                                        + " '" + lb.labour_time + "', '" + lb.deliver + "', '" + lb.sex + "', "
-                                        + " '" + lb.wight + "', '" + lb.apgarscore + "', '" + npo_date + "', "
-                                        + " '" + lb.npo_time + "', '" + lb.risk_core + "', '" + lb.risk_pph + "', "
-                                        + " '" + lb.risk_severe + "', '" + lb.risk_preterm + "', '" + lb.risk_fetal + "', '" + lb.risk_cpd + "', "
-                                        + " '" + lb.drug_oxytocin + "', '" + lb.drug_mgso4 + "', '" + lb.drug_dexamethasone + "', "
-                                        + " '" + lb.drug_ampicillin + "') ";
-                                    int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                        + "values(" + Param(lb.refer_no) + ", " + Param(lb.symptoms) + ", " + Param(labour_date) + ", "
+                                        + " " + Param(lb.labour_time) + ", " + Param(lb.deliver) + ", " + Param(lb.sex) + ", "
+                                        + " " + Param(lb.wight) + ", " + Param(lb.apgarscore) + ", " + Param(npo_date) + ", "
+                                        + " " + Param(lb.npo_time) + ", " + Param(lb.risk_core) + ", " + Param(lb.risk_pph) + ", "
+                                        + " " + Param(lb.risk_severe) + ", " + Param(lb.risk_preterm) + ", " + Param(lb.risk_fetal) + ", " + Param(lb.risk_cpd) + ", "
+                                        + " " + Param(lb.drug_oxytocin) + ", " + Param(lb.drug_mgso4) + ", " + Param(lb.drug_dexamethasone) + ", "
+                                        + " " + Param(lb.drug_ampicillin) + ") ";
+                                    int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                     script = "AAR";
                                 }
                                 catch (Exception ee)
@@ -650,8 +650,8 @@ namespace ThaiReferSync
                                         )
                                     );
 
-                                    strSQL = "delete from labour_detail where refer_no='" + dtRoot.Rows[0]["refer_no"].ToString() + "' ";
-                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                    strSQL = "delete from labour_detail where refer_no=" + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                     foreach (ws.DB_Labour_Detail item in lb)
                                     {
                                         script = "AAS";
@@ -662,11 +662,11 @@ namespace ThaiReferSync
                                         strSQL = "insert into labour_detail"
                                             + "(rec_no, refer_no, ddate, dtime, conscious, "
                                             + " e, v, m, evm_total, pupil_right, pupil_left, t, p, r, bp, fhs) "
-                                            + "values('" + item.rec_no + "', '" + item.refer_no + "', '" + ddate + "', '" + item.dtime + "', "
-                                            + " '" + item.conscious + "', '" + item.e + "', '" + item.v + "', '" + item.m + "', "
-                                            + " '" + item.evm_total + "', '" + item.pupil_right + "', '" + item.pupil_left + "', "
-                                            + " '" + item.t + "', '" + item.p + "', '" + item.r + "', '" + item.bp + "', '" + item.fhs + "') ";
-                                        int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                            + "values(" + Param(item.rec_no) + ", " + Param(item.refer_no) + ", " + Param(ddate) + ", " + Param(item.dtime) + ", "
+                                            + " " + Param(item.conscious) + ", " + Param(item.e) + ", " + Param(item.v) + ", " + Param(item.m) + ", "
+                                            + " " + Param(item.evm_total) + ", " + Param(item.pupil_right) + ", " + Param(item.pupil_left) + ", "
+                                            + " " + Param(item.t) + ", " + Param(item.p) + ", " + Param(item.r) + ", " + Param(item.bp) + ", " + Param(item.fhs) + ") ";
+                                        int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                         script = "AAU";
                                         LabourRecNo++;
                                     }
@@ -682,8 +682,8 @@ namespace ThaiReferSync
                                 {
                                     ws.DB_Heart ht = wsServiceClient.wsGetData_Heart(dtRoot.Rows[0]["hcode"].ToString(), dtRoot.Rows[0]["refer_no"].ToString());
 
-                                    strSQL = "delete from heart where refer_no='" + dtRoot.Rows[0]["refer_no"].ToString() + "' ";
-                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                    strSQL = "delete from heart where refer_no=" + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                     script = "AAV";
                                     DateTime dt1 = Convert.ToDateTime(ht.heart_date);
                                     string heart_date = iClass.GetFormatDate(dt1, false, ConfigDB.GetSelfDBType());
@@ -694,15 +694,15 @@ namespace ThaiReferSync
                                         + " dyspnea_id, syncope, cardiac_arrest, note_pi, dm, family, dyslipidemia, "
                                         + " prior_ptca, ht, smoking, prior_cabg, asa, heparin_lmwh, beta_blocker, apd_inhibitor, "
                                         + " gp_inhibitor, acei_arb, warfarin, direct_antithrombin, statin) "
-                                        + "values('" + ht.refer_no + "', '" + ht.symptoms + "', '" + heart_date + "', "
-                                        + " '" + ht.heart_time + "', '" + ht.angina_id + "', '" + ht.dyspnea_id + "', "
-                                        + " '" + ht.syncope + "', '" + ht.cardiac_arrest + "', "
-                                        + " '" + ht.note_pi + "', '" + ht.dm + "', '" + ht.family + "', '" + ht.dyslipidemia + "', "
-                                        + " '" + ht.prior_ptca + "', '" + ht.ht + "', '" + ht.smoking + "', '" + ht.prior_cabg + "', "
-                                        + " '" + ht.asa + "', '" + ht.heparin_lmwh + "', '" + ht.beta_blocker + "', '" + ht.apd_inhibitor + "', "
-                                        + " '" + ht.gp_inhibitor + "', '" + ht.acei_arb + "', '" + ht.warfarin + "', '" + ht.direct_antithrombin + "', "
-                                        + " '" + ht.statin + "') ";
-                                    int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                        + "values(" + Param(ht.refer_no) + ", " + Param(ht.symptoms) + ", " + Param(heart_date) + ", "
+                                        + " " + Param(ht.heart_time) + ", " + Param(ht.angina_id) + ", " + Param(ht.dyspnea_id) + ", "
+                                        + " " + Param(ht.syncope) + ", " + Param(ht.cardiac_arrest) + ", "
+                                        + " " + Param(ht.note_pi) + ", " + Param(ht.dm) + ", " + Param(ht.family) + ", " + Param(ht.dyslipidemia) + ", "
+                                        + " " + Param(ht.prior_ptca) + ", " + Param(ht.ht) + ", " + Param(ht.smoking) + ", " + Param(ht.prior_cabg) + ", "
+                                        + " " + Param(ht.asa) + ", " + Param(ht.heparin_lmwh) + ", " + Param(ht.beta_blocker) + ", " + Param(ht.apd_inhibitor) + ", "
+                                        + " " + Param(ht.gp_inhibitor) + ", " + Param(ht.acei_arb) + ", " + Param(ht.warfarin) + ", " + Param(ht.direct_antithrombin) + ", "
+                                        + " " + Param(ht.statin) + ") ";
+                                    int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                     script = "AAX";
                                 }
                                 catch (Exception ee)
@@ -720,8 +720,8 @@ namespace ThaiReferSync
                                     )
                                 );
 
-                                strSQL = "delete from heart_detail where refer_no='" + dtRoot.Rows[0]["refer_no"].ToString() + "' ";
-                                iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                strSQL = "delete from heart_detail where refer_no=" + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
+                                iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                                 try
                                 {
@@ -735,11 +735,11 @@ namespace ThaiReferSync
                                         strSQL = "insert into heart_detail"
                                             + "(rec_no, refer_no, ddate, dtime, conscious, e, v, m, "
                                             + " evm_total, pupil_right, pupil_left, t, p, r, bp) "
-                                            + "values('" + item.rec_no + "', '" + item.refer_no + "', '" + ddate + "', "
-                                            + " '" + item.dtime + "',  '" + item.conscious + "', '" + item.e + "', '" + item.v + "', '" + item.m + "',  "
-                                            + " '" + item.evm_total + "', '" + item.pupil_right + "', '" + item.pupil_left + "', "
-                                            + " '" + item.t + "', '" + item.p + "', '" + item.r + "', '" + item.bp + "') ";
-                                        int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                            + "values(" + Param(item.rec_no) + ", " + Param(item.refer_no) + ", " + Param(ddate) + ", "
+                                            + " " + Param(item.dtime) + ",  " + Param(item.conscious) + ", " + Param(item.e) + ", " + Param(item.v) + ", " + Param(item.m) + ",  "
+                                            + " " + Param(item.evm_total) + ", " + Param(item.pupil_right) + ", " + Param(item.pupil_left) + ", "
+                                            + " " + Param(item.t) + ", " + Param(item.p) + ", " + Param(item.r) + ", " + Param(item.bp) + ") ";
+                                        int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                         script = "ABA";
                                         HeartRecNo++;
                                     }
@@ -755,8 +755,8 @@ namespace ThaiReferSync
                                 {
                                     ws.DB_NewBorn nb = wsServiceClient.wsGetData_NewBorn(dtRoot.Rows[0]["hcode"].ToString(), dtRoot.Rows[0]["refer_no"].ToString());
 
-                                    strSQL = "delete from newborn where refer_no='" + dtRoot.Rows[0]["refer_no"].ToString() + "'";
-                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                    strSQL = "delete from newborn where refer_no=" + Param(dtRoot.Rows[0]["refer_no"].ToString());
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                                     script = "ABB";
                                     DateTime dt1 = Convert.ToDateTime(nb.birth_date);
@@ -774,15 +774,15 @@ namespace ThaiReferSync
                                         + "apgarscore, vit_k, hbv, thyroid, treat_et, treat_et_value, treat_et_depth, "
                                         + "treat_o2, o2, treat_ng, treat_fc, treat_bg, treat_bg_value, treat_iv, iv_text, "
                                         + "assess_detail, mather_age, mather_week, mather_days, mather_g, mather_p, mather_a, mather_problem) "
-                                        + "values('" + nb.refer_no + "', '" + nb.symptoms + "', '" + birth_date + "', "
-                                        + " '" + nb.birth_time + "', '" + nb.sex + "', '" + nb.age + "', " + nb.weight + ",'" + nb.apgarscore + "', "
-                                        + " '" + vitk_date + "', '" + hbv_date + "', '" + thyroid_date + "', '" + nb.treat_et + "', "
-                                        + " '" + nb.treat_et_value + "', '" + nb.treat_et_depth + "', '" + nb.treat_o2 + "', '" + nb.o2 + "', "
-                                        + " '" + nb.treat_ng + "', '" + nb.treat_fc + "', '" + nb.treat_bg + "', '" + nb.treat_bg_value + "', "
-                                        + " '" + nb.treat_iv + "', '" + nb.iv_text + "', '" + nb.assess_detail + "', '" + nb.mather_age + "', "
-                                        + " '" + nb.mather_week + "', '" + nb.mather_days + "', '" + nb.mather_g + "', '" + nb.mather_p + "', "
-                                        + " '" + nb.mather_a + "', '" + nb.mather_problem + "') ";
-                                    int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                        + "values(" + Param(nb.refer_no) + ", " + Param(nb.symptoms) + ", " + Param(birth_date) + ", "
+                                        + " " + Param(nb.birth_time) + ", " + Param(nb.sex) + ", " + Param(nb.age) + ", " + nb.weight + "," + Param(nb.apgarscore) + ", "
+                                        + " " + Param(vitk_date) + ", " + Param(hbv_date) + ", " + Param(thyroid_date) + ", " + Param(nb.treat_et) + ", "
+                                        + " " + Param(nb.treat_et_value) + ", " + Param(nb.treat_et_depth) + ", " + Param(nb.treat_o2) + ", " + Param(nb.o2) + ", "
+                                        + " " + Param(nb.treat_ng) + ", " + Param(nb.treat_fc) + ", " + Param(nb.treat_bg) + ", " + Param(nb.treat_bg_value) + ", "
+                                        + " " + Param(nb.treat_iv) + ", " + Param(nb.iv_text) + ", " + Param(nb.assess_detail) + ", " + Param(nb.mather_age) + ", "
+                                        + " " + Param(nb.mather_week) + ", " + Param(nb.mather_days) + ", " + Param(nb.mather_g) + ", " + Param(nb.mather_p) + ", "
+                                        + " " + Param(nb.mather_a) + ", " + Param(nb.mather_problem) + ") ";
+                                    int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                     script = "ABD";
                                 }
                                 catch (Exception ee)
@@ -802,8 +802,8 @@ namespace ThaiReferSync
                                         )
                                     );
 
-                                    strSQL = "delete from newborn_detail where refer_no='" + dtRoot.Rows[0]["refer_no"].ToString() + "' ";
-                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                    strSQL = "delete from newborn_detail where refer_no=" + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                     foreach (ws.DB_NewBorn_Detail item in nb)
                                     {
                                         script = "ABE";
@@ -813,10 +813,10 @@ namespace ThaiReferSync
                                         script = "ABF";
                                         strSQL = "insert into newborn_detail"
                                             + "(rec_no, refer_no, ddate, dtime, meet_id, t, p, r, bp) "
-                                            + "values('" + item.rec_no + "', '" + item.refer_no + "', '" + ddate + "', "
-                                            + " '" + item.dtime + "', '" + item.meet_id + "', '" + item.t + "', '" + item.p + "', '" + item.r + "', "
-                                            + " '" + item.bp + "') ";
-                                        int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                            + "values(" + Param(item.rec_no) + ", " + Param(item.refer_no) + ", " + Param(ddate) + ", "
+                                            + " " + Param(item.dtime) + ", " + Param(item.meet_id) + ", " + Param(item.t) + ", " + Param(item.p) + ", " + Param(item.r) + ", "
+                                            + " " + Param(item.bp) + ") ";
+                                        int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                         script = "ABG";
                                         NewBornRecNo++;
                                     }
@@ -838,8 +838,8 @@ namespace ThaiReferSync
                                     json = sr.ReadToEnd();
                                     DataTable dtSepsis = JsonConvert.DeserializeObject<DataTable>(json);
 
-                                    strSQL = "delete from sepsis where refer_no='" + dtRoot.Rows[0]["refer_no"].ToString() + "'";
-                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                    strSQL = "delete from sepsis where refer_no=" + Param(dtRoot.Rows[0]["refer_no"].ToString());
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                     DateTime dt1 = Convert.ToDateTime(dtSepsis.Rows[0]["diag_date"].ToString());
                                     string diag_date = iClass.GetFormatDate(dt1, false, ConfigDB.GetSelfDBType());
                                     DateTime dt2 = Convert.ToDateTime(dtSepsis.Rows[0]["anti1_date"].ToString());
@@ -854,23 +854,23 @@ namespace ThaiReferSync
                                     strSQL = "insert into sepsis(refer_no,ccpi,syndrome,diagnosis,diagnosis_date,diagnosis_time,nacl,nacl_then, ";
                                     strSQL += "anti1,anti1_date,anti1_time,anti2,anti2_date,anti2_time,doctor_id,doctor_name,chk_ett,ett_no,ett_mark, ";
                                     strSQL += "management,central,central_date,central_time,wheelup_date,wheelup_time,sirs1,sirs2,sirs3,sirs4) values(";
-                                    strSQL += "'" + dtSepsis.Rows[0]["refer_no"].ToString() + "','" + dtSepsis.Rows[0]["ccpi"].ToString() + "',";
-                                    strSQL += "'" + dtSepsis.Rows[0]["syndrome"].ToString() + "','" + dtSepsis.Rows[0]["diagnosis"].ToString() + "',";
-                                    strSQL += "'" + diag_date + "','" + dtSepsis.Rows[0]["diag_time"].ToString() + "',";
-                                    strSQL += "'" + dtSepsis.Rows[0]["nacl"].ToString() + "','" + dtSepsis.Rows[0]["nacl_then"].ToString() + "',";
-                                    strSQL += "'" + dtSepsis.Rows[0]["anti1"].ToString() + "','" + anti1_date + "','" + dtSepsis.Rows[0]["anti1_time"].ToString() + "',";
-                                    strSQL += "'" + dtSepsis.Rows[0]["anti2"].ToString() + "','" + anti2_date + "','" + dtSepsis.Rows[0]["anti2_time"].ToString() + "',";
-                                    strSQL += "'" + dtSepsis.Rows[0]["doctor_id"].ToString() + "','" + dtSepsis.Rows[0]["doctor_name"].ToString() + "',";
-                                    strSQL += "'" + dtSepsis.Rows[0]["ett"].ToString() + "','" + dtSepsis.Rows[0]["ett_no"].ToString() + "',";
-                                    strSQL += "'" + dtSepsis.Rows[0]["ett_mark"].ToString() + "',"; 
-                                    strSQL += "'" + dtSepsis.Rows[0]["management"].ToString() + "','" + dtSepsis.Rows[0]["central"].ToString() + "',";
-                                    strSQL += "'" + central_date + "',";
-                                    strSQL += "'" + dtSepsis.Rows[0]["central_time"].ToString() + "','" + wheelup_date + "',";
-                                    strSQL += "'" + dtSepsis.Rows[0]["wheelup_time"].ToString() + "',";
-                                    strSQL += "'" + dtSepsis.Rows[0]["sirs_temp"].ToString() + "','" + dtSepsis.Rows[0]["sirs_pulse"].ToString() + "',";
-                                    strSQL += "'" + dtSepsis.Rows[0]["sirs_res"].ToString() + "','" + dtSepsis.Rows[0]["sirs_wbc"].ToString() + "')";
+                                    strSQL += Param(dtSepsis.Rows[0]["refer_no"].ToString()) + "," + Param(dtSepsis.Rows[0]["ccpi"].ToString()) + ",";
+                                    strSQL += Param(dtSepsis.Rows[0]["syndrome"].ToString()) + "," + Param(dtSepsis.Rows[0]["diagnosis"].ToString()) + ",";
+                                    strSQL += Param(diag_date) + "," + Param(dtSepsis.Rows[0]["diag_time"].ToString()) + ",";
+                                    strSQL += Param(dtSepsis.Rows[0]["nacl"].ToString()) + "," + Param(dtSepsis.Rows[0]["nacl_then"].ToString()) + ",";
+                                    strSQL += Param(dtSepsis.Rows[0]["anti1"].ToString()) + "," + Param(anti1_date) + "," + Param(dtSepsis.Rows[0]["anti1_time"].ToString()) + ",";
+                                    strSQL += Param(dtSepsis.Rows[0]["anti2"].ToString()) + "," + Param(anti2_date) + "," + Param(dtSepsis.Rows[0]["anti2_time"].ToString()) + ",";
+                                    strSQL += Param(dtSepsis.Rows[0]["doctor_id"].ToString()) + "," + Param(dtSepsis.Rows[0]["doctor_name"].ToString()) + ",";
+                                    strSQL += Param(dtSepsis.Rows[0]["ett"].ToString()) + "," + Param(dtSepsis.Rows[0]["ett_no"].ToString()) + ",";
+                                    strSQL += Param(dtSepsis.Rows[0]["ett_mark"].ToString()) + ","; 
+                                    strSQL += Param(dtSepsis.Rows[0]["management"].ToString()) + "," + Param(dtSepsis.Rows[0]["central"].ToString()) + ",";
+                                    strSQL += Param(central_date) + ",";
+                                    strSQL += Param(dtSepsis.Rows[0]["central_time"].ToString()) + "," + Param(wheelup_date) + ",";
+                                    strSQL += Param(dtSepsis.Rows[0]["wheelup_time"].ToString()) + ",";
+                                    strSQL += Param(dtSepsis.Rows[0]["sirs_temp"].ToString()) + "," + Param(dtSepsis.Rows[0]["sirs_pulse"].ToString()) + ",";
+                                    strSQL += Param(dtSepsis.Rows[0]["sirs_res"].ToString()) + "," + Param(dtSepsis.Rows[0]["sirs_wbc"].ToString()) + ")";
 
-                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                                 }
                                 catch (Exception ee)
@@ -908,11 +908,11 @@ namespace ThaiReferSync
                 else
                 {
                     strSQL = " update referout_reply set ";
-                    strSQL = strSQL + " load_time = '" + loadtime_chk + "', ";
-                    strSQL = strSQL + " sync_memo = '" + dtRoot.Rows[0]["sync_memo"].ToString() + "', ";
+                    strSQL = strSQL + " load_time = " + Param(loadtime_chk) + ", ";
+                    strSQL = strSQL + " sync_memo = " + Param(dtRoot.Rows[0]["sync_memo"].ToString()) + ", ";
                     strSQL = strSQL + " receive_no = REPLACE(receive_no, '-" + Convert.ToString(DateTime.Now.Year + 543).Substring(2, 2) + "', '6-" + Convert.ToString(DateTime.Now.Year + 543).Substring(2, 2) + "') ";
-                    strSQL = strSQL + " where referout_no = '" + dtRoot.Rows[0]["refer_no"].ToString() + "' ";
-                    int chk = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                    strSQL = strSQL + " where referout_no = " + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
+                    int chk = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                     bool issave = wsServiceClient.UpdateReferOut_IsSave_DW_to_Client(dtRoot.Rows[0]["hcode"].ToString(), dtRoot.Rows[0]["refer_no"].ToString());
                     if (issave)

@@ -104,7 +104,7 @@ namespace ThaiReferSync
 
                     if (dt_temps.Rows[0]["conscious"].ToString() == null || dt_temps.Rows[0]["conscious"].ToString() == "")
                     {
-                        c_conscious = "NULL";
+                        c_conscious = null;
                     }
                     if (dt_temps.Rows[0]["e"].ToString() == null || dt_temps.Rows[0]["e"].ToString() == "")
                     {
@@ -167,8 +167,8 @@ namespace ThaiReferSync
                         c_load_time = "";
                     }
 
-                    strReferOutConsult = "delete from referout_consult_reply where referout_no = '" + dt_temps.Rows[0]["refer_no"].ToString() + "' ";
-                    iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                    strReferOutConsult = "delete from referout_consult_reply where referout_no = " + Param(dt_temps.Rows[0]["refer_no"].ToString()) + " ";
+                    iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                     strReferOutConsult = "insert into referout_consult_reply";
                     strReferOutConsult += " (hcode, referout_no, refertype_id, referout_date, referout_time, station_id, station_name, location_id, location_name, ";
@@ -190,43 +190,43 @@ namespace ThaiReferSync
                     }
 
                     strReferOutConsult += " showdata_date, showdata_time,warfarin_note,ett_no,ett_mark,sync_memo,refer_no_his,level_acute) ";
-                    strReferOutConsult += " values('" + dt_temps.Rows[0]["hcode"].ToString() + "','" + dt_temps.Rows[0]["refer_no"].ToString() + "','" + dt_temps.Rows[0]["refertype_id"].ToString() + "', ";
-                    strReferOutConsult += " '" + c_referout_date + "','" + dt_temps.Rows[0]["refer_time"].ToString() + "','" + dt_temps.Rows[0]["station_id"].ToString() + "', '" + dt_temps.Rows[0]["station_name"].ToString() + "', ";
-                    strReferOutConsult += " '" + dt_temps.Rows[0]["location_id"].ToString() + "','" + dt_temps.Rows[0]["location_name"].ToString() + "','" + dt_temps.Rows[0]["cid"].ToString() + "', ";
-                    strReferOutConsult += " '" + dt_temps.Rows[0]["hn"].ToString() + "','" + dt_temps.Rows[0]["pname"].ToString() + "','" + dt_temps.Rows[0]["fname"].ToString() + "', ";
-                    strReferOutConsult += " '" + dt_temps.Rows[0]["lname"].ToString() + "','" + dt_temps.Rows[0]["age"].ToString() + "','" + dt_temps.Rows[0]["sex"].ToString() + "', ";
-                    strReferOutConsult += " '" + dt_temps.Rows[0]["addrpart"].ToString() + "', ";
-                    strReferOutConsult += " '" + dt_temps.Rows[0]["moopart"].ToString() + "','" + dt_temps.Rows[0]["tmbpart"].ToString() + "','" + dt_temps.Rows[0]["amppart"].ToString() + "', ";
-                    strReferOutConsult += " '" + dt_temps.Rows[0]["chwpart"].ToString() + "','" + dt_temps.Rows[0]["pttype_id"].ToString() + "','" + dt_temps.Rows[0]["pttype_name"].ToString() + "', ";
-                    strReferOutConsult += " '" + dt_temps.Rows[0]["pttypeno"].ToString() + "','" + dt_temps.Rows[0]["hospmain"].ToString() + "','" + dt_temps.Rows[0]["hospsub"].ToString() + "', ";
-                    strReferOutConsult += " '" + dt_temps.Rows[0]["typept_id"].ToString() + "','" + dt_temps.Rows[0]["strength_id"].ToString() + "','" + dt_temps.Rows[0]["doctor_id"].ToString() + "', ";
-                    strReferOutConsult += " '" + dt_temps.Rows[0]["doctor_name"].ToString() + "','" + dt_temps.Rows[0]["refer_hospcode"].ToString() + "','" + dt_temps.Rows[0]["cause_referout_id"].ToString() + "', ";
-                    strReferOutConsult += " '" + c_expire_date + "','" + dt_temps.Rows[0]["loads_id"].ToString() + "','" + dt_temps.Rows[0]["is_coordinate_doctor"].ToString() + "', ";
-                    strReferOutConsult += " '" + dt_temps.Rows[0]["is_coordinate_nurse"].ToString() + "','" + dt_temps.Rows[0]["coordinate_id"].ToString() + "','" + dt_temps.Rows[0]["memo"].ToString() + "', ";
-                    strReferOutConsult += " '" + dt_temps.Rows[0]["memodiag"].ToString() + "', '" + dt_temps.Rows[0]["drugallergy"].ToString() + "', '" + dt_temps.Rows[0]["cc"].ToString() + "', ";
-                    strReferOutConsult += " '" + dt_temps.Rows[0]["vn"].ToString() + "', '" + dt_temps.Rows[0]["user_save"].ToString() + "', ";
-                    strReferOutConsult += " '" + c_conscious + "','" + c_ev + "','" + c_v + "', ";
-                    strReferOutConsult += " '" + c_m + "','" + c_evmtotal + "','" + c_pupilr + "', ";
-                    strReferOutConsult += " '" + c_pupill + "','" + c_t + "','" + c_p + "', ";
-                    strReferOutConsult += " '" + c_r + "','" + c_bp + "','" + c_spo2 + "','" + dt_temps.Rows[0]["Father"].ToString() + "','" + dt_temps.Rows[0]["Mother"].ToString() + "', ";
-                    strReferOutConsult += " '" + c_send_spclty + "','" + c_load_time + "','" + c_clinicgroup + "', ";
-                    strReferOutConsult += " '" + c_clinicsub + "', ";
+                    strReferOutConsult += " values(" + Param(dt_temps.Rows[0]["hcode"].ToString()) + "," + Param(dt_temps.Rows[0]["refer_no"].ToString()) + "," + Param(dt_temps.Rows[0]["refertype_id"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(c_referout_date) + "," + Param(dt_temps.Rows[0]["refer_time"].ToString()) + "," + Param(dt_temps.Rows[0]["station_id"].ToString()) + ", " + Param(dt_temps.Rows[0]["station_name"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(dt_temps.Rows[0]["location_id"].ToString()) + "," + Param(dt_temps.Rows[0]["location_name"].ToString()) + "," + Param(dt_temps.Rows[0]["cid"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(dt_temps.Rows[0]["hn"].ToString()) + "," + Param(dt_temps.Rows[0]["pname"].ToString()) + "," + Param(dt_temps.Rows[0]["fname"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(dt_temps.Rows[0]["lname"].ToString()) + "," + Param(dt_temps.Rows[0]["age"].ToString()) + "," + Param(dt_temps.Rows[0]["sex"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(dt_temps.Rows[0]["addrpart"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(dt_temps.Rows[0]["moopart"].ToString()) + "," + Param(dt_temps.Rows[0]["tmbpart"].ToString()) + "," + Param(dt_temps.Rows[0]["amppart"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(dt_temps.Rows[0]["chwpart"].ToString()) + "," + Param(dt_temps.Rows[0]["pttype_id"].ToString()) + "," + Param(dt_temps.Rows[0]["pttype_name"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(dt_temps.Rows[0]["pttypeno"].ToString()) + "," + Param(dt_temps.Rows[0]["hospmain"].ToString()) + "," + Param(dt_temps.Rows[0]["hospsub"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(dt_temps.Rows[0]["typept_id"].ToString()) + "," + Param(dt_temps.Rows[0]["strength_id"].ToString()) + "," + Param(dt_temps.Rows[0]["doctor_id"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(dt_temps.Rows[0]["doctor_name"].ToString()) + "," + Param(dt_temps.Rows[0]["refer_hospcode"].ToString()) + "," + Param(dt_temps.Rows[0]["cause_referout_id"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(c_expire_date) + "," + Param(dt_temps.Rows[0]["loads_id"].ToString()) + "," + Param(dt_temps.Rows[0]["is_coordinate_doctor"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(dt_temps.Rows[0]["is_coordinate_nurse"].ToString()) + "," + Param(dt_temps.Rows[0]["coordinate_id"].ToString()) + "," + Param(dt_temps.Rows[0]["memo"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(dt_temps.Rows[0]["memodiag"].ToString()) + ", " + Param(dt_temps.Rows[0]["drugallergy"].ToString()) + ", " + Param(dt_temps.Rows[0]["cc"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(dt_temps.Rows[0]["vn"].ToString()) + ", " + Param(dt_temps.Rows[0]["user_save"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(c_conscious) + "," + Param(c_ev) + "," + Param(c_v) + ", ";
+                    strReferOutConsult += " " + Param(c_m) + "," + Param(c_evmtotal) + "," + Param(c_pupilr) + ", ";
+                    strReferOutConsult += " " + Param(c_pupill) + "," + Param(c_t) + "," + Param(c_p) + ", ";
+                    strReferOutConsult += " " + Param(c_r) + "," + Param(c_bp) + "," + Param(c_spo2) + "," + Param(dt_temps.Rows[0]["Father"].ToString()) + "," + Param(dt_temps.Rows[0]["Mother"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(c_send_spclty) + "," + Param(c_load_time) + "," + Param(c_clinicgroup) + ", ";
+                    strReferOutConsult += " " + Param(c_clinicsub) + ", ";
 
                     if (dt_temps.Rows[0]["save_date"].ToString() != "")
                     {
-                        strReferOutConsult += " '" + c_save_date + "','" + dt_temps.Rows[0]["save_time"].ToString() + "', ";
+                        strReferOutConsult += " " + Param(c_save_date) + "," + Param(dt_temps.Rows[0]["save_time"].ToString()) + ", ";
 
                     }
                     if (dt_temps.Rows[0]["app_date"].ToString() != "")
                     {
-                        strReferOutConsult += " '" + c_app_date + "', ";
+                        strReferOutConsult += " " + Param(c_app_date) + ", ";
                     }
-                    strReferOutConsult += " '" + c_showdata_date + "','" + c_app_time + "','" + dt_temps.Rows[0]["warfarin_note"].ToString() + "', ";
-                    strReferOutConsult += " '" + dt_temps.Rows[0]["ett_no"].ToString() + "','" + dt_temps.Rows[0]["ett_mark"].ToString() + "','" + dt_temps.Rows[0]["sync_memo"].ToString() + "', ";
-                    strReferOutConsult += " '" + dt_temps.Rows[0]["refer_no_his"].ToString() + "','" + dt_temps.Rows[0]["level_acute"].ToString() + "') ";
+                    strReferOutConsult += " " + Param(c_showdata_date) + "," + Param(c_app_time) + "," + Param(dt_temps.Rows[0]["warfarin_note"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(dt_temps.Rows[0]["ett_no"].ToString()) + "," + Param(dt_temps.Rows[0]["ett_mark"].ToString()) + "," + Param(dt_temps.Rows[0]["sync_memo"].ToString()) + ", ";
+                    strReferOutConsult += " " + Param(dt_temps.Rows[0]["refer_no_his"].ToString()) + "," + Param(dt_temps.Rows[0]["level_acute"].ToString()) + ") ";
 
                     tLocation = "EEE";
-                    Int32 iinsert = iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                    Int32 iinsert = iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                     tLocation = "FFF";
                     if (iinsert > 0)
@@ -248,18 +248,18 @@ namespace ThaiReferSync
                             dJson = dReader.ReadToEnd();
                             DataTable dt_templesDiags = JsonConvert.DeserializeObject<DataTable>(dJson);
 
-                            strReferOutConsult = "delete from referout_reply_diag where hcode = '" + dt_temps.Rows[0]["hcode"].ToString() + "' and referout_no = '" + dt_temps.Rows[0]["refer_no"].ToString() + "'";
-                            iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            strReferOutConsult = "delete from referout_reply_diag where hcode = " + Param(dt_temps.Rows[0]["hcode"].ToString()) + " and referout_no = " + Param(dt_temps.Rows[0]["refer_no"].ToString());
+                            iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                             for (int i = 0; i < dt_templesDiags.Rows.Count; i++)
                             {
                                 try
                                 {
                                     strReferOutConsult = "insert into referout_reply_diag (hcode, rec_no, referout_no, icd10, diagtype_id) "
-                                    + " values('" + dt_templesDiags.Rows[i]["hcode"].ToString() + "',  '" + dt_templesDiags.Rows[i]["rec_no"].ToString() + "',  '" + dt_templesDiags.Rows[i]["refer_no"].ToString() + "',  '" + dt_templesDiags.Rows[i]["icd10"].ToString()
-                                    + "',  '" + dt_templesDiags.Rows[i]["diagtype_id"].ToString() + "')";
+                                    + " values(" + Param(dt_templesDiags.Rows[i]["hcode"].ToString()) + ",  " + Param(dt_templesDiags.Rows[i]["rec_no"].ToString()) + ",  " + Param(dt_templesDiags.Rows[i]["refer_no"].ToString()) + ",  " + Param(dt_templesDiags.Rows[i]["icd10"].ToString())
+                                    + ",  " + Param(dt_templesDiags.Rows[i]["diagtype_id"].ToString()) + ")";
 
-                                    iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                    iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                 }
                                 catch (Exception eX)
                                 {
@@ -279,8 +279,8 @@ namespace ThaiReferSync
                             dJson = dReader.ReadToEnd();
                             DataTable dt_templesVitals = JsonConvert.DeserializeObject<DataTable>(dJson);
 
-                            strReferOutConsult = "delete from referout_reply_vitalsign where hcode = '" + dt_temps.Rows[0]["hcode"].ToString() + "' and referout_no = '" + dt_temps.Rows[0]["refer_no"].ToString() + "'";
-                            iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            strReferOutConsult = "delete from referout_reply_vitalsign where hcode = " + Param(dt_temps.Rows[0]["hcode"].ToString()) + " and referout_no = " + Param(dt_temps.Rows[0]["refer_no"].ToString());
+                            iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                             for (int i = 0; i < dt_templesVitals.Rows.Count; i++)
                             {
@@ -289,26 +289,26 @@ namespace ThaiReferSync
                                 strReferOutConsult += "vital_time2,e2,v2,m2,pupil_r2,pupil_l2,t2,pr2,rr2,bp2,spo22, ";
                                 strReferOutConsult += "vital_time3,e3,v3,m3,pupil_r3,pupil_l3,t3,pr3,rr3,bp3,spo23, ";
                                 strReferOutConsult += "vital_time4,e4,v4,m4,pupil_r4,pupil_l4,t4,pr4,rr4,bp4,spo24) ";
-                                strReferOutConsult += "values('" + dt_templesVitals.Rows[i]["hcode"].ToString() + "', '" + dt_templesVitals.Rows[i]["refer_no"].ToString() + "', ";
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["vital_time1"].ToString() + "', '" + dt_templesVitals.Rows[i]["e1"].ToString() + "', '" + dt_templesVitals.Rows[i]["v1"].ToString() + "', ";
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["m1"].ToString() + "', '" + dt_templesVitals.Rows[i]["pupil_r1"].ToString() + "', '" + dt_templesVitals.Rows[i]["pupil_l1"].ToString() + "', ";
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["t1"].ToString() + "', '" + dt_templesVitals.Rows[i]["pr1"].ToString() + "', '" + dt_templesVitals.Rows[i]["rr1"].ToString() + "', ";
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["bp1"].ToString() + "', '" + dt_templesVitals.Rows[i]["spo21"].ToString() + "', ";
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["vital_time2"].ToString() + "', '" + dt_templesVitals.Rows[i]["e2"].ToString() + "', '" + dt_templesVitals.Rows[i]["v2"].ToString() + "', ";
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["m2"].ToString() + "', '" + dt_templesVitals.Rows[i]["pupil_r2"].ToString() + "', '" + dt_templesVitals.Rows[i]["pupil_l2"].ToString() + "', ";
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["t2"].ToString() + "', '" + dt_templesVitals.Rows[i]["pr2"].ToString() + "', '" + dt_templesVitals.Rows[i]["rr2"].ToString() + "', ";
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["bp2"].ToString() + "', '" + dt_templesVitals.Rows[i]["spo22"].ToString() + "', ";
+                                strReferOutConsult += "values(" + Param(dt_templesVitals.Rows[i]["hcode"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["refer_no"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["vital_time1"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["e1"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["v1"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["m1"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_r1"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_l1"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["t1"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pr1"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["rr1"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["bp1"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["spo21"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["vital_time2"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["e2"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["v2"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["m2"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_r2"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_l2"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["t2"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pr2"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["rr2"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["bp2"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["spo22"].ToString()) + ", ";
 
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["vital_time3"].ToString() + "', '" + dt_templesVitals.Rows[i]["e3"].ToString() + "', '" + dt_templesVitals.Rows[i]["v3"].ToString() + "', ";
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["m3"].ToString() + "', '" + dt_templesVitals.Rows[i]["pupil_r3"].ToString() + "', '" + dt_templesVitals.Rows[i]["pupil_l3"].ToString() + "', ";
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["t3"].ToString() + "', '" + dt_templesVitals.Rows[i]["pr3"].ToString() + "', '" + dt_templesVitals.Rows[i]["rr3"].ToString() + "', ";
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["bp3"].ToString() + "', '" + dt_templesVitals.Rows[i]["spo23"].ToString() + "', ";
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["vital_time3"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["e3"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["v3"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["m3"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_r3"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_l3"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["t3"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pr3"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["rr3"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["bp3"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["spo23"].ToString()) + ", ";
 
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["vital_time4"].ToString() + "', '" + dt_templesVitals.Rows[i]["e4"].ToString() + "', '" + dt_templesVitals.Rows[i]["v4"].ToString() + "', ";
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["m4"].ToString() + "', '" + dt_templesVitals.Rows[i]["pupil_r4"].ToString() + "', '" + dt_templesVitals.Rows[i]["pupil_l4"].ToString() + "', ";
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["t4"].ToString() + "', '" + dt_templesVitals.Rows[i]["pr4"].ToString() + "', '" + dt_templesVitals.Rows[i]["rr4"].ToString() + "', ";
-                                strReferOutConsult += "'" + dt_templesVitals.Rows[i]["bp4"].ToString() + "', '" + dt_templesVitals.Rows[i]["spo24"].ToString() + "') ";
-                                iinsert = iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["vital_time4"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["e4"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["v4"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["m4"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_r4"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_l4"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["t4"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pr4"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["rr4"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["bp4"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["spo24"].ToString()) + ") ";
+                                iinsert = iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             }
                         }
                         catch (Exception eX)
@@ -324,8 +324,8 @@ namespace ThaiReferSync
                             dJson = dReader.ReadToEnd();
                             DataTable dt_temp = JsonConvert.DeserializeObject<DataTable>(dJson);
 
-                            strReferOutConsult = "delete from referout_reply_drug where hcode = '" + dt_temps.Rows[0]["hcode"].ToString() + "' and referout_no = '" + dt_temps.Rows[0]["refer_no"].ToString() + "'";
-                            iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            strReferOutConsult = "delete from referout_reply_drug where hcode = " + Param(dt_temps.Rows[0]["hcode"].ToString()) + " and referout_no = " + Param(dt_temps.Rows[0]["refer_no"].ToString());
+                            iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                             for (int i = 0; i < dt_temp.Rows.Count; i++)
                             {
@@ -334,17 +334,17 @@ namespace ThaiReferSync
                                     string MakeDate = iClass.GetFormatDate(Convert.ToDateTime(dt_temp.Rows[i]["makedate"].ToString()), false, ConfigDB.GetSelfDBType());
 
                                     strReferOutConsult = "insert into referout_reply_drug (hcode, referout_no, hn, subsuffix, makedate, stockname, touse, toorder, memo1, memo2) "
-                                    + " values('" + dt_temp.Rows[i]["hcode"].ToString() + "', '" + dt_temp.Rows[i]["refer_no"].ToString()
-                                    + "',  '" + dt_temp.Rows[i]["hn"].ToString()
-                                    + "', '" + dt_temp.Rows[i]["subsuffix"].ToString()
-                                    + "', '" + MakeDate
-                                    + "', '" + dt_temp.Rows[i]["stockname"].ToString()
-                                    + "', '" + dt_temp.Rows[i]["touse"].ToString()
-                                    + "', '" + dt_temp.Rows[i]["toorder"].ToString()
-                                    + "', '" + dt_temp.Rows[i]["memo1"].ToString()
-                                    + "', '" + dt_temp.Rows[i]["memo2"].ToString() + "')";
+                                    + " values(" + Param(dt_temp.Rows[i]["hcode"].ToString()) + ", " + Param(dt_temp.Rows[i]["refer_no"].ToString())
+                                    + ",  " + Param(dt_temp.Rows[i]["hn"].ToString())
+                                    + ", " + Param(dt_temp.Rows[i]["subsuffix"].ToString())
+                                    + ", " + Param(MakeDate)
+                                    + ", " + Param(dt_temp.Rows[i]["stockname"].ToString())
+                                    + ", " + Param(dt_temp.Rows[i]["touse"].ToString())
+                                    + ", " + Param(dt_temp.Rows[i]["toorder"].ToString())
+                                    + ", " + Param(dt_temp.Rows[i]["memo1"].ToString())
+                                    + ", " + Param(dt_temp.Rows[i]["memo2"].ToString()) + ")";
 
-                                    iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                    iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                 }
                                 catch (Exception eX)
                                 {
@@ -360,8 +360,8 @@ namespace ThaiReferSync
                         {
                             List<ThaiReferSync.ws.DB_ReferOut_Treat> conss = new List<ThaiReferSync.ws.DB_ReferOut_Treat>(wsServiceClient.wsGetData_ReferOut_Treat(dt_temps.Rows[0]["hcode"].ToString(), dt_temps.Rows[0]["refer_no"].ToString()));
 
-                            strReferOutConsult = "delete from referout_reply_treat where hcode = '" + dt_temps.Rows[0]["hcode"].ToString() + "' and referout_no = '" + dt_temps.Rows[0]["refer_no"].ToString() + "'";
-                            iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            strReferOutConsult = "delete from referout_reply_treat where hcode = " + Param(dt_temps.Rows[0]["hcode"].ToString()) + " and referout_no = " + Param(dt_temps.Rows[0]["refer_no"].ToString());
+                            iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                             foreach (ThaiReferSync.ws.DB_ReferOut_Treat cons in conss)
                             {
@@ -370,9 +370,9 @@ namespace ThaiReferSync
                                     string MakeDate = iClass.GetFormatDate(cons.makedate.Value, false, ConfigDB.GetSelfDBType());
 
                                     strReferOutConsult = "insert into referout_reply_treat (hcode, referout_no, hn, subsuffix, makedate, stockname) "
-                                    + " values('" + cons.hcode + "', '" + cons.refer_no + "',  '" + cons.hn + "', '" + cons.subsuffix + "', '" + MakeDate + "', '" + cons.stockname + "')";
+                                    + " values(" + Param(cons.hcode) + ", " + Param(cons.refer_no) + ",  " + Param(cons.hn) + ", " + Param(cons.subsuffix) + ", " + Param(MakeDate) + ", " + Param(cons.stockname) + ")";
 
-                                    iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                    iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                 }
                                 catch (Exception eX)
                                 {
@@ -392,8 +392,8 @@ namespace ThaiReferSync
                             dJson = dReader.ReadToEnd();
                             DataTable dt_temp = JsonConvert.DeserializeObject<DataTable>(dJson);
 
-                            strReferOutConsult = "delete from referout_reply_lab where hcode = '" + dt_temps.Rows[0]["hcode"].ToString() + "' and referout_no = '" + dt_temps.Rows[0]["refer_no"].ToString() + "'";
-                            iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            strReferOutConsult = "delete from referout_reply_lab where hcode = " + Param(dt_temps.Rows[0]["hcode"].ToString()) + " and referout_no = " + Param(dt_temps.Rows[0]["refer_no"].ToString());
+                            iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                             for (int i = 0; i < dt_temp.Rows.Count; i++)
                             {
@@ -402,16 +402,16 @@ namespace ThaiReferSync
                                     string ResDate = iClass.GetFormatDate(Convert.ToDateTime(dt_temp.Rows[i]["resdate"].ToString()), false, ConfigDB.GetSelfDBType());
 
                                     strReferOutConsult = "insert into referout_reply_lab (hcode, referout_no, hn, labroom, reqno, labname, resvalue, norvalue, resdate) "
-                                    + " values('" + dt_temp.Rows[i]["hcode"].ToString() + "', '" + dt_temp.Rows[i]["refer_no"].ToString()
-                                    + "',  '" + dt_temp.Rows[i]["hn"].ToString()
-                                    + "', '" + dt_temp.Rows[i]["labroom"].ToString()
-                                    + "', '" + dt_temp.Rows[i]["reqno"].ToString()
-                                    + "', '" + dt_temp.Rows[i]["labname"].ToString()
-                                    + "', '" + dt_temp.Rows[i]["resvalue"].ToString()
-                                    + "', '" + dt_temp.Rows[i]["norvalue"].ToString()
-                                    + "', '" + ResDate
-                                    + "')";
-                                    iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                    + " values(" + Param(dt_temp.Rows[i]["hcode"].ToString()) + ", " + Param(dt_temp.Rows[i]["refer_no"].ToString())
+                                    + ",  " + Param(dt_temp.Rows[i]["hn"].ToString())
+                                    + ", " + Param(dt_temp.Rows[i]["labroom"].ToString())
+                                    + ", " + Param(dt_temp.Rows[i]["reqno"].ToString())
+                                    + ", " + Param(dt_temp.Rows[i]["labname"].ToString())
+                                    + ", " + Param(dt_temp.Rows[i]["resvalue"].ToString())
+                                    + ", " + Param(dt_temp.Rows[i]["norvalue"].ToString())
+                                    + ", " + Param(ResDate)
+                                    + ")";
+                                    iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                 }
                                 catch (Exception eX)
                                 {
@@ -431,8 +431,8 @@ namespace ThaiReferSync
                             dJson = dReader.ReadToEnd();
                             DataTable dt_temp = JsonConvert.DeserializeObject<DataTable>(dJson);
 
-                            strReferOutConsult = "delete from referout_reply_xray where hcode = '" + dt_temps.Rows[0]["hcode"].ToString() + "' and referout_no = '" + dt_temps.Rows[0]["refer_no"].ToString() + "'";
-                            iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                            strReferOutConsult = "delete from referout_reply_xray where hcode = " + Param(dt_temps.Rows[0]["hcode"].ToString()) + " and referout_no = " + Param(dt_temps.Rows[0]["refer_no"].ToString());
+                            iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                             for (int i = 0; i < dt_temp.Rows.Count; i++)
                             {
@@ -441,14 +441,14 @@ namespace ThaiReferSync
                                     string ResDate = iClass.GetFormatDate(Convert.ToDateTime(dt_temp.Rows[i]["resdate"].ToString()), false, ConfigDB.GetSelfDBType());
 
                                     strReferOutConsult = "insert into referout_reply_xray (hcode, referout_no, hn, xrayroom, reqno, resvalue, resdate) "
-                                    + " values('" + dt_temp.Rows[i]["hcode"].ToString() + "', '" + dt_temp.Rows[i]["refer_no"].ToString()
-                                    + "',  '" + dt_temp.Rows[i]["hn"].ToString()
-                                    + "', '" + dt_temp.Rows[i]["xrayroom"].ToString()
-                                    + "', '" + dt_temp.Rows[i]["reqno"].ToString()
-                                    + "', '" + dt_temp.Rows[i]["resvalue"].ToString()
-                                    + "', '" + ResDate
-                                    + "')";
-                                    iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                                    + " values(" + Param(dt_temp.Rows[i]["hcode"].ToString()) + ", " + Param(dt_temp.Rows[i]["refer_no"].ToString())
+                                    + ",  " + Param(dt_temp.Rows[i]["hn"].ToString())
+                                    + ", " + Param(dt_temp.Rows[i]["xrayroom"].ToString())
+                                    + ", " + Param(dt_temp.Rows[i]["reqno"].ToString())
+                                    + ", " + Param(dt_temp.Rows[i]["resvalue"].ToString())
+                                    + ", " + Param(ResDate)
+                                    + ")";
+                                    iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                 }
                                 catch (Exception eX)
                                 {

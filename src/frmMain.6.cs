@@ -76,33 +76,33 @@ namespace ThaiReferSync
                 var referout_no = Dt.Rows[0]["referout_no"].ToString();
                 var sex = Dt.Rows[0]["sex"].ToString();
 
-                if (Dt.Rows[0]["telephone"].ToString() == null || Dt.Rows[0]["telephone"].ToString() == "") { telephone = "NULL"; }
-                if (Dt.Rows[0]["patient_move"].ToString() == null || Dt.Rows[0]["patient_move"].ToString() == "") { patient_move = "NULL"; }
-                if (Dt.Rows[0]["O2"].ToString() == null || Dt.Rows[0]["O2"].ToString() == "") { O2 = "NULL"; }
-                if (Dt.Rows[0]["patient_move_etc"].ToString() == null || Dt.Rows[0]["patient_move_etc"].ToString() == "") { patient_move_etc = "NULL"; }
-                if (Dt.Rows[0]["conscious"].ToString() == null || Dt.Rows[0]["conscious"].ToString() == "") { conscious = "NULL"; }
-                if (Dt.Rows[0]["e"].ToString() == null || Dt.Rows[0]["e"].ToString() == "") { e = "NULL"; }
-                if (Dt.Rows[0]["v"].ToString() == null || Dt.Rows[0]["v"].ToString() == "") { v = "NULL"; }
-                if (Dt.Rows[0]["m"].ToString() == null || Dt.Rows[0]["m"].ToString() == "") { m = "NULL"; }
-                if (Dt.Rows[0]["evmtotal"].ToString() == null || Dt.Rows[0]["evmtotal"].ToString() == "") { evmtotal = "NULL"; }
-                if (Dt.Rows[0]["pupilr"].ToString() == null || Dt.Rows[0]["pupilr"].ToString() == "") { pupilr = "NULL"; }
-                if (Dt.Rows[0]["pupill"].ToString() == null || Dt.Rows[0]["pupill"].ToString() == "") { pupill = "NULL"; }
-                if (Dt.Rows[0]["t"].ToString() == null || Dt.Rows[0]["t"].ToString() == "") { t = "NULL"; }
-                if (Dt.Rows[0]["p"].ToString() == null || Dt.Rows[0]["p"].ToString() == "") { p = "NULL"; }
-                if (Dt.Rows[0]["r"].ToString() == null || Dt.Rows[0]["r"].ToString() == "") { r = "NULL"; }
+                if (Dt.Rows[0]["telephone"].ToString() == null || Dt.Rows[0]["telephone"].ToString() == "") { telephone = null; }
+                if (Dt.Rows[0]["patient_move"].ToString() == null || Dt.Rows[0]["patient_move"].ToString() == "") { patient_move = null; }
+                if (Dt.Rows[0]["O2"].ToString() == null || Dt.Rows[0]["O2"].ToString() == "") { O2 = null; }
+                if (Dt.Rows[0]["patient_move_etc"].ToString() == null || Dt.Rows[0]["patient_move_etc"].ToString() == "") { patient_move_etc = null; }
+                if (Dt.Rows[0]["conscious"].ToString() == null || Dt.Rows[0]["conscious"].ToString() == "") { conscious = null; }
+                if (Dt.Rows[0]["e"].ToString() == null || Dt.Rows[0]["e"].ToString() == "") { e = null; }
+                if (Dt.Rows[0]["v"].ToString() == null || Dt.Rows[0]["v"].ToString() == "") { v = null; }
+                if (Dt.Rows[0]["m"].ToString() == null || Dt.Rows[0]["m"].ToString() == "") { m = null; }
+                if (Dt.Rows[0]["evmtotal"].ToString() == null || Dt.Rows[0]["evmtotal"].ToString() == "") { evmtotal = null; }
+                if (Dt.Rows[0]["pupilr"].ToString() == null || Dt.Rows[0]["pupilr"].ToString() == "") { pupilr = null; }
+                if (Dt.Rows[0]["pupill"].ToString() == null || Dt.Rows[0]["pupill"].ToString() == "") { pupill = null; }
+                if (Dt.Rows[0]["t"].ToString() == null || Dt.Rows[0]["t"].ToString() == "") { t = null; }
+                if (Dt.Rows[0]["p"].ToString() == null || Dt.Rows[0]["p"].ToString() == "") { p = null; }
+                if (Dt.Rows[0]["r"].ToString() == null || Dt.Rows[0]["r"].ToString() == "") { r = null; }
                 if (Dt.Rows[0]["bp"].ToString() == null || Dt.Rows[0]["bp"].ToString() == "") { bp = ""; }
-                if (Dt.Rows[0]["spo2"].ToString() == null || Dt.Rows[0]["spo2"].ToString() == "") { spo2 = "NULL"; }
-                if (Dt.Rows[0]["load_detail"].ToString() == null || Dt.Rows[0]["load_detail"].ToString() == "") { load_detail = "NULL"; }
-                if (Dt.Rows[0]["pick_drug"].ToString() == null || Dt.Rows[0]["pick_drug"].ToString() == "") { pick_drug = "NULL"; }
-                if (Dt.Rows[0]["get_drug"].ToString() == null || Dt.Rows[0]["get_drug"].ToString() == "") { get_drug = "NULL"; }
-                if (Dt.Rows[0]["ward"].ToString() == null || Dt.Rows[0]["ward"].ToString() == "") { ward = "NULL"; }
-                if (Dt.Rows[0]["rightname"].ToString() == null || Dt.Rows[0]["rightname"].ToString() == "") { rightname = "NULL"; }
+                if (Dt.Rows[0]["spo2"].ToString() == null || Dt.Rows[0]["spo2"].ToString() == "") { spo2 = null; }
+                if (Dt.Rows[0]["load_detail"].ToString() == null || Dt.Rows[0]["load_detail"].ToString() == "") { load_detail = null; }
+                if (Dt.Rows[0]["pick_drug"].ToString() == null || Dt.Rows[0]["pick_drug"].ToString() == "") { pick_drug = null; }
+                if (Dt.Rows[0]["get_drug"].ToString() == null || Dt.Rows[0]["get_drug"].ToString() == "") { get_drug = null; }
+                if (Dt.Rows[0]["ward"].ToString() == null || Dt.Rows[0]["ward"].ToString() == "") { ward = null; }
+                if (Dt.Rows[0]["rightname"].ToString() == null || Dt.Rows[0]["rightname"].ToString() == "") { rightname = null; }
 
-                if (Dt.Rows[0]["suction"].ToString() == null || Dt.Rows[0]["suction"].ToString() == "") { suction = "NULL"; }
-                if (Dt.Rows[0]["respirator"].ToString() == null || Dt.Rows[0]["respirator"].ToString() == "") { respirator = "NULL"; }
-                if (Dt.Rows[0]["nurse"].ToString() == null || Dt.Rows[0]["nurse"].ToString() == "") { nurse = "NULL"; }
-                if (Dt.Rows[0]["doctor"].ToString() == null || Dt.Rows[0]["doctor"].ToString() == "") { doctor = "NULL"; }
-                if (Dt.Rows[0]["etc"].ToString() == null || Dt.Rows[0]["etc"].ToString() == "") { etc = "NULL"; }
+                if (Dt.Rows[0]["suction"].ToString() == null || Dt.Rows[0]["suction"].ToString() == "") { suction = null; }
+                if (Dt.Rows[0]["respirator"].ToString() == null || Dt.Rows[0]["respirator"].ToString() == "") { respirator = null; }
+                if (Dt.Rows[0]["nurse"].ToString() == null || Dt.Rows[0]["nurse"].ToString() == "") { nurse = null; }
+                if (Dt.Rows[0]["doctor"].ToString() == null || Dt.Rows[0]["doctor"].ToString() == "") { doctor = null; }
+                if (Dt.Rows[0]["etc"].ToString() == null || Dt.Rows[0]["etc"].ToString() == "") { etc = null; }
                 if (Dt.Rows[0]["referout_no"].ToString() == null || Dt.Rows[0]["referout_no"].ToString() == "") { referout_no = ""; }
                 if (Dt.Rows[0]["sex"].ToString() == null || Dt.Rows[0]["sex"].ToString() == "") { sex = ""; }
 
@@ -132,82 +132,82 @@ namespace ThaiReferSync
 
                 string qyury2;
 
-                qyury2 = "delete from referback_reply where referback_no = '" + Dt.Rows[0]["refer_no"].ToString() + "' ";
-                this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"));
+                qyury2 = "delete from referback_reply where referback_no = " + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
+                this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
 
                 qyury2 = "insert into referback_reply (hcode, referback_no, referout_no, referback_date, referback_time, cid, " +
                     " pname, fname, lname, doctor_id, doctor_name, refer_hospcode, cause_referback_id, hhc_detail, age, sex, memo, memodiag, drugallergy, " +
                     " telephone,patient_move,O2,Suction,Respirator,nurse,doctor,etc,patient_move_etc,conscious,e,v,m,evm_total,pupil_right,pupil_left,t,p,r,bp, " +
                     " spo2,load_detail,pick_drug,get_drug,ward,rightname, hn,location_id,location_name,memofollowup, " +
                     " from_hospname,to_hospname,cause_referback_name,referback_patient_type,admitdate,dischdate,savedatadate,savedatatime,warfarin_note)" +
-                    " values('" + Dt.Rows[0]["hcode"].ToString() + "', " +
-                    " '" + Dt.Rows[0]["refer_no"].ToString() + "', " +
-                    " '" + referout_no + "', " +
-                    " '" + refer_date + "',  " +
-                    " '" + Dt.Rows[0]["refer_time"].ToString() + "', " +
-                    " '" + Dt.Rows[0]["cid"].ToString() + "', " +
-                    " '" + Dt.Rows[0]["pname"].ToString() + "',  " +
-                    " '" + Dt.Rows[0]["fname"].ToString() + "', " +
-                    " '" + Dt.Rows[0]["lname"].ToString() + "', " +
-                    " '" + Dt.Rows[0]["doctor_id"].ToString() + "', " +
-                    " '" + Dt.Rows[0]["doctor_name"].ToString() + "',  " +
-                    " '" + Dt.Rows[0]["refer_hospcode"].ToString() + "', " +
-                    " '" + Dt.Rows[0]["cause_referback_id"].ToString() + "', " +
-                    " '" + Dt.Rows[0]["hhc_detail"].ToString() + "',  " +
-                    " '" + Dt.Rows[0]["age"].ToString() + "'," +
-                    "'" + sex + "'," +
-                    "'" + Dt.Rows[0]["memo"].ToString() + "'," +
-                    "'" + Dt.Rows[0]["memodiag"].ToString() + "', " +
-                    " '" + Dt.Rows[0]["drugallergy"].ToString() + "'," +
-                    "'" + telephone + "'," +
-                    "'" + patient_move + "'," +
-                    "'" + O2 + "', " +
-                    " '" + suction + "'," +
-                    "'" + respirator + "'," +
-                    "'" + nurse + "'," +
-                    "'" + doctor + "'," +
-                    " '" + etc + "', " +
-                    " '" + patient_move_etc + "'," +
-                    conscious + ",'" +
-                    e + "'," +
-                    "'" + v + "', " +
-                    " '" + m + "'," +
-                    "'" + evmtotal + "'," +
-                    "'" + pupilr + "'," +
-                    "'" + pupill + "', " +
-                    " '" + t + "'," +
-                    "'" + p + "', " +
-                    " '" + r + "'," +
-                    "'" + bp + "'," +
-                    "'" + spo2 + "'," +
-                    "'" + load_detail + "', " +
-                    " '" + pick_drug + "'," +
-                    "'" + get_drug + "'," +
-                    "'" + ward + "'," +
-                    "'" + rightname + "', " +
-                    " '" + Dt.Rows[0]["hn"].ToString() + "'," +
-                    "'" + Dt.Rows[0]["location_id"].ToString() + "'," +
-                    "'" + Dt.Rows[0]["location_name"].ToString() + "', " +
-                    " '" + Dt.Rows[0]["memofollowup"].ToString() + "', " +
-                    " '" + Dt.Rows[0]["from_hosp"].ToString() + "'," +
-                    "'" + Dt.Rows[0]["to_hosp"].ToString() + "', " +
-                    " '" + Dt.Rows[0]["cause_referback_name"].ToString() + "', " +
-                    " '" + Dt.Rows[0]["referback_patient_type"].ToString() + "', ";
+                    " values(" + Param(Dt.Rows[0]["hcode"].ToString()) + ", " +
+                    " " + Param(Dt.Rows[0]["refer_no"].ToString()) + ", " +
+                    " " + Param(referout_no) + ", " +
+                    " " + Param(refer_date) + ",  " +
+                    " " + Param(Dt.Rows[0]["refer_time"].ToString()) + ", " +
+                    " " + Param(Dt.Rows[0]["cid"].ToString()) + ", " +
+                    " " + Param(Dt.Rows[0]["pname"].ToString()) + ",  " +
+                    " " + Param(Dt.Rows[0]["fname"].ToString()) + ", " +
+                    " " + Param(Dt.Rows[0]["lname"].ToString()) + ", " +
+                    " " + Param(Dt.Rows[0]["doctor_id"].ToString()) + ", " +
+                    " " + Param(Dt.Rows[0]["doctor_name"].ToString()) + ",  " +
+                    " " + Param(Dt.Rows[0]["refer_hospcode"].ToString()) + ", " +
+                    " " + Param(Dt.Rows[0]["cause_referback_id"].ToString()) + ", " +
+                    " " + Param(Dt.Rows[0]["hhc_detail"].ToString()) + ",  " +
+                    " " + Param(Dt.Rows[0]["age"].ToString()) + "," +
+                    Param(sex) + "," +
+                    Param(Dt.Rows[0]["memo"].ToString()) + "," +
+                    Param(Dt.Rows[0]["memodiag"].ToString()) + ", " +
+                    " " + Param(Dt.Rows[0]["drugallergy"].ToString()) + "," +
+                    Param(telephone) + "," +
+                    Param(patient_move) + "," +
+                    Param(O2) + ", " +
+                    " " + Param(suction) + "," +
+                    Param(respirator) + "," +
+                    Param(nurse) + "," +
+                    Param(doctor) + "," +
+                    " " + Param(etc) + ", " +
+                    " " + Param(patient_move_etc) + "," +
+                    Param(conscious) + "," +
+                    Param(e) + "," +
+                    Param(v) + ", " +
+                    " " + Param(m) + "," +
+                    Param(evmtotal) + "," +
+                    Param(pupilr) + "," +
+                    Param(pupill) + ", " +
+                    " " + Param(t) + "," +
+                    Param(p) + ", " +
+                    " " + Param(r) + "," +
+                    Param(bp) + "," +
+                    Param(spo2) + "," +
+                    Param(load_detail) + ", " +
+                    " " + Param(pick_drug) + "," +
+                    Param(get_drug) + "," +
+                    Param(ward) + "," +
+                    Param(rightname) + ", " +
+                    " " + Param(Dt.Rows[0]["hn"].ToString()) + "," +
+                    Param(Dt.Rows[0]["location_id"].ToString()) + "," +
+                    Param(Dt.Rows[0]["location_name"].ToString()) + ", " +
+                    " " + Param(Dt.Rows[0]["memofollowup"].ToString()) + ", " +
+                    " " + Param(Dt.Rows[0]["from_hosp"].ToString()) + "," +
+                    Param(Dt.Rows[0]["to_hosp"].ToString()) + ", " +
+                    " " + Param(Dt.Rows[0]["cause_referback_name"].ToString()) + ", " +
+                    " " + Param(Dt.Rows[0]["referback_patient_type"].ToString()) + ", ";
                 if (Dt.Rows[0]["admitdate"].ToString() != "")
                 {
-                    qyury2 = qyury2 + "'" + request_dateadmit_dbconvert + "', ";
+                    qyury2 = qyury2 + Param(request_dateadmit_dbconvert) + ", ";
                 }
                 else { qyury2 += "NULL, "; }
                 if (Dt.Rows[0]["dischdate"].ToString() != "")
                 {
-                    qyury2 = qyury2 + "'" + request_datedsc_dbconvert + "', ";
+                    qyury2 = qyury2 + Param(request_datedsc_dbconvert) + ", ";
                 }
                 else { qyury2 += "NULL, "; }
                 qyury2 = qyury2 +
-                    "'" + saveDateconvert + "', " +
-                    " '" + DateTime.Now.ToShortTimeString() + "'," +
-                    "'" + Dt.Rows[0]["warfarin_note"].ToString() + "')";
-                int row = this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"));
+                    Param(saveDateconvert) + ", " +
+                    " " + Param(DateTime.Now.ToShortTimeString()) + "," +
+                    Param(Dt.Rows[0]["warfarin_note"].ToString()) + ")";
+                int row = this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
 
 
                 if (row > 0)
@@ -223,8 +223,8 @@ namespace ThaiReferSync
                             s = sr.ReadToEnd();
                             var Dt_ReferBackDiag = JsonConvert.DeserializeObject<DataTable>(s);
                             Cnt_Diag = 5;
-                            qyury2 = "delete from referback_reply_diag where hcode='" + Dt.Rows[0]["hcode"].ToString() + "' and referback_no='" + Dt.Rows[0]["refer_no"].ToString() + "' ";
-                            this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"));
+                            qyury2 = "delete from referback_reply_diag where hcode=" + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no=" + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
+                            this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
                             for (int i = 0; i < Dt_ReferBackDiag.Rows.Count; i++)
                             {
                                 try
@@ -232,12 +232,12 @@ namespace ThaiReferSync
                                     qyury2 =
                                         "insert into referback_reply_diag (hcode, rec_no, referback_no, icd10, diagtype_id) " +
                                         " values(" +
-                                        "'" + Dt_ReferBackDiag.Rows[i]["hcode"].ToString() + "', " +
-                                        " '" + Dt_ReferBackDiag.Rows[i]["rec_no"].ToString() + "', " +
-                                        " '" + Dt_ReferBackDiag.Rows[i]["refer_no"].ToString() + "', " +
-                                        " '" + Dt_ReferBackDiag.Rows[i]["icd10"].ToString() + "', " +
-                                        " '" + Dt_ReferBackDiag.Rows[i]["diagtype_id"].ToString() + "') ";
-                                    this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"));
+                                        Param(Dt_ReferBackDiag.Rows[i]["hcode"].ToString()) + ", " +
+                                        " " + Param(Dt_ReferBackDiag.Rows[i]["rec_no"].ToString()) + ", " +
+                                        " " + Param(Dt_ReferBackDiag.Rows[i]["refer_no"].ToString()) + ", " +
+                                        " " + Param(Dt_ReferBackDiag.Rows[i]["icd10"].ToString()) + ", " +
+                                        " " + Param(Dt_ReferBackDiag.Rows[i]["diagtype_id"].ToString()) + ") ";
+                                    this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
 
                                 }
                                 catch (Exception exDiag) { }
@@ -255,8 +255,8 @@ namespace ThaiReferSync
                     {
                         var dataSetJson_ReferBack_Medical = new List<ws.DB_ReferBack_Medical>(wsServiceClient.wsGetData_ReferBack_Medical(Dt.Rows[0]["hcode"].ToString(), Dt.Rows[0]["refer_no"].ToString()));
 
-                        qyury2 = "delete from referback_reply_medical where hcode='" + Dt.Rows[0]["hcode"].ToString() + "' and referback_no='" + Dt.Rows[0]["refer_no"].ToString() + "' ";
-                        this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"));
+                        qyury2 = "delete from referback_reply_medical where hcode=" + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no=" + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
+                        this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
 
                         foreach (var d in dataSetJson_ReferBack_Medical)
                         {
@@ -265,13 +265,13 @@ namespace ThaiReferSync
                                 qyury2 =
                                     "insert into referback_reply_medical(hcode, referback_no, hn, suffix, treatdetail, treattype) " +
                                     " values(" +
-                                    "'" + d.hcode + "'," +
-                                    "'" + d.refer_no + "'," +
-                                    "'" + d.hn + "'," +
-                                    "'" + d.suffix + "'," +
-                                    "'" + d.treatdetail + "'," +
-                                    "'" + d.treattype + "')";
-                                int row_ReferBack_Medical = this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"));
+                                    Param(d.hcode) + "," +
+                                    Param(d.refer_no) + "," +
+                                    Param(d.hn) + "," +
+                                    Param(d.suffix) + "," +
+                                    Param(d.treatdetail) + "," +
+                                    Param(d.treattype) + ")";
+                                int row_ReferBack_Medical = this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
                             }
                             catch (Exception ex1)
                             {
@@ -299,8 +299,8 @@ namespace ThaiReferSync
                             Cnt_ReferOut_Drug = 3; // Set Cnt = 3 for while exit    
 
                             // ลบ
-                            qyury2 = "delete from referback_reply_drug where hcode = '" + Dt.Rows[0]["hcode"].ToString() + "' and referback_no = '" + Dt.Rows[0]["refer_no"].ToString() + "' ";
-                            this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"));
+                            qyury2 = "delete from referback_reply_drug where hcode = " + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no = " + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
+                            this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
                             // เพิ่ม
                             for (int i = 0; i < Dt_ReferBackDrug.Rows.Count; i++)
                             {
@@ -311,17 +311,17 @@ namespace ThaiReferSync
                                     qyury2 =
                                             "insert into referback_reply_drug (hcode, referback_no, hn, subsuffix, makedate, stockname, touse, toorder, memo1, memo2) " +
                                             " values(" +
-                                            "'" + Dt_ReferBackDrug.Rows[i]["hcode"].ToString() + "', " +
-                                            " '" + Dt_ReferBackDrug.Rows[i]["refer_no"].ToString() + "', " +
-                                            " '" + Dt_ReferBackDrug.Rows[i]["hn"].ToString() + "', " +
-                                            " '" + Dt_ReferBackDrug.Rows[i]["subsuffix"].ToString() + "', " +
-                                            " '" + var_request_datemake + "', " +
-                                            " '" + Dt_ReferBackDrug.Rows[i]["stockname"].ToString() + "', " +
-                                            " '" + Dt_ReferBackDrug.Rows[i]["touse"].ToString() + "', " +
-                                            " '" + Dt_ReferBackDrug.Rows[i]["toorder"].ToString() + "', " +
-                                            " '" + Dt_ReferBackDrug.Rows[i]["memo1"].ToString() + "', " +
-                                            " '" + Dt_ReferBackDrug.Rows[i]["memo2"].ToString() + "')";
-                                    this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"));
+                                            Param(Dt_ReferBackDrug.Rows[i]["hcode"].ToString()) + ", " +
+                                            " " + Param(Dt_ReferBackDrug.Rows[i]["refer_no"].ToString()) + ", " +
+                                            " " + Param(Dt_ReferBackDrug.Rows[i]["hn"].ToString()) + ", " +
+                                            " " + Param(Dt_ReferBackDrug.Rows[i]["subsuffix"].ToString()) + ", " +
+                                            " " + Param(var_request_datemake) + ", " +
+                                            " " + Param(Dt_ReferBackDrug.Rows[i]["stockname"].ToString()) + ", " +
+                                            " " + Param(Dt_ReferBackDrug.Rows[i]["touse"].ToString()) + ", " +
+                                            " " + Param(Dt_ReferBackDrug.Rows[i]["toorder"].ToString()) + ", " +
+                                            " " + Param(Dt_ReferBackDrug.Rows[i]["memo1"].ToString()) + ", " +
+                                            " " + Param(Dt_ReferBackDrug.Rows[i]["memo2"].ToString()) + ")";
+                                    this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
 
                                 }
                                 catch (Exception ex) { }
@@ -344,8 +344,8 @@ namespace ThaiReferSync
                             var dataSetJson_ReferBack_Treat = new List<ws.DB_ReferOut_Treat>(wsServiceClient.wsGetData_ReferBack_Treat(Dt.Rows[0]["hcode"].ToString(), Dt.Rows[0]["refer_no"].ToString()));
 
                             // ลบ
-                            qyury2 = "delete from referback_reply_treat where hcode = '" + Dt.Rows[0]["hcode"].ToString() + "' and referback_no = '" + Dt.Rows[0]["refer_no"].ToString() + "' ";
-                            this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"));
+                            qyury2 = "delete from referback_reply_treat where hcode = " + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no = " + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
+                            this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
                             Cnt_data_ReferBack_Treat = 3; // Set Cnt = 3 for while exit    
                             // เพิ่ม
                             foreach (var d in dataSetJson_ReferBack_Treat)
@@ -359,13 +359,13 @@ namespace ThaiReferSync
                                     qyury2 =
                                         "insert into referback_reply_treat (hcode, referback_no, hn, subsuffix, makedate, stockname) " +
                                         " values(" +
-                                        "'" + d.hcode + "', " +
-                                        " '" + d.refer_no + "', " +
-                                        " '" + d.hn + "', " +
-                                        " '" + d.subsuffix + "', " +
-                                        " '" + request_datemake + "', " +
-                                        " '" + d.stockname + "') ";
-                                    this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"));
+                                        Param(d.hcode) + ", " +
+                                        " " + Param(d.refer_no) + ", " +
+                                        " " + Param(d.hn) + ", " +
+                                        " " + Param(d.subsuffix) + ", " +
+                                        " " + Param(request_datemake) + ", " +
+                                        " " + Param(d.stockname) + ") ";
+                                    this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
                                 }
                                 catch (Exception ex1) { }
                             }
@@ -389,8 +389,8 @@ namespace ThaiReferSync
                             Cnt_ReferBackLab = 3; // Set Cnt = 3 for while exit    
 
                             // ลบ
-                            qyury2 = "delete from referback_reply_lab where hcode = '" + Dt.Rows[0]["hcode"].ToString() + "' and referback_no = '" + Dt.Rows[0]["refer_no"].ToString() + "' ";
-                            this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"));
+                            qyury2 = "delete from referback_reply_lab where hcode = " + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no = " + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
+                            this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
                             // เพิ่ม
                             for (int i = 0; i < Dt_ReferBackLab.Rows.Count; i++)
                             {
@@ -403,16 +403,16 @@ namespace ThaiReferSync
                                     qyury2 =
                                         "insert into referback_reply_lab (hcode, referback_no, hn, labroom, reqno, labname, resvalue, norvalue, resdate) " +
                                         " values(" +
-                                        "'" + Dt_ReferBackLab.Rows[i]["hcode"].ToString() + "', " +
-                                        " '" + Dt_ReferBackLab.Rows[i]["refer_no"].ToString() + "', " +
-                                        " '" + Dt_ReferBackLab.Rows[i]["hn"].ToString() + "', " +
-                                        " '" + Dt_ReferBackLab.Rows[i]["labroom"].ToString() + "', " +
-                                        " '" + Dt_ReferBackLab.Rows[i]["reqno"].ToString() + "', " +
-                                        " '" + Dt_ReferBackLab.Rows[i]["labname"].ToString() + "', " +
-                                        " '" + Dt_ReferBackLab.Rows[i]["resvalue"].ToString() + "', " +
-                                        " '" + Dt_ReferBackLab.Rows[i]["norvalue"].ToString() + "', " +
-                                        " '" + var_request_datelab + "')";
-                                    this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"));
+                                        Param(Dt_ReferBackLab.Rows[i]["hcode"].ToString()) + ", " +
+                                        " " + Param(Dt_ReferBackLab.Rows[i]["refer_no"].ToString()) + ", " +
+                                        " " + Param(Dt_ReferBackLab.Rows[i]["hn"].ToString()) + ", " +
+                                        " " + Param(Dt_ReferBackLab.Rows[i]["labroom"].ToString()) + ", " +
+                                        " " + Param(Dt_ReferBackLab.Rows[i]["reqno"].ToString()) + ", " +
+                                        " " + Param(Dt_ReferBackLab.Rows[i]["labname"].ToString()) + ", " +
+                                        " " + Param(Dt_ReferBackLab.Rows[i]["resvalue"].ToString()) + ", " +
+                                        " " + Param(Dt_ReferBackLab.Rows[i]["norvalue"].ToString()) + ", " +
+                                        " " + Param(var_request_datelab) + ")";
+                                    this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
 
                                 }
                                 catch (Exception ex1)
@@ -432,8 +432,8 @@ namespace ThaiReferSync
                             var data_Dt_ReferBackXray = new List<ws.DB_ReferOut_Xray>(wsServiceClient.wsGetData_ReferBack_Xray(Dt.Rows[0]["hcode"].ToString(), Dt.Rows[0]["refer_no"].ToString()));
 
                             // ลบ
-                            qyury2 = "delete from referback_reply_xray where hcode = '" + Dt.Rows[0]["hcode"].ToString() + "' and referback_no = '" + Dt.Rows[0]["refer_no"].ToString() + "' ";
-                            this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"));
+                            qyury2 = "delete from referback_reply_xray where hcode = " + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no = " + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
+                            this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
                             Cnt_ReferBack_Xray = 3; // Set Cnt = 3 for while exit    
 
                             // เพิ่ม
@@ -448,14 +448,14 @@ namespace ThaiReferSync
                                     qyury2 =
                                         "insert into referback_reply_xray (hcode, referback_no, hn, xrayroom, reqno, resvalue, resdate) " +
                                         " values(" +
-                                        "'" + d.hcode + "', " +
-                                        " '" + d.refer_no + "', " +
-                                        " '" + d.hn + "', " +
-                                        " '" + d.xrayroom + "', " +
-                                        " '" + d.reqno + "', " +
-                                        " '" + d.resvalue + "', " +
-                                        " '" + request_Xray + "')";
-                                    this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"));
+                                        Param(d.hcode) + ", " +
+                                        " " + Param(d.refer_no) + ", " +
+                                        " " + Param(d.hn) + ", " +
+                                        " " + Param(d.xrayroom) + ", " +
+                                        " " + Param(d.reqno) + ", " +
+                                        " " + Param(d.resvalue) + ", " +
+                                        " " + Param(request_Xray) + ")";
+                                    this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
 
                                 }
                                 catch (Exception ex1)

@@ -29,6 +29,23 @@ namespace ThaiReferSync
             return value == null ? "" : value.Replace("'", "''");
         }
 
+        // Values of the statement being built: Param puts one in and gives its placeholder, and the
+        // ExecuteQuery or GetDataTable call that runs the statement takes them with TakeParams.
+        List<object> _params = new List<object>();
+
+        private string Param(object value)
+        {
+            _params.Add(value);
+            return "@v" + (_params.Count - 1);
+        }
+
+        private object[] TakeParams()
+        {
+            object[] values = _params.ToArray();
+            _params.Clear();
+            return values;
+        }
+
         private void ChkHistReq()
         {
             ws.ServiceClient c1Klib = new ws.ServiceClient();

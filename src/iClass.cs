@@ -1022,7 +1022,7 @@ namespace ThaiReferSync
         }
 
         //Get DataTable from Oracle
-        private DataTable GetOracleDataTable(string ConnectionString, string SQL)
+        private DataTable GetOracleDataTable(string ConnectionString, string SQL, object[] values)
         {
             // The return value of oraConnDB is ignored. Any failure surfaces as a null DataTable,
             // with no message shown.
@@ -1031,7 +1031,8 @@ namespace ThaiReferSync
             try
             {
                 DT.Clear();
-                OraDa = new OracleDataAdapter(SQL, OraConn);
+                OraDa = new OracleDataAdapter(SQL.Replace("@v", ":v"), OraConn);
+                BindValues(OraDa.SelectCommand, values);
                 OraDa.Fill(DT);
                 OraConn.Close();
                 return DT;
@@ -1062,7 +1063,7 @@ namespace ThaiReferSync
         }
 
         //Get DataTable from MySql
-        private DataTable GetMySqlDataTable(string ConnectionString, string SQL)
+        private DataTable GetMySqlDataTable(string ConnectionString, string SQL, object[] values)
         {
             // The return value of myConnDB is ignored. On failure it has already closed myConn, so
             // Fill throws and the catch shows the message and returns null.
@@ -1072,6 +1073,7 @@ namespace ThaiReferSync
             {
                 DT.Clear();
                 myDa = new MySqlDataAdapter(SQL, myConn);
+                BindValues(myDa.SelectCommand, values);
                 myDa.Fill(DT);
                 myConn.Close();
                 return DT;
@@ -1085,7 +1087,7 @@ namespace ThaiReferSync
         }
 
         //Get Datatable from SQL Server
-        private DataTable GetSQLServerDataTable(string ConnectionString, string SQL)
+        private DataTable GetSQLServerDataTable(string ConnectionString, string SQL, object[] values)
         {
             // The return value of ConnDB is ignored. A failed open leaves Conn null or closed, and
             // the Fill below throws into the catch.
@@ -1095,6 +1097,7 @@ namespace ThaiReferSync
             {
                 DT.Clear();
                 Da = new SqlDataAdapter(SQL, Conn);
+                BindValues(Da.SelectCommand, values);
                 Da.Fill(DT);
                 // The connection is closed only on success. After an exception, the SqlConnection
                 // stays open until it is replaced or collected.
@@ -1116,7 +1119,7 @@ namespace ThaiReferSync
         }
 
         //Get DataTable
-        public DataTable GetDataTable(string Connectionstring, string SQL, string dbtype, string conntype)
+        public DataTable GetDataTable(string Connectionstring, string SQL, string dbtype, string conntype, params object[] values)
         {
             // Unknown conntype values return null. For "local", a database type other than the
             // three handled returns the empty table created here. Callers that read Rows.Count
@@ -1127,21 +1130,21 @@ namespace ThaiReferSync
                 case "local":
                     if (dbtype == "SQL Server")
                     {
-                        DT = GetSQLServerDataTable(Connectionstring, SQL);
+                        DT = GetSQLServerDataTable(Connectionstring, SQL, values);
                     }
                     else if (dbtype == "My Sql")
                     {
-                        DT = GetMySqlDataTable(Connectionstring, SQL);
+                        DT = GetMySqlDataTable(Connectionstring, SQL, values);
                     }
                     else if (dbtype == "Oracle")
                     {
-                        DT = GetOracleDataTable(Connectionstring, SQL);
+                        DT = GetOracleDataTable(Connectionstring, SQL, values);
                     }
                     break;
                 case "wcf":
                     // With "wcf" the connection string and SQL are sent to the web service as
-                    // text, and the query runs on the service side.
-                    DT = _wsServiceClient.wsGetDataTable(Connectionstring, SQL);
+                    // text, and the query runs on the service side, so values go in as literals.
+                    DT = _wsServiceClient.wsGetDataTable(Connectionstring, InlineValues(SQL, dbtype, values));
                     break;
                 default:
                     DT = null;
@@ -1152,16 +1155,16 @@ namespace ThaiReferSync
         }
 
         //Execute query
-        public int ExecuteQuery(string SQL, string Connectionstring, string dbtype, string conntype)
+        public int ExecuteQuery(string SQL, string Connectionstring, string dbtype, string conntype, params object[] values)
         {
             // Unknown conntype values return 0 without executing anything.
             switch (conntype)
             {
                 case "local":
-                    return ExeQuery(SQL, Connectionstring, dbtype);
+                    return ExeQuery(SQL, Connectionstring, dbtype, values);
 
                 case "wcf":
-                    return _wsServiceClient.ExecuQuery(SQL, Connectionstring);
+                    return _wsServiceClient.ExecuQuery(InlineValues(SQL, dbtype, values), Connectionstring);
 
                 default:
                     return 0;
@@ -1320,7 +1323,7 @@ namespace ThaiReferSync
         }
 
         //Execute query 
-        public int ExeQuery(string SQL, string ConnectionString, string dbtype)
+        public int ExeQuery(string SQL, string ConnectionString, string dbtype, params object[] values)
         {
             // An empty database type executes nothing and returns 0, the same value used for
             // failure and for "no rows affected".
@@ -1339,6 +1342,7 @@ namespace ThaiReferSync
                     ConnDB(ConnectionString);
                     SqlCom.CommandText = SQL;
                     SqlCom.Connection = Conn;
+                    BindValues(SqlCom, values);
                     return SqlCom.ExecuteNonQuery();
                 }
                 else if (dbtype == "My Sql")
@@ -1346,13 +1350,15 @@ namespace ThaiReferSync
                     myConnDB(ConnectionString);
                     mySqlCom.CommandText = SQL;
                     mySqlCom.Connection = myConn;
+                    BindValues(mySqlCom, values);
                     return mySqlCom.ExecuteNonQuery();
                 }
                 else if (dbtype == "Oracle")
                 {
                     oraConnDB(ConnectionString);
-                    OraCom.CommandText = SQL;
+                    OraCom.CommandText = SQL.Replace("@v", ":v");
                     OraCom.Connection = OraConn;
+                    BindValues(OraCom, values);
                     return OraCom.ExecuteNonQuery();
                 }
 
@@ -1736,6 +1742,34 @@ namespace ThaiReferSync
             // where it becomes an empty literal ''. Only single quotes are doubled, which is
             // enough for SQL Server and Oracle string literals.
             return value == null ? value : value.Replace("'", "''");
+        }
+
+        //Bind values to the @v0, @v1, ... placeholders of a statement (:v0, ... on Oracle)
+        private static void BindValues(System.Data.Common.DbCommand cmd, object[] values)
+        {
+            cmd.Parameters.Clear();
+            for (int i = 0; i < values.Length; i++)
+            {
+                System.Data.Common.DbParameter p = cmd.CreateParameter();
+                p.ParameterName = (cmd is OracleCommand ? "v" : "@v") + i;
+                p.Value = values[i] ?? DBNull.Value;
+                cmd.Parameters.Add(p);
+            }
+        }
+
+        //The referral service takes SQL text only: values go into the @v placeholders as literals
+        private string InlineValues(string SQL, string dbtype, object[] values)
+        {
+            return System.Text.RegularExpressions.Regex.Replace(SQL, @"@v(\d+)", match =>
+            {
+                object value = values[int.Parse(match.Groups[1].Value)];
+                if (value == null || value is DBNull)
+                {
+                    return "NULL";
+                }
+                string text = SqlEscape(value.ToString());
+                return "'" + (dbtype == "My Sql" ? text.Replace("\\", "\\\\") : text) + "'";
+            });
         }
 
         //Escape a value for a literal in a query against the HIS database
