@@ -186,23 +186,21 @@ namespace ThaiReferSync
 
                             dpname = dh.Rows[0]["pname"].ToString();
                             // With a stored title code, the display title is looked up in
-                            // sysconfig, with its first character removed by SUBSTRING. The code
-                            // reads dd.Rows[0] directly, so a code with no sysconfig row throws
-                            // and the request goes back to 'req'.
+                            // sysconfig, with its first character removed by SUBSTRING. A code
+                            // with no sysconfig row gives no title.
                             if (dpname != "")
                             {
                                 sql = "select SUBSTRING(SYSCONFIG.THAINAME, 2, LEN(SYSCONFIG.THAINAME)) AS pname  from sysconfig ";
                                 sql += " where (ctrlcode = '10121') and (code = '" + SqlText(dh.Rows[0]["pname"]) + "') ";
                                 dd = iClass.GetDataTable(ConfigDB.GetHISConnectionString(""), sql, Properties.Settings.Default.HIS_DB_Type, iClass.GetReferConfig("conntype"));
-                                dpname = dd.Rows[0]["pname"].ToString();
+                                dpname = dd.Rows.Count > 0 ? dd.Rows[0]["pname"].ToString() : "";
                             }
                             else
                             {
                                 // With no stored title, one is chosen from the age. The first
                                 // three characters of the age string are read as whole years, so
-                                // "012-03-05" gives 12. An age string shorter than three
-                                // characters throws here.
-                                int xchkage = Convert.ToInt16(age.Substring(0, 3));
+                                // "012-03-05" gives 12. With no age, the adult title is used.
+                                int xchkage = age == "" ? 15 : Convert.ToInt16(age.Substring(0, 3));
                                 // Under 15, the title depends on sex code "1" versus anything
                                 // else. From 15 up, one adult title is used for everyone.
                                 if (xchkage < 15)
@@ -412,12 +410,10 @@ namespace ThaiReferSync
                             xFathername = dh.Rows[0]["fathername"].ToString();
                             xMothername = dh.Rows[0]["mathername"].ToString();
 
-                            sql = "select patient_drug_allergy_common_name || ' - ' || patient_drug_allergy_symptom as alergyNote from t_patient_drug_allergy where t_patient_id = '" + SqlText(dh.Rows[0]["hospmain"]) + "' ";
+                            sql = "select patient_drug_allergy_common_name || ' - ' || patient_drug_allergy_symptom as alergyNote from t_patient_drug_allergy where t_patient_id = '" + SqlText(dh.Rows[0]["t_patient_id"]) + "' ";
                             dms = iClass.GetDataTable(ConfigDB.GetHISConnectionString(""), sql, Properties.Settings.Default.HIS_DB_Type, iClass.GetReferConfig("conntype"));
-                            // The dms query only decides whether the note is taken. The text
-                            // itself comes from the "allergic" column of the patient row.
                             if (dms.Rows.Count > 0) 
-                                AllergicMemo = dh.Rows[0]["allergic"].ToString();
+                                AllergicMemo = dms.Rows[0]["alergyNote"].ToString();
 
                             sql = iClass.GetTreatString(dh.Rows[0]["hn"].ToString(), YearDate);
                             dt = iClass.GetDataTable(ConfigDB.GetHISConnectionString(""),
@@ -473,6 +469,13 @@ namespace ThaiReferSync
                         // xUserSave is never assigned in this method, so user_save is always
                         // stored as an empty string. xhospsub is filled only by the HOSxP
                         // branches.
+                        // A request sent back to 'req' by a failure is answered anew, without what its
+                        // first try left.
+                        foreach (string table in new[] { "hist_info where req_no", "hist_drug where req_no", "hist_lab where req_no", "hist_xray where req_no", "hist_treat where refer_no" })
+                        {
+                            iClass.ExecuteQuery("delete from " + table + " = @v0 and hcode = @v1", Strconn, "SQL Server", "wcf", _req_no, Properties.Settings.Default.Self_Hospcode);
+                        }
+
                         sql = "insert into hist_info";
                         sql += "(hcode, req_no, cid, hn, pname, fname, lname, age, sex, addrpart, moopart, tmbpart, ";
                         sql += " amppart, chwpart, pttype_id, pttype_name, pttypeno, hospmain, hospsub, ";
@@ -597,7 +600,7 @@ namespace ThaiReferSync
                     catch (Exception ex)
                     {
                         // Any exception in reading or inserting sends the request back to 'req'.
-                        // Rows already inserted for this req_no are not removed.
+                        // The next try removes the rows this one inserted.
                         sql = "update histlog set status = 'req' where req_no = '" + SqlText(_req_no) + "' and from_hos = '" +
                              SqlText(_From_hos) + "' and keycode = '" + SqlText(_keycode) + "' ";
                         iClass.ExecuteQuery(sql, Strconn, "SQL Server", "wcf");

@@ -93,6 +93,7 @@ namespace ThaiReferSync
                     List<ThaiReferSync.ws.DB_Req_Drug> _db_req_drug = new List<ThaiReferSync.ws.DB_Req_Drug>(wsServiceClient.wsGetData_Req_Drug(_db_req_info.hcode, req_no));
 
                     conStr = "delete from hist_drug where hcode = " + Param(_db_req_info.hcode) + " and req_no = " + Param(req_no) + " ";
+                    iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                     long v = 1;
                     foreach (ThaiReferSync.ws.DB_Req_Drug _info in _db_req_drug)
                     {
@@ -105,7 +106,7 @@ namespace ThaiReferSync
                                 string md = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
 
                                 conStr = "insert into hist_drug(hcode, req_no, hn, subsuffix, makedate, stockname, touse, toorder, memo1, memo2) values(";
-                                conStr += Param(Properties.Settings.Default.Self_Hospcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(v) + ", " + Param(md) + ", ";
+                                conStr += Param(hcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(v) + ", " + Param(md) + ", ";
                                 conStr += Param(_info.stockname.Replace("'", "")) + ", " + Param(_info.touse.Replace("'", "")) + ", " + Param(_info.toorder.Replace("'", "")) + ", " + Param(_info.memo1.Replace("'", "")) + ", " + Param(_info.memo2.Replace("'", "")) + ")";
                                 iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             }
@@ -122,6 +123,7 @@ namespace ThaiReferSync
                     List<ThaiReferSync.ws.DB_Req_Lab> _db_req_lab = new List<ThaiReferSync.ws.DB_Req_Lab>(wsServiceClient.wsGetData_Req_Lab(_db_req_info.hcode, req_no));
 
                     conStr = "delete from hist_lab where hcode = " + Param(_db_req_info.hcode) + " and req_no = " + Param(req_no) + " ";
+                    iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                     foreach (ThaiReferSync.ws.DB_Req_Lab _info in _db_req_lab)
                     {
                         try
@@ -132,7 +134,7 @@ namespace ThaiReferSync
                                 DateTime timeH = Convert.ToDateTime(_info.resdate.ToString());
                                 string rd = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
                                 conStr = "insert into hist_lab(hcode, req_no, hn, labroom, reqno, labname, resvalue, norvalue, resdate) values(";
-                                conStr += Param(Properties.Settings.Default.Self_Hospcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(_info.labroom) + ", " + Param(_info.reqno) + ", ";
+                                conStr += Param(hcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(_info.labroom) + ", " + Param(_info.reqno) + ", ";
                                 conStr += Param(_info.labname.Replace("'", "")) + ", " + Param(_info.resvalue.Replace("'", "")) + ", " + Param(_info.norvalue.Replace("'", "")) + ", ";
                                 conStr += Param(rd) + ") ";
                                 iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
@@ -159,7 +161,7 @@ namespace ThaiReferSync
                                 DateTime timeH = Convert.ToDateTime(dt.Rows[z]["resdate"].ToString());
                                 string rd = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
                                 conStr = "insert into hist_xray(hcode, req_no, hn, xrayroom, reqno, resvalue, resdate) values(";
-                                conStr += Param(Properties.Settings.Default.Self_Hospcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(dt.Rows[z]["xrayroom"].ToString()) + ", " + Param(dt.Rows[z]["reqno"].ToString()) + ", ";
+                                conStr += Param(hcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(dt.Rows[z]["xrayroom"].ToString()) + ", " + Param(dt.Rows[z]["reqno"].ToString()) + ", ";
                                 conStr += Param(dt.Rows[z]["resvalue"].ToString().Replace("'", "")) + ", ";
                                 conStr += Param(rd) + ") ";
                                 iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
@@ -179,7 +181,7 @@ namespace ThaiReferSync
                                 DateTime timeH = Convert.ToDateTime(dt1.Rows[z]["makedate"].ToString());
                                 string md = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
                                 conStr = "insert into hist_treat(hcode, refer_no, hn, subsuffix, makedate, stockname) values(";
-                                conStr += Param(Properties.Settings.Default.Self_Hospcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(dt1.Rows[z]["subsuffix"].ToString()) + ", " + Param(md) + ", ";
+                                conStr += Param(hcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(dt1.Rows[z]["subsuffix"].ToString()) + ", " + Param(md) + ", ";
                                 conStr += Param(dt1.Rows[z]["stockname"].ToString().Replace("'", "")) + ") ";
                                 iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             }

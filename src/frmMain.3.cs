@@ -75,7 +75,7 @@ namespace ThaiReferSync
                 string expire_chk = iClass.GetFormatDate(Convert.ToDateTime(dtRoot.Rows[0]["expire_date"].ToString()), false, ConfigDB.GetSelfDBType());
                 string download_chk = iClass.GetFormatDate(DateTime.Now, false, ConfigDB.GetSelfDBType());
                 string save_time_reply = "", app_date_reply = ""; 
-                string save_time_chk = DateTime.Now.ToLongTimeString().Replace("AM", "");
+                string save_time_chk = DateTime.Now.ToString("HH:mm:ss").Replace("AM", "");
                 save_time_chk = save_time_chk.Replace("PM", "");
                 string conscious_chk = dtRoot.Rows[0]["conscious"].ToString();
                 string e_chk = dtRoot.Rows[0]["e"].ToString();
@@ -546,9 +546,9 @@ namespace ThaiReferSync
                                             + "(rec_no, refer_no, ddate, dtime, conscious, e, v, m, "
                                             + " evm_total, pupil_right, pupil_left, t, p, r, bp) "
                                             + "values(" + TraumaRecNo.ToString() + ", " + Param(item.refer_no) + ", " + Param(ddate) + ", "
-                                            + " " + Param(item.dtime) + ", " + item.conscious + ", " + item.e + ", " + item.v + ", "
-                                            + " " + item.m + ", " + item.evm_total + ", " + item.pupil_right + ", "
-                                            + " " + item.pupil_left + ", " + item.t + ", " + item.p + ", " + item.r + ", "
+                                            + " " + Param(item.dtime) + ", " + Param(item.conscious) + ", " + Param(item.e) + ", " + Param(item.v) + ", "
+                                            + " " + Param(item.m) + ", " + Param(item.evm_total) + ", " + Param(item.pupil_right) + ", "
+                                            + " " + Param(item.pupil_left) + ", " + Param(item.t) + ", " + Param(item.p) + ", " + Param(item.r) + ", "
                                             + " " + Param(item.bp) + ") ";
                                         int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                         script = "AAI";
@@ -910,7 +910,7 @@ namespace ThaiReferSync
                     strSQL = " update referout_reply set ";
                     strSQL = strSQL + " load_time = " + Param(loadtime_chk) + ", ";
                     strSQL = strSQL + " sync_memo = " + Param(dtRoot.Rows[0]["sync_memo"].ToString()) + ", ";
-                    strSQL = strSQL + " receive_no = REPLACE(receive_no, '-" + Convert.ToString(DateTime.Now.Year + 543).Substring(2, 2) + "', '6-" + Convert.ToString(DateTime.Now.Year + 543).Substring(2, 2) + "') ";
+                    strSQL = strSQL + " receive_no = REPLACE(REPLACE(receive_no, '6-" + Convert.ToString(DateTime.Now.Year + 543).Substring(2, 2) + "', '-" + Convert.ToString(DateTime.Now.Year + 543).Substring(2, 2) + "'), '-" + Convert.ToString(DateTime.Now.Year + 543).Substring(2, 2) + "', '6-" + Convert.ToString(DateTime.Now.Year + 543).Substring(2, 2) + "') ";
                     strSQL = strSQL + " where referout_no = " + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
                     int chk = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
@@ -992,7 +992,7 @@ namespace ThaiReferSync
                             memodiag = memodiag.Replace(" ", "-space");
                             memodiag = memodiag.Replace("\\", "-slash");
                             memodiag = memodiag.Replace("/", "-bslash");
-                            recj = wb.DownloadData(iClass.GetSysconfig("103", "service_address") + "/UpOutMemoDiagDW/" + hcodeupdate + "/" + noupdate + "/" + memodiag);
+                            recj = wb.DownloadData(iClass.GetSysconfig("103", "service_address") + "/UpOutMemoDiagDW/" + hcodeupdate + "/" + noupdate + "/" + Uri.EscapeDataString(memodiag));
                             stream = new MemoryStream(recj);
                             sr = new StreamReader(stream);
                             json = sr.ReadToEnd();

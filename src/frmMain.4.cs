@@ -83,7 +83,7 @@ namespace ThaiReferSync
 
                     c_app_time = "";
                     c_save_time = "";
-                    c_app_time = DateTime.Now.ToLongTimeString().Replace("AM", "");
+                    c_app_time = DateTime.Now.ToString("HH:mm:ss").Replace("AM", "");
                     c_app_time = c_app_time.Replace("PM", "");
                     c_conscious = dt_temps.Rows[0]["conscious"].ToString();
                     c_ev = dt_temps.Rows[0]["e"].ToString();
@@ -232,12 +232,9 @@ namespace ThaiReferSync
                     if (iinsert > 0)
                     {
 
-                        //***********************UpdateReferOut********************************
-                        dData = dClient.DownloadData(iClass.GetSysconfig("103", "service_address") + "/UpdateConsult/" + dt_temps.Rows[0]["hcode"].ToString() + "/" + dt_temps.Rows[0]["refer_no"].ToString());
-                        dStream = new MemoryStream(dData);
-                        dReader = new StreamReader(dStream);
-                        dJson = dReader.ReadToEnd();
-                        bool bUpdate = JsonConvert.DeserializeObject<bool>(dJson);
+                        // The consult is marked received only once its details are saved; else the
+                        // next cycle downloads it again.
+                        bool detailsSaved = true;
 
                         //***********************GetRefer Diag********************************
                         try
@@ -259,15 +256,17 @@ namespace ThaiReferSync
                                     + " values(" + Param(dt_templesDiags.Rows[i]["hcode"].ToString()) + ",  " + Param(dt_templesDiags.Rows[i]["rec_no"].ToString()) + ",  " + Param(dt_templesDiags.Rows[i]["refer_no"].ToString()) + ",  " + Param(dt_templesDiags.Rows[i]["icd10"].ToString())
                                     + ",  " + Param(dt_templesDiags.Rows[i]["diagtype_id"].ToString()) + ")";
 
-                                    iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
+                                    if (iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams()) == 0) { detailsSaved = false; }
                                 }
                                 catch (Exception eX)
                                 {
+                                    detailsSaved = false;
                                 }
                             }
                         }
                         catch (Exception eX)
                         {
+                            detailsSaved = false;
                         }
 
                         //***********************GetRefer VitalSign********************************
@@ -313,6 +312,7 @@ namespace ThaiReferSync
                         }
                         catch (Exception eX)
                         {
+                            detailsSaved = false;
                         }
 
                         //***********************GetReferDrug********************************
@@ -353,6 +353,7 @@ namespace ThaiReferSync
                         }
                         catch (Exception eX)
                         {
+                            detailsSaved = false;
                         }
 
                         //***********************wsGetData_ReferOut_Treat********************************
@@ -381,6 +382,7 @@ namespace ThaiReferSync
                         }
                         catch (Exception eX)
                         {
+                            detailsSaved = false;
                         }
 
                         //***********************GetReferLab********************************
@@ -420,6 +422,7 @@ namespace ThaiReferSync
                         }
                         catch (Exception eX)
                         {
+                            detailsSaved = false;
                         }
 
                         //***********************GetReferXray********************************
@@ -457,6 +460,17 @@ namespace ThaiReferSync
                         }
                         catch (Exception eX)
                         {
+                            detailsSaved = false;
+                        }
+
+                        if (detailsSaved)
+                        {
+                            //***********************UpdateReferOut********************************
+                            dData = dClient.DownloadData(iClass.GetSysconfig("103", "service_address") + "/UpdateConsult/" + dt_temps.Rows[0]["hcode"].ToString() + "/" + dt_temps.Rows[0]["refer_no"].ToString());
+                            dStream = new MemoryStream(dData);
+                            dReader = new StreamReader(dStream);
+                            dJson = dReader.ReadToEnd();
+                            bool bUpdate = JsonConvert.DeserializeObject<bool>(dJson);
                         }
 
                         #region"Download_AttachFile"

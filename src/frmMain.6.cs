@@ -43,7 +43,7 @@ namespace ThaiReferSync
                 }
             }
 
-            if (Dt.Rows[0]["refer_no"].ToString() != null)
+            if (Dt.Rows.Count != 0)
             {
                 if (Dt.Rows[0]["refer_hospcode"].ToString() != Settings.Default.Self_Hospcode) { return; }
 

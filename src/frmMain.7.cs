@@ -42,7 +42,7 @@ namespace ThaiReferSync
 
             DataTable dt = iClass.GetDataTable(ConfigDB.GetConnectionString(), SQL, ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
 
-            ThaiReferSync.ws.ServiceClient wsServiceClient = new ws.ServiceClient();
+            ThaiReferSync.ws.ServiceClient wsServiceClient = this.wsServiceClient;
 
             foreach (DataRow row in dt.Rows)
             {
@@ -102,7 +102,7 @@ namespace ThaiReferSync
 
             DataTable dt = iClass.GetDataTable(ConfigDB.GetConnectionString(), SQL, ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
 
-            ThaiReferSync.ws.ServiceClient wsServiceClient = new ws.ServiceClient();
+            ThaiReferSync.ws.ServiceClient wsServiceClient = this.wsServiceClient;
 
             foreach (DataRow row in dt.Rows)
             {
@@ -142,7 +142,7 @@ namespace ThaiReferSync
         }
         private void Update_Status_ReferOut_IsForward_DW_to_Client(string hcode, string fix_refer_no)
         {
-            ThaiReferSync.ws.ServiceClient wsServiceClient = new ws.ServiceClient();
+            ThaiReferSync.ws.ServiceClient wsServiceClient = this.wsServiceClient;
 
             string SQL = "";
             string s = "";
@@ -221,7 +221,7 @@ namespace ThaiReferSync
             }
 
             DataTable dt = iClass.GetDataTable(ConfigDB.GetConnectionString(), SQL, ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
-            ThaiReferSync.ws.ServiceClient wsServiceClient = new ws.ServiceClient();
+            ThaiReferSync.ws.ServiceClient wsServiceClient = this.wsServiceClient;
 
             // Short-circuit: the service is only asked when a pending referback row exists.
             if (dt.Rows.Count != 0 && wsServiceClient.CheckReferBack_IsDownload_DW_to_Client(Properties.Settings.Default.Self_Hospcode, dt.Rows[0]["refer_no"].ToString()))
@@ -852,8 +852,8 @@ namespace ThaiReferSync
                     SQL += ",'" + (DateIn.Replace("0:00:00", startTime1)) + "' ";
                     SQL += ",'0' "; //หมอ เอาคนที่ref ไปเอง
                     SQL += ",'" + xSpclty + "' ";
-                    SQL += ",'' ";
                     SQL += ",'" + UsedRigCode + "' ";
+                    SQL += ",'' ";
                     SQL += ",'TR' "; //ป้องกันหาใน งานOpd2/57... นัดไป รพ.แม่ข่าย
                     SQL += ",'1' ";
                     SQL += ",'" + SqlQuote(from_hcode) + "' ";

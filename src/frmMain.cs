@@ -48,7 +48,7 @@ namespace ThaiReferSync
 
         private void ChkHistReq()
         {
-            ws.ServiceClient c1Klib = new ws.ServiceClient();
+            ws.ServiceClient c1Klib = wsServiceClient;
 
             ws.DB_ReferOut drgh = new ws.DB_ReferOut();
 
@@ -127,11 +127,11 @@ namespace ThaiReferSync
                                     sql = "select SUBSTRING(SYSCONFIG.THAINAME, 2, LEN(SYSCONFIG.THAINAME)) AS pname  from sysconfig  where (ctrlcode = '10121') and (code = '" + dt1.Rows[0]["pname"] + "') ";
                                     DataTable dtpname = iClass.GetDataTable(ConfigDB.GetHISConnectionString(""), sql, Properties.Settings.Default.HIS_DB_Type, iClass.GetReferConfig("conntype"));
 
-                                    spname = dtpname.Rows[0]["pname"].ToString();
+                                    spname = dtpname.Rows.Count > 0 ? dtpname.Rows[0]["pname"].ToString() : "";
                                 }
                                 else
                                 {
-                                    short iage = Convert.ToInt16(sage.Substring(0, 3));
+                                    short iage = sage == "" ? (short)15 : Convert.ToInt16(sage.Substring(0, 3));
                                     if (iage < 15)
                                     {
                                         string sxex = dt1.Rows[0]["sex"].ToString();
@@ -306,11 +306,11 @@ namespace ThaiReferSync
                                 sfather = dt1.Rows[0]["fathername"].ToString();
                                 smather = dt1.Rows[0]["mathername"].ToString();
 
-                                sql = "select patient_drug_allergy_common_name || ' - ' || patient_drug_allergy_symptom as alergyNote from t_patient_drug_allergy where t_patient_id = '" + dt1.Rows[0]["hospmain"].ToString() + "' ";
+                                sql = "select patient_drug_allergy_common_name || ' - ' || patient_drug_allergy_symptom as alergyNote from t_patient_drug_allergy where t_patient_id = '" + dt1.Rows[0]["t_patient_id"].ToString() + "' ";
                                 DataTable dt3 = iClass.GetDataTable(ConfigDB.GetHISConnectionString(""), sql, Properties.Settings.Default.HIS_DB_Type, iClass.GetReferConfig("conntype"));
                                 if (dt3.Rows.Count != 0)
                                 {
-                                    sallergic = dt1.Rows[0]["allergic"].ToString();
+                                    sallergic = dt3.Rows[0]["alergyNote"].ToString();
                                 }
 
                                 sql = iClass.GetTreatString(dt1.Rows[0]["hn"].ToString(), cutdate3);
@@ -563,6 +563,13 @@ namespace ThaiReferSync
                                 dtDrugOut = iClass.GetDataTable(ConfigDB.GetHISConnectionString(""), sql, Properties.Settings.Default.HIS_DB_Type, iClass.GetReferConfig("conntype"));
                                 sql = iClass.GetLabString(dt1.Rows[0]["hn"].ToString(), cutdate3);
                                 dtLabOut = iClass.GetDataTable(ConfigDB.GetHISConnectionString(""), sql, Properties.Settings.Default.HIS_DB_Type, iClass.GetReferConfig("conntype"));
+                            }
+
+                            // A request put back to 'req' after a failure is answered anew, without what its
+                            // first try left (drugs and labs are replaced by the service itself).
+                            foreach (string table in new[] { "hist_info where req_no", "hist_xray where req_no", "hist_treat where refer_no" })
+                            {
+                                iClass.ExecuteQuery("delete from " + table + " = @v0 and hcode = @v1", _connstring, "SQL Server", "wcf", req_no, Properties.Settings.Default.Self_Hospcode);
                             }
 
                             sql = "insert into hist_info";

@@ -114,11 +114,10 @@ namespace ThaiReferSync
 
             string sql = "select * from sysconfig where ctrlcode = '" + SqlEscape(CtrlCode) + "' and code = '" + SqlEscape(Code) + "' ";
             // The settings table is read from the program's own database using the conntype from
-            // the ini file. A null DataTable, which is what every failure returns, throws at Rows
-            // below.
+            // the ini file. A null DataTable, which is what every failure returns, gives "".
             DataTable dt = GetDataTable(ConfigDB.GetSelfConnectionString(), sql, ConfigDB.GetSelfDBType(), GetReferConfig("conntype"));
 
-            if (dt.Rows.Count != 0)
+            if (dt != null && dt.Rows.Count != 0)
             {
                 // Only the first matching row is used. An empty string means either a missing key
                 // or an empty stored value.
@@ -132,8 +131,8 @@ namespace ThaiReferSync
         {
             // The return value is the affected row count. It is 0 both when no row has this key,
             // because no insert is done, and on any failure.
-            string sql = "update sysconfig set config = '" + SqlEscape(value) + "' where ctrlcode = '" + SqlEscape(CtrlCode) + "' and code = '" + SqlEscape(Code) + "' ";
-            return ExecuteQuery(sql, ConfigDB.GetSelfConnectionString(), ConfigDB.GetSelfDBType(), GetReferConfig("conntype"));
+            string sql = "update sysconfig set config = @v0 where ctrlcode = @v1 and code = @v2 ";
+            return ExecuteQuery(sql, ConfigDB.GetSelfConnectionString(), ConfigDB.GetSelfDBType(), GetReferConfig("conntype"), value, CtrlCode, Code);
         }
 
         //Conn to MySQl
@@ -593,7 +592,7 @@ namespace ThaiReferSync
                 StrQ = "select '' as labroom,visitlabchcyhembmsse.pid as hn,visitlabchcyhembmsse.visitno as reqno, ";
                 StrQ += "visitlabchcyhembmsse.labcode as labcode,clabchcyhembmsse.labname as labname, ";
                 StrQ += "visitlabchcyhembmsse.datecheck as resdate,visitlabchcyhembmsse.labresultdigit as resvalue, ";
-                StrQ += "'' as normalvalue ";
+                StrQ += "'' as norvalue ";
                 StrQ += "from visitlabchcyhembmsse inner join clabchcyhembmsse on  ";
                 StrQ += "visitlabchcyhembmsse.labcode = clabchcyhembmsse.labcode ";
                 StrQ += "where pid = '" + HN + "' ";
@@ -738,8 +737,7 @@ namespace ThaiReferSync
                     string sql_3 = "SELECT TOP 3 VISITDATE, VN, HN FROM VNMST WHERE (HN = '" + hn + "') ORDER BY VISITDATE DESC ";
                     DataTable dtbl_3 = GetDataTable(ConfigDB.GetHISConnectionString(""), sql_3, GetReferConfig("hisdbtype"), GetReferConfig("conntype"));
 
-                    // If the patient has no visits, no WHERE clause is added, so the query returns
-                    // medicine rows for every patient.
+                    // A patient with no visits is still the only one whose rows are read.
                     if (dtbl_3.Rows.Count > 0)
                     {
                         for (int i = 0; i < dtbl_3.Rows.Count; i++)
@@ -762,6 +760,10 @@ namespace ThaiReferSync
                         }
 
                         s1 += " WHERE     (VNMST.HN = '" + hn + "') AND (VNMST.VISITDATE IN (" + vstdatetime_3lastvisit + ")) AND (VNMST.VN IN (" + vn_3lastvisituse + ")) ";
+                    }
+                    else
+                    {
+                        s1 += " WHERE     (VNMST.HN = '" + hn + "') ";
                     }
                 }
 
@@ -833,9 +835,9 @@ namespace ThaiReferSync
                 s1 = "select @num := @num + 1 as subsuffix,cdrug.drugname as stockname,visitdrug.dose as touse, ";
                 s1 += "'' as memo1,'' as memo2, ";
                 s1 += "convert(case when cdrug.pack is null then visitdrug.unit else concat(visitdrug.unit,' ',cdrug.pack) end,CHAR(20)) as toorder, ";
-                s1 += "visitdrug.visitno as vn,visit.visitdate as makedate,visit.pid as hn,(SELECT @num := 0) d ";
+                s1 += "visitdrug.visitno as vn,visit.visitdate as makedate,visit.pid as hn ";
                 s1 += "from visit inner join visitdrug on visit.visitno = visitdrug.visitno ";
-                s1 += "inner join cdrug on visitdrug.drugcode = cdrug.drugcode ";
+                s1 += "inner join cdrug on visitdrug.drugcode = cdrug.drugcode, (SELECT @num := 0) d ";
                 s1 += "where visit.pid = '" + hn + "' ";
                 s1 += "order by visit.visitdate desc limit 100";
             }
@@ -1039,6 +1041,7 @@ namespace ThaiReferSync
             }
             catch (System.Exception)
             {
+                if (OraConn != null) OraConn.Close();
                 DT = null;
                 return null;
             }
@@ -1080,6 +1083,7 @@ namespace ThaiReferSync
             }
             catch (System.Exception ex)
             {
+                if (myConn != null) myConn.Close();
                 MessageBox.Show(ex.Message);
                 DT = null;
                 return null;
@@ -1099,13 +1103,12 @@ namespace ThaiReferSync
                 Da = new SqlDataAdapter(SQL, Conn);
                 BindValues(Da.SelectCommand, values);
                 Da.Fill(DT);
-                // The connection is closed only on success. After an exception, the SqlConnection
-                // stays open until it is replaced or collected.
                 Conn.Close();
                 return DT;
             }
             catch (System.Exception ex)
             {
+                if (Conn != null) Conn.Close();
                 // Timeouts are suppressed without a dialog. Every failure returns null, so callers
                 // such as GetSysconfig that read dt.Rows throw on any error.
                 if (!ex.Message.Contains("timeout"))
@@ -1317,6 +1320,7 @@ namespace ThaiReferSync
             }
             catch (System.Exception)
             {
+                if (Conn != null) Conn.Close();
                 DS = null;
                 return null;
             }
@@ -1362,8 +1366,7 @@ namespace ThaiReferSync
                     return OraCom.ExecuteNonQuery();
                 }
 
-                // A database type other than the three handled returns 0 without executing. The
-                // finally block still runs and calls myConn.Close().
+                // A database type other than the three handled returns 0 without executing.
                 return 0;
             }
             catch (System.Exception)
@@ -1375,8 +1378,7 @@ namespace ThaiReferSync
             finally
             {
                 // Closing depends only on dbtype, so the final branch closes myConn for "My Sql"
-                // and also for any unrecognised type. If myConn was never opened, that close
-                // throws a NullReferenceException out of the finally block.
+                // and also for any unrecognised type, when it was ever opened.
                 if (dbtype == "SQL Server")
                 {
                     Conn.Close();
@@ -1388,7 +1390,7 @@ namespace ThaiReferSync
                         OraConn.Close();
                     }
                 }
-                else
+                else if (myConn != null)
                 {
                     myConn.Close();
                 }
@@ -1595,7 +1597,7 @@ namespace ThaiReferSync
                 sqlselect += "mother as mathername,visitdate as vstdate ,timestart as vsttime, ";
                 sqlselect += "person.rightcode as pttype,'' as spclty_name, ";
                 sqlselect += "visitno as vn,hnomoi as address,mumoi as moo, ";
-                sqlselect += "cprovince.provname,cdistrict.distname as amphur, ";
+                sqlselect += "cprovince.provname as province,cdistrict.distname as amphur, ";
                 sqlselect += "subdistname as tambon,rightname as pttype_name,person.rightno as pttypeno, ";
                 sqlselect += "person.idcard as cid,person.hosmain as hospmain, ";
                 sqlselect += "provcodemoi as provincecode,distcodemoi as amphoecode,subdistcode as tamboncode, ";

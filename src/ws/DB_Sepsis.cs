@@ -114,8 +114,10 @@ namespace ThaiReferSync.ws {
         
         /// <summary>
         /// Only the event accessors write this field, always replacing it whole, which is what lets
-        /// RaisePropertyChanged invoke a snapshot without locking.
+        /// RaisePropertyChanged invoke a snapshot without locking. Binary serialization skips the
+        /// listeners.
         /// </summary>
+        [global::System.NonSerializedAttribute()]
         private System.ComponentModel.PropertyChangedEventHandler propertyChangedField;
         
         /// <summary>
