@@ -143,6 +143,52 @@ namespace ThaiReferSync.Tests
 
             Assert.Equal("1", TestDb.Scalar(S, "select is_download from referout_consult where refer_no = '11111000021'"));
             Assert.Equal("1", TestDb.Scalar(S, "select is_download from referback where refer_no = 'B0009'"));
+
+            // the same history answer downloaded again replaces its drugs and labs
+            TestDb.Run(C, "update histlog set status = 'res' where req_no = 'Q0001'");
+            SyncNow();
+            Assert.Equal(1, Count(S, "hist_drug where req_no = 'Q0001' and hcode = '33333'"));
+            Assert.Equal(1, Count(S, "hist_lab where req_no = 'Q0001' and hcode = '33333'"));
+        }
+
+        [Fact]
+        public void QuotesAndBackslashesArriveAsSent_EmptyFieldsAsNull()
+        {
+            // D'Arc\ : a quote and a backslash
+            const string Odd = "concat('D', char(39), 'Arc', char(92))";
+            string referral = Referral.Replace("'Somchai'", Odd);
+            TestDb.Run(C,
+                "insert into referout set " + referral + ", refer_no = '22222000001', refertype_id = '01'",
+                "insert into referout_consult set " + referral + ", refer_no = '22222000011', refertype_id = '01'",
+                "insert into referback set hcode = '22222', refer_no = 'B0001', refer_hospcode = '11111', referout_no = '11111000001', refer_date = '2026-12-02', fname = " + Odd,
+                "insert into referout_qc set hcode = '11111', refer_no = '11111000001', doctor = " + Odd,
+                "insert into referout set hcode = '11111', refer_no = '11111000009', refer_hospcode = '44444', from_hospcode = '33333', refer_date = '2026-12-01', " +
+                    "expire_date = '2026-12-31', memo = '', memodiag = '', is_save = 1, is_forward = 1, fname = " + Odd,
+                "insert into histlog set req_no = 'Q0001', from_hos = '11111', to_hos = '33333', status = 'res'",
+                "insert into hist_info set hcode = '33333', req_no = 'Q0001', fname = " + Odd);
+
+            SyncNow();
+
+            Assert.Equal(1, Count(S, "referout_reply where fname = " + Odd + " and conscious is null"));
+            Assert.Equal(1, Count(S, "referout_consult_reply where fname = " + Odd + " and conscious is null"));
+            Assert.Equal(1, Count(S, "referback_reply where fname = " + Odd + " and telephone is null"));
+            Assert.Equal(1, Count(S, "referout_qc where doctor = " + Odd));
+            Assert.Equal(1, Count(S, "referout where fname = " + Odd + " and evm_total is null and clinicgroup is null"));
+            Assert.Equal(1, Count(S, "hist_info where fname = " + Odd));
+        }
+
+        [Fact]
+        public void ReferralDownloadedAgain_MarksItsReceiveNumberOnce()
+        {
+            string number = "11111-2-" + (System.DateTime.Now.Year + 543).ToString().Substring(2) + "000001";
+            TestDb.Run(C, "insert into referout set " + Referral + ", refer_no = '22222000001', refertype_id = '01'");
+            TestDb.Run(S, "insert into referout_reply (hcode, referout_no, receive_no) values ('22222', '22222000001', '" + number + "')");
+
+            SyncNow();
+            TestDb.Run(C, "update referout set is_save = 0");
+            SyncNow();
+
+            Assert.Equal(number.Replace("-2-", "-26-"), TestDb.Scalar(S, "select receive_no from referout_reply"));
         }
 
         [Fact]

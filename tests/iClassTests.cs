@@ -27,5 +27,19 @@ namespace ThaiReferSync.Tests
             Assert.Equal(0, c.ExecuteQuery("delete from users", self, "My Sql", "odbc"));
             Assert.Equal(1, TestDb.Query(TestDb.Self, "select * from users").Rows.Count);
         }
+
+        [Fact]
+        public void ValuesWithQuotesAndBackslashes_AreStoredAsGiven_BoundOrInlined()
+        {
+            iClass c = new iClass();
+            string self = ConfigDB.GetSelfConnectionString(), odd = "D'Arc\\";
+            Assert.Equal(1, c.ExecuteQuery("insert into users (user_id, user_name) values (@v0, @v1)", self, "My Sql", "local", "u1", odd));
+            Assert.Equal(1, c.ExecuteQuery("insert into users (user_id, user_name) values (@v0, @v1)", self, "My Sql", "wcf", "u2", odd));
+            Assert.Equal(2, c.GetDataTable(self, "select * from users where user_name = @v0", "My Sql", "local", odd).Rows.Count);
+
+            TestDb.Run(TestDb.Self, "delete from sysconfig where ctrlcode = '900'", "insert into sysconfig (ctrlcode, code, config) values ('900', 'note', '')");
+            Assert.Equal(1, c.SetSysconfig("900", "note", odd));
+            Assert.Equal(odd, c.GetSysconfig("900", "note"));
+        }
     }
 }
