@@ -152,6 +152,28 @@ namespace ThaiReferSync.Tests
         }
 
         [Fact]
+        public void ConsultWhoseDiagnosesCannotBeSaved_StaysUnreceivedUntilTheyAre()
+        {
+            TestDb.Run(C,
+                "insert into referout_consult set " + Referral + ", refer_no = '22222000011', refertype_id = '01'",
+                "insert into referout_diag set hcode = '22222', refer_no = '22222000011', rec_no = '1', icd10 = 'I10', diagtype_id = '1'");
+            TestDb.Run(S, "rename table referout_reply_diag to referout_reply_diag_off");
+            try
+            {
+                SyncNow();
+            }
+            finally
+            {
+                TestDb.Run(S, "rename table referout_reply_diag_off to referout_reply_diag");
+            }
+            Assert.Equal(0, Count(C, "referout_consult where is_save = 1"));
+
+            SyncNow();
+            Assert.Equal(1, Count(S, "referout_reply_diag where referout_no = '22222000011'"));
+            Assert.Equal(1, Count(C, "referout_consult where is_save = 1"));
+        }
+
+        [Fact]
         public void QuotesAndBackslashesArriveAsSent_EmptyFieldsAsNull()
         {
             // D'Arc\ : a quote and a backslash
