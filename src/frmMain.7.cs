@@ -71,9 +71,9 @@ namespace ThaiReferSync
                     // may reach the SQL.
                     if (A != "0" && int.TryParse(A, out downloadState))
                     {
-                        SQL = "update referout set is_download= " + A + " where from_hospcode = '" + SqlQuote(row["from_hospcode"].ToString()) + "' and refer_no = '" + SqlQuote(row["refer_no"].ToString()) + "' ";
+                        SQL = "update referout set is_download= " + A + " where from_hospcode = " + Param(row["from_hospcode"].ToString()) + " and refer_no = " + Param(row["refer_no"].ToString()) + " ";
 
-                        int ret = iClass.ExecuteQuery(SQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                        int ret = iClass.ExecuteQuery(SQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                         if (ret > 0)
                         {
@@ -126,9 +126,9 @@ namespace ThaiReferSync
                     // unquoted.
                     if (A != "0" && int.TryParse(A, out downloadState))
                     {
-                        SQL = "update referout_consult set is_download= " + A + " where from_hospcode = '" + SqlQuote(row["from_hospcode"].ToString()) + "' and refer_no = '" + SqlQuote(row["refer_no"].ToString()) + "' ";
+                        SQL = "update referout_consult set is_download= " + A + " where from_hospcode = " + Param(row["from_hospcode"].ToString()) + " and refer_no = " + Param(row["refer_no"].ToString()) + " ";
 
-                        int ret = iClass.ExecuteQuery(SQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                        int ret = iClass.ExecuteQuery(SQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                         if (ret > 0)
                         {
@@ -186,9 +186,9 @@ namespace ThaiReferSync
                     try
                     {
                         //update referout
-                        SQL = "update referout set forward_flag= '" + SqlQuote(s) + "' ";
-                        SQL += "where refer_no = '" + SqlQuote(rno) + "' and from_hospcode = '" + SqlQuote(rfh) + "' ";
-                        int ret = iClass.ExecuteQuery(SQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                        SQL = "update referout set forward_flag= " + Param(s) + " ";
+                        SQL += "where refer_no = " + Param(rno) + " and from_hospcode = " + Param(rfh) + " ";
+                        int ret = iClass.ExecuteQuery(SQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                         if (ret > 0)
                         {
@@ -230,7 +230,7 @@ namespace ThaiReferSync
                 {
                     // A referback has a single finished state (1), unlike referout, which also
                     // treats 3 as finished.
-                    iClass.ExecuteQuery("update referback set is_download=1 where refer_no='" + SqlQuote(dt.Rows[0]["refer_no"].ToString()) + "' ", ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                    iClass.ExecuteQuery("update referback set is_download=1 where refer_no=" + Param(dt.Rows[0]["refer_no"].ToString()) + " ", ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                 }
                 catch (Exception ex) { }
             }
@@ -523,26 +523,26 @@ namespace ThaiReferSync
             // A new receive number is taken before the update runs.
             string receiveno = modAllUser.GetNewID_ReferOut_Reply();
             SQL = "update referout_reply";
-            SQL = SQL + " set receive_no='" + SqlQuote(receiveno) + "', ";
+            SQL = SQL + " set receive_no=" + Param(receiveno) + ", ";
             SQL = SQL + " receive_date='" + ReceiveDate + "', ";
             SQL = SQL + " receive_time='" + System.DateTime.Now.ToShortTimeString() + "', ";
             SQL += " receive_station_id='01', ";
             SQL += " receive_spclty_id='01', ";
             SQL = SQL + " load_date = '" + loadDate + "', ";
             SQL += " typept_id_end = '2', ";
-            SQL = SQL + " strength_id_end = '" + SqlQuote(strength_id) + "', ";
+            SQL = SQL + " strength_id_end = " + Param(strength_id) + ", ";
             // This copies the row's own memoDiag column. It does not use the memoDiag argument.
             SQL += " memoDiag_end = memoDiag, ";
-            SQL = SQL + " hn_tohosp = '" + SqlQuote(SyncHN(Cid)) + "', ";
+            SQL = SQL + " hn_tohosp = " + Param(SyncHN(Cid)) + ", ";
             SQL += " user_save = 'auto', ";
             SQL += " level_acute_end = '' ";
             // The referral number is trimmed because stored keys carry no surrounding spaces, and
             // a padded value would match no row.
-            SQL = SQL + " where referout_no='" + SqlQuote(referout_no.Trim()) + "'";
+            SQL = SQL + " where referout_no=" + Param(referout_no.Trim());
 
             // This writes to the self connection. The warehouse calls below run whatever chkupdate
             // holds.
-            chkupdate = iClass.ExecuteQuery(SQL, ConfigDB.GetSelfConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+            chkupdate = iClass.ExecuteQuery(SQL, ConfigDB.GetSelfConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
             //UPDATE ให้ส่ง ข้อมูลไป DW
             WebClient client = new WebClient();
@@ -698,8 +698,8 @@ namespace ThaiReferSync
 
                     // The group id is replaced by its name, because the specialty mapping below
                     // matches on names. If the id is not found, the id itself is kept.
-                    SQL = "select ClinicGroup_name from ClinicGroup where ClinicGroup_id = '" + SqlQuote(clinicgroup) + "' ";
-                    DataTable dt = iClass.GetDataTable(ConfigDB.GetSelfConnectionString(), SQL, ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                    SQL = "select ClinicGroup_name from ClinicGroup where ClinicGroup_id = " + Param(clinicgroup) + " ";
+                    DataTable dt = iClass.GetDataTable(ConfigDB.GetSelfConnectionString(), SQL, ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                     if (dt.Rows.Count != 0)
                     {
@@ -708,8 +708,8 @@ namespace ThaiReferSync
 
                     // The old group and sub ids are used here, since clinicgroup may already hold
                     // a name.
-                    SQL = "select * from ClinicGroupSub where ClinicGroup_Subid = '" + SqlQuote(clinicgroupOld) + "' and ClinicSub_id = '" + SqlQuote(clinicsubOld) + "' ";
-                    DataTable dt1 = iClass.GetDataTable(ConfigDB.GetSelfConnectionString(), SQL, ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+                    SQL = "select * from ClinicGroupSub where ClinicGroup_Subid = " + Param(clinicgroupOld) + " and ClinicSub_id = " + Param(clinicsubOld) + " ";
+                    DataTable dt1 = iClass.GetDataTable(ConfigDB.GetSelfConnectionString(), SQL, ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                     if (dt1.Rows.Count != 0)
                     {
