@@ -496,10 +496,10 @@ namespace ThaiReferSync
                                     iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
                                     script = "AAC";
-                                    DateTime dt1 = Convert.ToDateTime(dbTrauma.acc_date.Value);
-                                    string acc_date = iClass.GetFormatDate(dt1, false, ConfigDB.GetSelfDBType());
-                                    DateTime dt2 = Convert.ToDateTime(dbTrauma.sign_date.Value);
-                                    string sign_date = iClass.GetFormatDate(dt2, false, ConfigDB.GetSelfDBType());
+                                    DateTime dt1 = Convert.ToDateTime(dbTrauma.acc_date);
+                                    string acc_date = dbTrauma.acc_date.HasValue ? iClass.GetFormatDate(dt1, false, ConfigDB.GetSelfDBType()) : null;
+                                    DateTime dt2 = Convert.ToDateTime(dbTrauma.sign_date);
+                                    string sign_date = dbTrauma.sign_date.HasValue ? iClass.GetFormatDate(dt2, false, ConfigDB.GetSelfDBType()) : null;
 
                                     script = "AAD";
 
@@ -711,20 +711,20 @@ namespace ThaiReferSync
                                 }
 
                                 int HeartRecNo = 1;
-                                List<ws.DB_Heart_Detail> dtHeartDetail = new List<ws.DB_Heart_Detail>
-                                (
-                                    wsServiceClient.wsGetData_Heart_Detail
-                                    (
-                                        dtRoot.Rows[0]["hcode"].ToString(),
-                                        dtRoot.Rows[0]["refer_no"].ToString()
-                                    )
-                                );
-
-                                strSQL = "delete from heart_detail where refer_no=" + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
-                                iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
-
                                 try
                                 {
+                                    List<ws.DB_Heart_Detail> dtHeartDetail = new List<ws.DB_Heart_Detail>
+                                    (
+                                        wsServiceClient.wsGetData_Heart_Detail
+                                        (
+                                            dtRoot.Rows[0]["hcode"].ToString(),
+                                            dtRoot.Rows[0]["refer_no"].ToString()
+                                        )
+                                    );
+
+                                    strSQL = "delete from heart_detail where refer_no=" + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
+                                    iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
+
                                     foreach (ws.DB_Heart_Detail item in dtHeartDetail)
                                     {
                                         script = "AAY";
