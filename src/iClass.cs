@@ -1033,7 +1033,7 @@ namespace ThaiReferSync
             try
             {
                 DT.Clear();
-                OraDa = new OracleDataAdapter(SQL.Replace("@v", ":v"), OraConn);
+                OraDa = new OracleDataAdapter(SQL, OraConn);
                 BindValues(OraDa.SelectCommand, values);
                 OraDa.Fill(DT);
                 OraConn.Close();
@@ -1360,7 +1360,7 @@ namespace ThaiReferSync
                 else if (dbtype == "Oracle")
                 {
                     oraConnDB(ConnectionString);
-                    OraCom.CommandText = SQL.Replace("@v", ":v");
+                    OraCom.CommandText = SQL;
                     OraCom.Connection = OraConn;
                     BindValues(OraCom, values);
                     return OraCom.ExecuteNonQuery();
@@ -1750,6 +1750,10 @@ namespace ThaiReferSync
         private static void BindValues(System.Data.Common.DbCommand cmd, object[] values)
         {
             cmd.Parameters.Clear();
+            if (cmd is OracleCommand)
+            {
+                cmd.CommandText = cmd.CommandText.Replace("@v", ":v");
+            }
             for (int i = 0; i < values.Length; i++)
             {
                 System.Data.Common.DbParameter p = cmd.CreateParameter();
