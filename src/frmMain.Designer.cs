@@ -25,7 +25,7 @@ namespace ThaiReferSync
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.maximizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ตงคาการทำงานToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitProgramToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1.SuspendLayout();
             this.contextMenuStrip1.SuspendLayout();
@@ -93,7 +93,7 @@ namespace ThaiReferSync
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.maximizeToolStripMenuItem,
-            this.ตงคาการทำงานToolStripMenuItem,
+            this.settingsToolStripMenuItem,
             this.exitProgramToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(153, 70);
@@ -105,12 +105,12 @@ namespace ThaiReferSync
             this.maximizeToolStripMenuItem.Text = "Restore";
             this.maximizeToolStripMenuItem.Click += new System.EventHandler(this.maximizeToolStripMenuItem_Click);
             // 
-            // ตงคาการทำงานToolStripMenuItem
+            // settingsToolStripMenuItem
             // 
-            this.ตงคาการทำงานToolStripMenuItem.Name = "ตงคาการทำงานToolStripMenuItem";
-            this.ตงคาการทำงานToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.ตงคาการทำงานToolStripMenuItem.Text = "Settings";
-            this.ตงคาการทำงานToolStripMenuItem.Click += new System.EventHandler(this.ตงคาการทำงานToolStripMenuItem_Click);
+            this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
+            this.settingsToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.settingsToolStripMenuItem.Text = "Settings";
+            this.settingsToolStripMenuItem.Click += new System.EventHandler(this.settingsToolStripMenuItem_Click);
             // 
             // exitProgramToolStripMenuItem
             // 
@@ -150,7 +150,7 @@ namespace ThaiReferSync
         private System.Windows.Forms.NotifyIcon notifyIcon1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem maximizeToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem ตงคาการทำงานToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitProgramToolStripMenuItem;
     }
 }

@@ -348,7 +348,7 @@ namespace ThaiReferSync
             tDownload_From_DW_Tick(null, null);
         }
 
-        private void ตงคาการทำงานToolStripMenuItem_Click(object sender, EventArgs e)
+        private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             tDownload_From_DW.Enabled = false;
             tDownload_From_DW.Stop();

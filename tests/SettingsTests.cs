@@ -22,7 +22,7 @@ namespace ThaiReferSync.Tests
             {
                 Timer download = FormDriver.Field<Timer>(form, "tDownload_From_DW");
                 FormDriver.WhenShown<frmConfigDB_Self>(dialog => FormDriver.Click(dialog, "btnCancel"));
-                FormDriver.Field<ToolStripMenuItem>(form, "ตงคาการทำงานToolStripMenuItem").PerformClick();
+                FormDriver.Field<ToolStripMenuItem>(form, "settingsToolStripMenuItem").PerformClick();
                 Assert.True(download.Enabled);
 
                 FormDriver.WhenShown<frmConfigDB_Self>(dialog =>
