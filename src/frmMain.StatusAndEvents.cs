@@ -42,8 +42,6 @@ namespace ThaiReferSync
 
             DataTable dt = iClass.GetDataTable(ConfigDB.GetConnectionString(), SQL, ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
 
-            ThaiReferSync.ws.ServiceClient wsServiceClient = this.wsServiceClient;
-
             foreach (DataRow row in dt.Rows)
             {
                 string rcode = "0";
@@ -102,8 +100,6 @@ namespace ThaiReferSync
 
             DataTable dt = iClass.GetDataTable(ConfigDB.GetConnectionString(), SQL, ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
 
-            ThaiReferSync.ws.ServiceClient wsServiceClient = this.wsServiceClient;
-
             foreach (DataRow row in dt.Rows)
             {
                 string rcode = "0";
@@ -142,8 +138,6 @@ namespace ThaiReferSync
         }
         private void Update_Status_ReferOut_IsForward_DW_to_Client(string hcode, string fix_refer_no)
         {
-            ThaiReferSync.ws.ServiceClient wsServiceClient = this.wsServiceClient;
-
             string SQL = "";
             string s = "";
             string rfh = "";
@@ -221,7 +215,6 @@ namespace ThaiReferSync
             }
 
             DataTable dt = iClass.GetDataTable(ConfigDB.GetConnectionString(), SQL, ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
-            ThaiReferSync.ws.ServiceClient wsServiceClient = this.wsServiceClient;
 
             // Short-circuit: the service is only asked when a pending referback row exists.
             if (dt.Rows.Count != 0 && wsServiceClient.CheckReferBack_IsDownload_DW_to_Client(Properties.Settings.Default.Self_Hospcode, dt.Rows[0]["refer_no"].ToString()))

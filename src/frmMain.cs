@@ -48,9 +48,7 @@ namespace ThaiReferSync
 
         private void ChkHistReq()
         {
-            ws.ServiceClient c1Klib = wsServiceClient;
-
-            ws.DB_ReferOut drgh = new ws.DB_ReferOut();
+            ws.DB_ReferOut histReq = new ws.DB_ReferOut();
 
             string sql = "select * from histlog where to_hos = '" + Properties.Settings.Default.Self_Hospcode + "' and status = 'req'";
             DataTable dt = iClass.GetDataTable(_connstring, sql, "SQL Server", "wcf");
@@ -59,10 +57,10 @@ namespace ThaiReferSync
                 string frm_hcode = dt.Rows[0]["From_hos"].ToString();
                 string req_no = dt.Rows[0]["req_no"].ToString();
                 string cid = dt.Rows[0]["cid"].ToString();
-                string krecode = dt.Rows[0]["keycode"].ToString();
-                if (krecode != Properties.Settings.Default.Reqkey)
+                string keycode = dt.Rows[0]["keycode"].ToString();
+                if (keycode != Properties.Settings.Default.Reqkey)
                 {
-                    c1Klib.wsUpdateReq_status(req_no, "cancel");
+                    wsServiceClient.wsUpdateReq_status(req_no, "cancel");
                     return;
                 }
 
@@ -95,7 +93,7 @@ namespace ThaiReferSync
                 DataTable dtDrugOut = null;
                 DataTable dtXray = null;
 
-                    c1Klib.wsUpdateReq_status(req_no, "confirm");
+                    wsServiceClient.wsUpdateReq_status(req_no, "confirm");
 
                     sql = iClass.GetCIDstringDataOPD(cid);
                     DataTable dt1 = iClass.GetDataTable(ConfigDB.GetHISConnectionString(""), sql, Properties.Settings.Default.HIS_DB_Type, iClass.GetReferConfig("conntype"));
@@ -585,8 +583,8 @@ namespace ThaiReferSync
                             int iSave = iClass.ExecuteQuery(sql, _connstring, "SQL Server", "wcf");
                             if (iSave > 0)
                             {
-                                drgh.hcode = Properties.Settings.Default.Self_Hospcode;
-                                drgh.refer_no = req_no;
+                                histReq.hcode = Properties.Settings.Default.Self_Hospcode;
+                                histReq.refer_no = req_no;
 
                                 if (dtDrugOut != null)
                                 {
@@ -597,7 +595,6 @@ namespace ThaiReferSync
                                         try
                                         {
                                             DateTime makedate = Convert.ToDateTime(dtDrugOut.Rows[j]["makedate"].ToString());
-                                            string makedateFormat = iClass.GetFormatDate(makedate, true, ConfigDB.GetSelfDBType());
 
                                             ListDb_ReferOut_Drug.Add(new ws.DB_ReferOut_Drug()
                                                 {
@@ -620,7 +617,7 @@ namespace ThaiReferSync
                                         i = i + 1;                                      
                                     }
 
-                                    c1Klib.wsSaveReq_With_Drug(drgh,ListDb_ReferOut_Drug.ToArray());
+                                    wsServiceClient.wsSaveReq_With_Drug(histReq,ListDb_ReferOut_Drug.ToArray());
                                 }
 
                                
@@ -633,8 +630,7 @@ namespace ThaiReferSync
                                         string itemname = dtLabOut.Rows[i]["labname"].ToString();
                                         if (itemname.Length > 0)
                                         {
-                                            DateTime xraydate = Convert.ToDateTime(dtLabOut.Rows[i]["resdate"].ToString());
-                                            string sxraydate = iClass.GetFormatDate(xraydate, true, ConfigDB.GetSelfDBType());
+                                            DateTime labdate = Convert.ToDateTime(dtLabOut.Rows[i]["resdate"].ToString());
 
                                             ListDB_ReferOut_Lab.Add(new ws.DB_ReferOut_Lab()
                                             {
@@ -646,11 +642,11 @@ namespace ThaiReferSync
                                                 labname = dtLabOut.Rows[i]["labname"].ToString().Replace("'", ""),
                                                 resvalue = dtLabOut.Rows[i]["resvalue"].ToString().Replace("'", ""),
                                                 norvalue = dtLabOut.Rows[i]["norvalue"].ToString().Replace("'", ""),
-                                                resdate = xraydate,
+                                                resdate = labdate,
                                             });
                                         }
                                     }
-                                    c1Klib.wsSaveReq_With_Lab(drgh, ListDB_ReferOut_Lab.ToArray());
+                                    wsServiceClient.wsSaveReq_With_Lab(histReq, ListDB_ReferOut_Lab.ToArray());
                                 }
 
                                 
@@ -681,28 +677,28 @@ namespace ThaiReferSync
                                         string itemname = dtDxOut.Rows[i]["stockname"].ToString();
                                         if (itemname.Length > 0)
                                         {
-                                            DateTime xraydate = Convert.ToDateTime(dtDxOut.Rows[i]["makedate"].ToString());
-                                            string sxraydate = iClass.GetFormatDate(xraydate, true, ConfigDB.GetSelfDBType());
+                                            DateTime treatdate = Convert.ToDateTime(dtDxOut.Rows[i]["makedate"].ToString());
+                                            string streatdate = iClass.GetFormatDate(treatdate, true, ConfigDB.GetSelfDBType());
 
                                             sql = "insert into hist_treat(hcode, refer_no, hn, subsuffix, makedate, stockname) values('";
                                             sql += SqlText(Properties.Settings.Default.Self_Hospcode) + "','" + SqlText(req_no) + "', '" + SqlText(hn) + "', ";
-                                            sql += "'" + SqlText(dtDxOut.Rows[i]["subsuffix"].ToString()) + "', '" + sxraydate + "', '" + SqlText(dtDxOut.Rows[i]["stockname"].ToString().Replace("'", "")) + "') ";
+                                            sql += "'" + SqlText(dtDxOut.Rows[i]["subsuffix"].ToString()) + "', '" + streatdate + "', '" + SqlText(dtDxOut.Rows[i]["stockname"].ToString().Replace("'", "")) + "') ";
                                             iClass.ExecuteQuery(sql, _connstring, "SQL Server", "wcf");
                                         }
                                     }
                                 }
-                                c1Klib.wsUpdateReq_status(req_no, "res");
+                                wsServiceClient.wsUpdateReq_status(req_no, "res");
                             }
                         }
                         catch (Exception excp)
                         {
-                            c1Klib.wsUpdateReq_status(req_no, "req");
+                            wsServiceClient.wsUpdateReq_status(req_no, "req");
                             MessageBox.Show(excp.Message);
                         }
                     }
                     else
                     {
-                        c1Klib.wsUpdateReq_status(req_no, "notfound");
+                        wsServiceClient.wsUpdateReq_status(req_no, "notfound");
                     }
 
             }
