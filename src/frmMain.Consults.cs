@@ -27,7 +27,6 @@ namespace ThaiReferSync
     {
         private void Download_ReferOut_Consult_DW()
         {
-            string tLocation = "AAA";
             DataTable dt_temps = new DataTable();
             WebClient dClient = new WebClient();
             byte[] dData;
@@ -63,16 +62,14 @@ namespace ThaiReferSync
 
             if (dt_temps.Rows.Count != 0)
             {
-                tLocation = "BBB";
                 string strReferOutConsult = "";
-                string c_referout_date, c_expire_date, c_app_date, c_app_time, c_save_date, c_save_time, c_load_time, c_showdata_date;
+                string c_referout_date, c_expire_date, c_app_date, c_app_time, c_save_date, c_load_time, c_showdata_date;
                 string c_conscious, c_ev, c_v, c_m, c_evmtotal, c_pupilr, c_pupill, c_t, c_p, c_r, c_bp, c_spo2, c_send_spclty;
                 string c_clinicgroup, c_clinicsub;
 
                 strReferOutConsult = "";
                 if (dt_temps.Rows[0]["refer_hospcode"].ToString() == ThaiReferSync.Properties.Settings.Default.Self_Hospcode)// Send referout
                 {
-                    tLocation = "CCC";
                     c_referout_date = "";
                     c_expire_date = "";
                     c_app_date = "";
@@ -82,7 +79,6 @@ namespace ThaiReferSync
                     c_showdata_date = iClass.GetFormatDate(DateTime.Now, false, ConfigDB.GetSelfDBType());
 
                     c_app_time = "";
-                    c_save_time = "";
                     c_app_time = DateTime.Now.ToString("HH:mm:ss").Replace("AM", "");
                     c_app_time = c_app_time.Replace("PM", "");
                     c_conscious = dt_temps.Rows[0]["conscious"].ToString();
@@ -225,10 +221,8 @@ namespace ThaiReferSync
                     strReferOutConsult += " " + Param(dt_temps.Rows[0]["ett_no"].ToString()) + "," + Param(dt_temps.Rows[0]["ett_mark"].ToString()) + "," + Param(dt_temps.Rows[0]["sync_memo"].ToString()) + ", ";
                     strReferOutConsult += " " + Param(dt_temps.Rows[0]["refer_no_his"].ToString()) + "," + Param(dt_temps.Rows[0]["level_acute"].ToString()) + ") ";
 
-                    tLocation = "EEE";
                     Int32 iinsert = iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
-                    tLocation = "FFF";
                     if (iinsert > 0)
                     {
 

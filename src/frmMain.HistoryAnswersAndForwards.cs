@@ -197,14 +197,12 @@ namespace ThaiReferSync
         private void Download_referOut_FW_DW()
         {
             _db_referoutDW = wsServiceClient.wsGetData_ReferOut_forward(ThaiReferSync.Properties.Settings.Default.Self_Hospcode, ThaiReferSync.Properties.Settings.Default.Passcode);
-            string v0 = "";
 
             if (_db_referoutDW.refer_no != null)
             {
                 try
                 {
                     String conStr = "";
-                    v0 = "BBB";
 
                     if (_db_referoutDW.refer_no.Substring(0, 5) != ThaiReferSync.Properties.Settings.Default.Self_Hospcode)
                     {

@@ -29,7 +29,6 @@ namespace ThaiReferSync
     {
         private void Download_ReferOut_DW()
         {
-            string script = "AAA";
             DataTable dtRoot = new DataTable();
             WebClient wb = new WebClient();
             Byte[] recj = null;
@@ -65,11 +64,9 @@ namespace ThaiReferSync
             }
             if (dtRoot.Rows.Count != 0)
             {
-                script = "BBB";
                 string strSQL = "";
                 if (dtRoot.Rows[0]["refer_hospcode"].ToString() != Properties.Settings.Default.Self_Hospcode) return;
 
-                script = "CCC";
                 string save_chk = "", app_chk = "";
                 string referout_chk = iClass.GetFormatDate(Convert.ToDateTime(dtRoot.Rows[0]["refer_date"].ToString()), false, ConfigDB.GetSelfDBType());
                 string expire_chk = iClass.GetFormatDate(Convert.ToDateTime(dtRoot.Rows[0]["expire_date"].ToString()), false, ConfigDB.GetSelfDBType());
@@ -173,9 +170,7 @@ namespace ThaiReferSync
                     strSQL += " " + Param(download_chk) + "," + Param(save_time_chk) + ", " + Param(dtRoot.Rows[0]["warfarin_note"].ToString()) + ", ";
                     strSQL += " " + Param(dtRoot.Rows[0]["ett_no"].ToString()) + ", " + Param(dtRoot.Rows[0]["ett_mark"].ToString()) + ", " + Param(dtRoot.Rows[0]["sync_memo"].ToString()) + ", ";
                     strSQL += " " + Param(dtRoot.Rows[0]["refer_no_his"].ToString()) + ", " + Param(dtRoot.Rows[0]["level_acute"].ToString()) + ") ";
-                    script = "EEE";
                     int chk = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
-                    script = "FFF";
                     if (chk > 0)
                     {
                         //START 20200916 ติดเชื้อทางเดินหายใจ ที่กลับไป - UPDATE TO REFER_OUT
@@ -495,13 +490,10 @@ namespace ThaiReferSync
                                     strSQL = "delete from trauma where refer_no = " + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
                                     iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
-                                    script = "AAC";
                                     DateTime dt1 = Convert.ToDateTime(dbTrauma.acc_date);
                                     string acc_date = dbTrauma.acc_date.HasValue ? iClass.GetFormatDate(dt1, false, ConfigDB.GetSelfDBType()) : null;
                                     DateTime dt2 = Convert.ToDateTime(dbTrauma.sign_date);
                                     string sign_date = dbTrauma.sign_date.HasValue ? iClass.GetFormatDate(dt2, false, ConfigDB.GetSelfDBType()) : null;
-
-                                    script = "AAD";
 
                                     strSQL = "insert into trauma"
                                         + "(refer_no, symptoms, acc_date, acc_time, sign_date, sign_time, treat_et, treat_tt, "
@@ -512,14 +504,12 @@ namespace ThaiReferSync
                                         + " " + Param(dbTrauma.treat_fc) + ", " + Param(dbTrauma.treat_iv) + ", " + Param(dbTrauma.iv_text) + ", " + Param(dbTrauma.treat_other) + ", "
                                         + "  " + Param(dbTrauma.other_text) + ", " + Param(dbTrauma.assess_detail) + ") ";
                                     int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
-                                    script = "AAE";
                                 }
                                 catch (Exception ee)
                                 {
 
                                 }
 
-                                script = "AAF";
                                 int  TraumaRecNo = 1;
                 
                                 try
@@ -537,11 +527,9 @@ namespace ThaiReferSync
                                     iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                     foreach (ws.DB_Trauma_Detail item in pa)
                                     {
-                                        script = "AAG";
                                         DateTime dt1 = Convert.ToDateTime(item.ddate.Value);
                                         string ddate = iClass.GetFormatDate(dt1, false, ConfigDB.GetSelfDBType());
 
-                                        script = "AAH";
                                         strSQL = "insert into trauma_detail"
                                             + "(rec_no, refer_no, ddate, dtime, conscious, e, v, m, "
                                             + " evm_total, pupil_right, pupil_left, t, p, r, bp) "
@@ -551,7 +539,6 @@ namespace ThaiReferSync
                                             + " " + Param(item.pupil_left) + ", " + Param(item.t) + ", " + Param(item.p) + ", " + Param(item.r) + ", "
                                             + " " + Param(item.bp) + ") ";
                                         int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
-                                        script = "AAI";
                                         TraumaRecNo++;
                                     }
                                 }
@@ -595,7 +582,6 @@ namespace ThaiReferSync
                                         strSQL += Param(dtStroke.Rows[j]["doctor_id"].ToString()) + "," + Param(dtStroke.Rows[j]["doctor_name"].ToString()) + ",";
                                         strSQL += Param(dtStroke.Rows[j]["on_warfarin"].ToString()) + ")";
                                         iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
-                                        script = "AAL";
                                     }
                                 }
                                 catch (Exception ee)
@@ -611,13 +597,11 @@ namespace ThaiReferSync
 
                                     strSQL = "delete from labour where refer_no=" + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
                                     iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
-                                    script = "AAP";
                                     DateTime dt1 = Convert.ToDateTime(lb.labour_date);
                                     string labour_date = iClass.GetFormatDate(dt1, false, ConfigDB.GetSelfDBType());
                                     DateTime dt2 = Convert.ToDateTime(lb.npo_date);
                                     string npo_date = iClass.GetFormatDate(dt2, false, ConfigDB.GetSelfDBType());
 
-                                    script = "AAQ";
                                     strSQL = "insert into labour"
                                         + "(refer_no, symptoms, labour_date, labour_time, "
                                         + " deliver, sex, wight, apgarscore, npo_date, npo_time, risk_core, risk_pph, "
@@ -631,7 +615,6 @@ namespace ThaiReferSync
                                         + " " + Param(lb.drug_oxytocin) + ", " + Param(lb.drug_mgso4) + ", " + Param(lb.drug_dexamethasone) + ", "
                                         + " " + Param(lb.drug_ampicillin) + ") ";
                                     int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
-                                    script = "AAR";
                                 }
                                 catch (Exception ee)
                                 {
@@ -654,11 +637,9 @@ namespace ThaiReferSync
                                     iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                     foreach (ws.DB_Labour_Detail item in lb)
                                     {
-                                        script = "AAS";
                                         DateTime dt1 = Convert.ToDateTime(item.ddate);
                                         string ddate = iClass.GetFormatDate(dt1, false, ConfigDB.GetSelfDBType());
 
-                                        script = "AAT";
                                         strSQL = "insert into labour_detail"
                                             + "(rec_no, refer_no, ddate, dtime, conscious, "
                                             + " e, v, m, evm_total, pupil_right, pupil_left, t, p, r, bp, fhs) "
@@ -667,7 +648,6 @@ namespace ThaiReferSync
                                             + " " + Param(item.evm_total) + ", " + Param(item.pupil_right) + ", " + Param(item.pupil_left) + ", "
                                             + " " + Param(item.t) + ", " + Param(item.p) + ", " + Param(item.r) + ", " + Param(item.bp) + ", " + Param(item.fhs) + ") ";
                                         int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
-                                        script = "AAU";
                                         LabourRecNo++;
                                     }
                                 }
@@ -684,11 +664,9 @@ namespace ThaiReferSync
 
                                     strSQL = "delete from heart where refer_no=" + Param(dtRoot.Rows[0]["refer_no"].ToString()) + " ";
                                     iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
-                                    script = "AAV";
                                     DateTime dt1 = Convert.ToDateTime(ht.heart_date);
                                     string heart_date = iClass.GetFormatDate(dt1, false, ConfigDB.GetSelfDBType());
 
-                                    script = "AAW";
                                     strSQL = "insert into heart"
                                         + "(refer_no, symptoms, heart_date, heart_time, angina_id, "
                                         + " dyspnea_id, syncope, cardiac_arrest, note_pi, dm, family, dyslipidemia, "
@@ -703,7 +681,6 @@ namespace ThaiReferSync
                                         + " " + Param(ht.gp_inhibitor) + ", " + Param(ht.acei_arb) + ", " + Param(ht.warfarin) + ", " + Param(ht.direct_antithrombin) + ", "
                                         + " " + Param(ht.statin) + ") ";
                                     int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
-                                    script = "AAX";
                                 }
                                 catch (Exception ee)
                                 {
@@ -727,11 +704,9 @@ namespace ThaiReferSync
 
                                     foreach (ws.DB_Heart_Detail item in dtHeartDetail)
                                     {
-                                        script = "AAY";
                                         DateTime dt1 = Convert.ToDateTime(item.ddate);
                                         string ddate = iClass.GetFormatDate(dt1, false, ConfigDB.GetSelfDBType());
 
-                                        script = "AAZ";
                                         strSQL = "insert into heart_detail"
                                             + "(rec_no, refer_no, ddate, dtime, conscious, e, v, m, "
                                             + " evm_total, pupil_right, pupil_left, t, p, r, bp) "
@@ -740,7 +715,6 @@ namespace ThaiReferSync
                                             + " " + Param(item.evm_total) + ", " + Param(item.pupil_right) + ", " + Param(item.pupil_left) + ", "
                                             + " " + Param(item.t) + ", " + Param(item.p) + ", " + Param(item.r) + ", " + Param(item.bp) + ") ";
                                         int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
-                                        script = "ABA";
                                         HeartRecNo++;
                                     }
                                 }
@@ -758,7 +732,6 @@ namespace ThaiReferSync
                                     strSQL = "delete from newborn where refer_no=" + Param(dtRoot.Rows[0]["refer_no"].ToString());
                                     iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
-                                    script = "ABB";
                                     DateTime dt1 = Convert.ToDateTime(nb.birth_date);
                                     string birth_date = iClass.GetFormatDate(dt1, false, ConfigDB.GetSelfDBType());
                                     DateTime dt2 = Convert.ToDateTime(nb.vit_k);
@@ -768,7 +741,6 @@ namespace ThaiReferSync
                                     DateTime dt4 = Convert.ToDateTime(nb.thyroid);
                                     string thyroid_date = iClass.GetFormatDate(dt4, false, ConfigDB.GetSelfDBType());
 
-                                    script = "ABC";
                                     strSQL = "insert into newborn"
                                         + "(refer_no, symptoms, birth_date, birth_time, sex, age, weight, "
                                         + "apgarscore, vit_k, hbv, thyroid, treat_et, treat_et_value, treat_et_depth, "
@@ -783,7 +755,6 @@ namespace ThaiReferSync
                                         + " " + Param(nb.mather_week) + ", " + Param(nb.mather_days) + ", " + Param(nb.mather_g) + ", " + Param(nb.mather_p) + ", "
                                         + " " + Param(nb.mather_a) + ", " + Param(nb.mather_problem) + ") ";
                                     int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
-                                    script = "ABD";
                                 }
                                 catch (Exception ee)
                                 {
@@ -806,18 +777,15 @@ namespace ThaiReferSync
                                     iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                     foreach (ws.DB_NewBorn_Detail item in nb)
                                     {
-                                        script = "ABE";
                                         DateTime dt1 = Convert.ToDateTime(item.ddate);
                                         string ddate = iClass.GetFormatDate(dt1, false, ConfigDB.GetSelfDBType());
 
-                                        script = "ABF";
                                         strSQL = "insert into newborn_detail"
                                             + "(rec_no, refer_no, ddate, dtime, meet_id, t, p, r, bp) "
                                             + "values(" + Param(item.rec_no) + ", " + Param(item.refer_no) + ", " + Param(ddate) + ", "
                                             + " " + Param(item.dtime) + ", " + Param(item.meet_id) + ", " + Param(item.t) + ", " + Param(item.p) + ", " + Param(item.r) + ", "
                                             + " " + Param(item.bp) + ") ";
                                         int chk_detail = iClass.ExecuteQuery(strSQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
-                                        script = "ABG";
                                         NewBornRecNo++;
                                     }
                                 }

@@ -44,7 +44,6 @@ namespace ThaiReferSync
 
             foreach (DataRow row in dt.Rows)
             {
-                string rcode = "0";
                 
                 string hcode = row["from_hospcode"].ToString();
                 string rno = row["refer_no"].ToString();
@@ -102,7 +101,6 @@ namespace ThaiReferSync
 
             foreach (DataRow row in dt.Rows)
             {
-                string rcode = "0";
                 string rno = row["refer_no"].ToString();
 
                 try

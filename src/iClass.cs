@@ -1443,7 +1443,6 @@ namespace ThaiReferSync
             CID = HisEscape(CID);
             string sqlselect = "";
             string sqlselect_order = "";
-            string sqlselect_where = "";
 
             // Most branches choose the HIS type from Properties.Settings, while the Mrecord,
             // BUDHOSP and Suanprung branches use ConfigDB.GetHisType(). If the two settings
