@@ -26,7 +26,7 @@ namespace ThaiReferSync
             {
                 string sql = "";
                 sql = "insert into referout_qc(referout_no,airway,breath,fluid,ekg,spo2,bleeding,spine,extrem,pelvic,qc_problem,qc_fix,arrive_time,hn_tohosp,admit_ward,doctor,nurse) values(" + Param(dt.Rows[0]["refer_no"].ToString()) + "," + Param(dt.Rows[0]["airway"].ToString()) + "," + Param(dt.Rows[0]["breath"].ToString()) + "," + Param(dt.Rows[0]["fluid"].ToString()) + "," + Param(dt.Rows[0]["ekg"].ToString()) + "," + Param(dt.Rows[0]["spo2"].ToString()) + "," + Param(dt.Rows[0]["bleed"].ToString()) + "," + Param(dt.Rows[0]["spine"].ToString()) + "," + Param(dt.Rows[0]["extrem"].ToString()) + "," + Param(dt.Rows[0]["pelvic"].ToString()) + "," + Param(dt.Rows[0]["qc_problem"].ToString()) + "," + Param(dt.Rows[0]["qc_fix"].ToString()) + "," + Param(dt.Rows[0]["arrive_time"].ToString()) + "," + Param(dt.Rows[0]["hn_tohosp"].ToString()) + "," + Param(dt.Rows[0]["admit_ward"].ToString()) + "," + Param(dt.Rows[0]["doctor"].ToString()) + "," + Param(dt.Rows[0]["nurse"].ToString()) + ")";
-                int add = (int)iClass.ExecuteQuery(sql, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
+                int add = iClass.ExecuteQuery(sql, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                 if (add > 0)
                 {
                     WebClient wc2 = new WebClient();

@@ -116,7 +116,6 @@ namespace ThaiReferSync
                 String request_datedsc_dbconvert = "";
                 if (Dt.Rows[0]["admitdate"].ToString() != "")
                 {
-                    String admitdate1 = Dt.Rows[0]["admitdate"].ToString();
                     DateTime Convert_dateadmit;
                     Convert_dateadmit = Convert.ToDateTime(Dt.Rows[0]["admitdate"].ToString());
                     request_dateadmit_dbconvert = this.iClass.GetFormatDate(Convert_dateadmit, false, ConfigDB.GetSelfDBType());

@@ -892,11 +892,8 @@ namespace ThaiReferSync
                     }
 
 
-                    string HCODE = dt.Rows[0]["hcode"].ToString();
-                    string REFERNO = dt.Rows[0]["referout_no"].ToString();
-
-                    string hcodeupdate = HCODE.ToString();
-                    string noupdate = REFERNO.ToString();
+                    string hcodeupdate = dt.Rows[0]["hcode"].ToString();
+                    string noupdate = dt.Rows[0]["referout_no"].ToString();
                     wb = new WebClient();
                     recj = wb.DownloadData(iClass.GetSysconfig("103", "service_address") + "/UpOuttoDW/" + hcodeupdate + "/" + noupdate);
 

@@ -503,7 +503,7 @@ namespace ThaiReferSync
         private void UpdateDatabaseNonUrgency(string referout_no, string Cid, string hcode, string memoDiag, string strength_id)
         {
             //update referout
-            DateTime ReceiveDate2 = Convert.ToDateTime(System.DateTime.Now.Date);
+            DateTime ReceiveDate2 = System.DateTime.Now.Date;
             string ReceiveDate = iClass.GetFormatDate(ReceiveDate2, false, ConfigDB.GetSelfDBType());
             string loadDate = iClass.GetFormatDate(System.DateTime.Now, false, ConfigDB.GetSelfDBType());
 
@@ -563,13 +563,13 @@ namespace ThaiReferSync
 
 
                 //Day ปัจจุบัน
-                DateTime Dayy = Convert.ToDateTime(System.DateTime.Now);
-                string levelTodayy = "";
-                if (Dayy.Month.ToString("00") + Dayy.Day.ToString("00") + Dayy.Year.ToString("0000") != "")
+                DateTime today = System.DateTime.Now;
+                string todayText = "";
+                if (today.Month.ToString("00") + today.Day.ToString("00") + today.Year.ToString("0000") != "")
                 {
                     // The date is sent as MMddyyyy, e.g. 7 March 2024 gives "03072024".
-                    levelTodayy = Dayy.Month.ToString("00") + Dayy.Day.ToString("00") + Dayy.Year.ToString("0000");
-                    pageData = client.DownloadData(iClass.GetSysconfig("103", "service_address") + @"/UpOutLoaddateDW/" + hcode + "/" + referout_no + "/" + levelTodayy);
+                    todayText = today.Month.ToString("00") + today.Day.ToString("00") + today.Year.ToString("0000");
+                    pageData = client.DownloadData(iClass.GetSysconfig("103", "service_address") + @"/UpOutLoaddateDW/" + hcode + "/" + referout_no + "/" + todayText);
                     responseStream = new MemoryStream(pageData);
                     streamRead = new StreamReader(responseStream);
                     testString = streamRead.ReadToEnd();
@@ -662,24 +662,24 @@ namespace ThaiReferSync
                         // Substring(4) drops the "THA-" prefix. The first two digits are the Thai
                         // Buddhist-era year (AD + 543).
                         AppMain = dx.Rows[0]["appointmentno"].ToString().Substring(4);
-                        string tY = AppMain.ToString().Substring(0, 2);
+                        string tY = AppMain.Substring(0, 2);
                         // Within the same Buddhist year the number is incremented, e.g.
                         // THA-6700042 becomes THA-6700043 in 2024 (BE 2567). In a new year the
                         // series restarts at yy00001, e.g. 6800001.
-                        if (tY == Convert.ToInt32(DateTime.Now.Date.AddYears(543).Year).ToString().Right(2))
+                        if (tY == DateTime.Now.Date.AddYears(543).Year.ToString().Right(2))
                         {
                             AppMain = (Convert.ToInt32(AppMain) + 1).ToString();
                         }
                         else
                         {
-                            AppMain = Convert.ToInt32(DateTime.Now.Date.AddYears(543).Year).ToString().Right(2);
+                            AppMain = DateTime.Now.Date.AddYears(543).Year.ToString().Right(2);
                             AppMain += "00001";
                         }
 
                     }
                     else
                     {
-                        AppMain = Convert.ToInt32(DateTime.Now.Date.AddYears(543).Year).ToString().Right(2);
+                        AppMain = DateTime.Now.Date.AddYears(543).Year.ToString().Right(2);
                         AppMain += "00001";
                     }
                     AppMainNew = "THA-" + AppMain;

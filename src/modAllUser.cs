@@ -14,7 +14,6 @@ namespace ThaiReferSync
         /// </summary>
         public static string GetNewID_ReferOut_Reply()
         {
-            ThaiReferSync.ws.ServiceClient ws_service = new ThaiReferSync.ws.ServiceClient();
             iClass Mc = new iClass();
 
             string  strMyHCODE = Properties.Settings.Default.Self_Hospcode;
@@ -45,7 +44,7 @@ namespace ThaiReferSync
                     // Skips the five-digit hospital code and "-2-", leaving year digits plus
                     // counter.
                     strlastid = dtlastid.Rows[0]["receive_no"].ToString().Substring(8);
-                    string yearid = strlastid.ToString().Substring(0, 2);
+                    string yearid = strlastid.Substring(0, 2);
                     // Adding 543 converts the Gregorian year to the Buddhist year, e.g. 2024 gives
                     // 2567, so "67".
                     if (yearid == csBiz.Extension.csExtString.Right((DateTime.Now.Date.AddYears(543).Year).ToString(), 2))
