@@ -237,18 +237,18 @@ namespace ThaiReferSync
                             dStream = new MemoryStream(dData);
                             dReader = new StreamReader(dStream);
                             dJson = dReader.ReadToEnd();
-                            DataTable dt_templesDiags = JsonConvert.DeserializeObject<DataTable>(dJson);
+                            DataTable dt_tempDiags = JsonConvert.DeserializeObject<DataTable>(dJson);
 
                             strReferOutConsult = "delete from referout_reply_diag where hcode = " + Param(dt_temps.Rows[0]["hcode"].ToString()) + " and referout_no = " + Param(dt_temps.Rows[0]["refer_no"].ToString());
                             iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
-                            for (int i = 0; i < dt_templesDiags.Rows.Count; i++)
+                            for (int i = 0; i < dt_tempDiags.Rows.Count; i++)
                             {
                                 try
                                 {
                                     strReferOutConsult = "insert into referout_reply_diag (hcode, rec_no, referout_no, icd10, diagtype_id) "
-                                    + " values(" + Param(dt_templesDiags.Rows[i]["hcode"].ToString()) + ",  " + Param(dt_templesDiags.Rows[i]["rec_no"].ToString()) + ",  " + Param(dt_templesDiags.Rows[i]["refer_no"].ToString()) + ",  " + Param(dt_templesDiags.Rows[i]["icd10"].ToString())
-                                    + ",  " + Param(dt_templesDiags.Rows[i]["diagtype_id"].ToString()) + ")";
+                                    + " values(" + Param(dt_tempDiags.Rows[i]["hcode"].ToString()) + ",  " + Param(dt_tempDiags.Rows[i]["rec_no"].ToString()) + ",  " + Param(dt_tempDiags.Rows[i]["refer_no"].ToString()) + ",  " + Param(dt_tempDiags.Rows[i]["icd10"].ToString())
+                                    + ",  " + Param(dt_tempDiags.Rows[i]["diagtype_id"].ToString()) + ")";
 
                                     if (iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams()) == 0) { detailsSaved = false; }
                                 }
@@ -270,37 +270,37 @@ namespace ThaiReferSync
                             dStream = new MemoryStream(dData);
                             dReader = new StreamReader(dStream);
                             dJson = dReader.ReadToEnd();
-                            DataTable dt_templesVitals = JsonConvert.DeserializeObject<DataTable>(dJson);
+                            DataTable dt_tempVitals = JsonConvert.DeserializeObject<DataTable>(dJson);
 
                             strReferOutConsult = "delete from referout_reply_vitalsign where hcode = " + Param(dt_temps.Rows[0]["hcode"].ToString()) + " and referout_no = " + Param(dt_temps.Rows[0]["refer_no"].ToString());
                             iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
-                            for (int i = 0; i < dt_templesVitals.Rows.Count; i++)
+                            for (int i = 0; i < dt_tempVitals.Rows.Count; i++)
                             {
                                 strReferOutConsult = "insert into referout_reply_vitalsign(hcode, referout_no, ";
                                 strReferOutConsult += "vital_time1,e1,v1,m1,pupil_r1,pupil_l1,t1,pr1,rr1,bp1,spo21, ";
                                 strReferOutConsult += "vital_time2,e2,v2,m2,pupil_r2,pupil_l2,t2,pr2,rr2,bp2,spo22, ";
                                 strReferOutConsult += "vital_time3,e3,v3,m3,pupil_r3,pupil_l3,t3,pr3,rr3,bp3,spo23, ";
                                 strReferOutConsult += "vital_time4,e4,v4,m4,pupil_r4,pupil_l4,t4,pr4,rr4,bp4,spo24) ";
-                                strReferOutConsult += "values(" + Param(dt_templesVitals.Rows[i]["hcode"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["refer_no"].ToString()) + ", ";
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["vital_time1"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["e1"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["v1"].ToString()) + ", ";
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["m1"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_r1"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_l1"].ToString()) + ", ";
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["t1"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pr1"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["rr1"].ToString()) + ", ";
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["bp1"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["spo21"].ToString()) + ", ";
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["vital_time2"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["e2"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["v2"].ToString()) + ", ";
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["m2"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_r2"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_l2"].ToString()) + ", ";
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["t2"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pr2"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["rr2"].ToString()) + ", ";
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["bp2"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["spo22"].ToString()) + ", ";
+                                strReferOutConsult += "values(" + Param(dt_tempVitals.Rows[i]["hcode"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["refer_no"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["vital_time1"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["e1"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["v1"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["m1"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["pupil_r1"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["pupil_l1"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["t1"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["pr1"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["rr1"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["bp1"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["spo21"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["vital_time2"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["e2"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["v2"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["m2"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["pupil_r2"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["pupil_l2"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["t2"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["pr2"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["rr2"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["bp2"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["spo22"].ToString()) + ", ";
 
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["vital_time3"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["e3"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["v3"].ToString()) + ", ";
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["m3"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_r3"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_l3"].ToString()) + ", ";
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["t3"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pr3"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["rr3"].ToString()) + ", ";
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["bp3"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["spo23"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["vital_time3"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["e3"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["v3"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["m3"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["pupil_r3"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["pupil_l3"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["t3"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["pr3"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["rr3"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["bp3"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["spo23"].ToString()) + ", ";
 
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["vital_time4"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["e4"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["v4"].ToString()) + ", ";
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["m4"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_r4"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pupil_l4"].ToString()) + ", ";
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["t4"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["pr4"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["rr4"].ToString()) + ", ";
-                                strReferOutConsult += Param(dt_templesVitals.Rows[i]["bp4"].ToString()) + ", " + Param(dt_templesVitals.Rows[i]["spo24"].ToString()) + ") ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["vital_time4"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["e4"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["v4"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["m4"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["pupil_r4"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["pupil_l4"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["t4"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["pr4"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["rr4"].ToString()) + ", ";
+                                strReferOutConsult += Param(dt_tempVitals.Rows[i]["bp4"].ToString()) + ", " + Param(dt_tempVitals.Rows[i]["spo24"].ToString()) + ") ";
                                 iinsert = iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             }
                         }
@@ -353,19 +353,19 @@ namespace ThaiReferSync
                         //***********************wsGetData_ReferOut_Treat********************************
                         try
                         {
-                            List<ThaiReferSync.ws.DB_ReferOut_Treat> conss = new List<ThaiReferSync.ws.DB_ReferOut_Treat>(wsServiceClient.wsGetData_ReferOut_Treat(dt_temps.Rows[0]["hcode"].ToString(), dt_temps.Rows[0]["refer_no"].ToString()));
+                            List<ThaiReferSync.ws.DB_ReferOut_Treat> consultTreats = new List<ThaiReferSync.ws.DB_ReferOut_Treat>(wsServiceClient.wsGetData_ReferOut_Treat(dt_temps.Rows[0]["hcode"].ToString(), dt_temps.Rows[0]["refer_no"].ToString()));
 
                             strReferOutConsult = "delete from referout_reply_treat where hcode = " + Param(dt_temps.Rows[0]["hcode"].ToString()) + " and referout_no = " + Param(dt_temps.Rows[0]["refer_no"].ToString());
                             iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
-                            foreach (ThaiReferSync.ws.DB_ReferOut_Treat cons in conss)
+                            foreach (ThaiReferSync.ws.DB_ReferOut_Treat treat in consultTreats)
                             {
                                 try
                                 {
-                                    string MakeDate = iClass.GetFormatDate(cons.makedate.Value, false, ConfigDB.GetSelfDBType());
+                                    string MakeDate = iClass.GetFormatDate(treat.makedate.Value, false, ConfigDB.GetSelfDBType());
 
                                     strReferOutConsult = "insert into referout_reply_treat (hcode, referout_no, hn, subsuffix, makedate, stockname) "
-                                    + " values(" + Param(cons.hcode) + ", " + Param(cons.refer_no) + ",  " + Param(cons.hn) + ", " + Param(cons.subsuffix) + ", " + Param(MakeDate) + ", " + Param(cons.stockname) + ")";
+                                    + " values(" + Param(treat.hcode) + ", " + Param(treat.refer_no) + ",  " + Param(treat.hn) + ", " + Param(treat.subsuffix) + ", " + Param(MakeDate) + ", " + Param(treat.stockname) + ")";
 
                                     iClass.ExecuteQuery(strReferOutConsult, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                                 }

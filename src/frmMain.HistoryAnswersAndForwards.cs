@@ -70,30 +70,30 @@ namespace ThaiReferSync
                 father = _db_req_info.Father;
                 mother = _db_req_info.Mother;
 
-                string conStr = "";
-                conStr = "insert into hist_info";
-                conStr += "(hcode, req_no, cid, hn, pname, fname, lname, age, sex, addrpart, moopart, tmbpart, ";
-                conStr += " amppart, chwpart, pttype_id, pttype_name, pttypeno, hospmain, hospsub, ";
-                conStr += " drugallergy, user_save, father, mother) ";
+                string sqlQuery = "";
+                sqlQuery = "insert into hist_info";
+                sqlQuery += "(hcode, req_no, cid, hn, pname, fname, lname, age, sex, addrpart, moopart, tmbpart, ";
+                sqlQuery += " amppart, chwpart, pttype_id, pttype_name, pttypeno, hospmain, hospsub, ";
+                sqlQuery += " drugallergy, user_save, father, mother) ";
 
-                conStr += " values(" + Param(hcode) + "," + Param(req_no) + "," + Param(cid) + "," + Param(hn) + ", ";
-                conStr += " " + Param(pname) + "," + Param(fname) + "," + Param(lname) + "," + Param(age) + "," + Param(sex) + "," + Param(addrpart) + ", ";
-                conStr += " " + Param(moopart)
+                sqlQuery += " values(" + Param(hcode) + "," + Param(req_no) + "," + Param(cid) + "," + Param(hn) + ", ";
+                sqlQuery += " " + Param(pname) + "," + Param(fname) + "," + Param(lname) + "," + Param(age) + "," + Param(sex) + "," + Param(addrpart) + ", ";
+                sqlQuery += " " + Param(moopart)
                     + "," + Param(tmbpart) + "," + Param(amppart) + "," + Param(chwpart) + "," + Param(pttype_id) + ", ";
 
-                conStr += " " + Param(pttype_name) + "," + Param(pttypeno) + "," + Param(hospmain) + "," + Param(hospsub) + ", ";
-                conStr += " " + Param(drugallergy) + ", ";
+                sqlQuery += " " + Param(pttype_name) + "," + Param(pttypeno) + "," + Param(hospmain) + "," + Param(hospsub) + ", ";
+                sqlQuery += " " + Param(drugallergy) + ", ";
 
-                conStr += " " + Param(an) + "," + Param(father) + "," + Param(mother) + ")";
+                sqlQuery += " " + Param(an) + "," + Param(father) + "," + Param(mother) + ")";
 
-                int v1 = iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
+                int infoSaved = iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
-                if (v1 > 0)
+                if (infoSaved > 0)
                 {
                     List<ThaiReferSync.ws.DB_Req_Drug> _db_req_drug = new List<ThaiReferSync.ws.DB_Req_Drug>(wsServiceClient.wsGetData_Req_Drug(_db_req_info.hcode, req_no));
 
-                    conStr = "delete from hist_drug where hcode = " + Param(_db_req_info.hcode) + " and req_no = " + Param(req_no) + " ";
-                    iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
+                    sqlQuery = "delete from hist_drug where hcode = " + Param(_db_req_info.hcode) + " and req_no = " + Param(req_no) + " ";
+                    iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                     long v = 1;
                     foreach (ThaiReferSync.ws.DB_Req_Drug _info in _db_req_drug)
                     {
@@ -105,10 +105,10 @@ namespace ThaiReferSync
                                 DateTime timeH = Convert.ToDateTime(_info.makedate.ToString());
                                 string md = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
 
-                                conStr = "insert into hist_drug(hcode, req_no, hn, subsuffix, makedate, stockname, touse, toorder, memo1, memo2) values(";
-                                conStr += Param(hcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(v) + ", " + Param(md) + ", ";
-                                conStr += Param(_info.stockname.Replace("'", "")) + ", " + Param(_info.touse.Replace("'", "")) + ", " + Param(_info.toorder.Replace("'", "")) + ", " + Param(_info.memo1.Replace("'", "")) + ", " + Param(_info.memo2.Replace("'", "")) + ")";
-                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
+                                sqlQuery = "insert into hist_drug(hcode, req_no, hn, subsuffix, makedate, stockname, touse, toorder, memo1, memo2) values(";
+                                sqlQuery += Param(hcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(v) + ", " + Param(md) + ", ";
+                                sqlQuery += Param(_info.stockname.Replace("'", "")) + ", " + Param(_info.touse.Replace("'", "")) + ", " + Param(_info.toorder.Replace("'", "")) + ", " + Param(_info.memo1.Replace("'", "")) + ", " + Param(_info.memo2.Replace("'", "")) + ")";
+                                iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             }
 
                         }
@@ -122,8 +122,8 @@ namespace ThaiReferSync
 
                     List<ThaiReferSync.ws.DB_Req_Lab> _db_req_lab = new List<ThaiReferSync.ws.DB_Req_Lab>(wsServiceClient.wsGetData_Req_Lab(_db_req_info.hcode, req_no));
 
-                    conStr = "delete from hist_lab where hcode = " + Param(_db_req_info.hcode) + " and req_no = " + Param(req_no) + " ";
-                    iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
+                    sqlQuery = "delete from hist_lab where hcode = " + Param(_db_req_info.hcode) + " and req_no = " + Param(req_no) + " ";
+                    iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                     foreach (ThaiReferSync.ws.DB_Req_Lab _info in _db_req_lab)
                     {
                         try
@@ -133,11 +133,11 @@ namespace ThaiReferSync
                             {
                                 DateTime timeH = Convert.ToDateTime(_info.resdate.ToString());
                                 string rd = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
-                                conStr = "insert into hist_lab(hcode, req_no, hn, labroom, reqno, labname, resvalue, norvalue, resdate) values(";
-                                conStr += Param(hcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(_info.labroom) + ", " + Param(_info.reqno) + ", ";
-                                conStr += Param(_info.labname.Replace("'", "")) + ", " + Param(_info.resvalue.Replace("'", "")) + ", " + Param(_info.norvalue.Replace("'", "")) + ", ";
-                                conStr += Param(rd) + ") ";
-                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
+                                sqlQuery = "insert into hist_lab(hcode, req_no, hn, labroom, reqno, labname, resvalue, norvalue, resdate) values(";
+                                sqlQuery += Param(hcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(_info.labroom) + ", " + Param(_info.reqno) + ", ";
+                                sqlQuery += Param(_info.labname.Replace("'", "")) + ", " + Param(_info.resvalue.Replace("'", "")) + ", " + Param(_info.norvalue.Replace("'", "")) + ", ";
+                                sqlQuery += Param(rd) + ") ";
+                                iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             }
 
                         }
@@ -149,8 +149,8 @@ namespace ThaiReferSync
                         v++;
                     }
 
-                    conStr = "select * from hist_xray where req_no = " + Param(req_no) + " ";
-                    DataTable dt = iClass.GetDataTable(_connstring, conStr, "SQL Server", "wcf", TakeParams());
+                    sqlQuery = "select * from hist_xray where req_no = " + Param(req_no) + " ";
+                    DataTable dt = iClass.GetDataTable(_connstring, sqlQuery, "SQL Server", "wcf", TakeParams());
                     if (dt.Rows.Count > 0)
                     {
                         for(int z = 0; z < dt.Rows.Count; z++)
@@ -160,17 +160,17 @@ namespace ThaiReferSync
                             {
                                 DateTime timeH = Convert.ToDateTime(dt.Rows[z]["resdate"].ToString());
                                 string rd = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
-                                conStr = "insert into hist_xray(hcode, req_no, hn, xrayroom, reqno, resvalue, resdate) values(";
-                                conStr += Param(hcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(dt.Rows[z]["xrayroom"].ToString()) + ", " + Param(dt.Rows[z]["reqno"].ToString()) + ", ";
-                                conStr += Param(dt.Rows[z]["resvalue"].ToString().Replace("'", "")) + ", ";
-                                conStr += Param(rd) + ") ";
-                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
+                                sqlQuery = "insert into hist_xray(hcode, req_no, hn, xrayroom, reqno, resvalue, resdate) values(";
+                                sqlQuery += Param(hcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(dt.Rows[z]["xrayroom"].ToString()) + ", " + Param(dt.Rows[z]["reqno"].ToString()) + ", ";
+                                sqlQuery += Param(dt.Rows[z]["resvalue"].ToString().Replace("'", "")) + ", ";
+                                sqlQuery += Param(rd) + ") ";
+                                iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             }
                         }
                     }
 
-                    conStr = "select * from hist_treat where refer_no = " + Param(req_no) + " ";
-                    DataTable dt1 = iClass.GetDataTable(_connstring, conStr, "SQL Server", "wcf", TakeParams());
+                    sqlQuery = "select * from hist_treat where refer_no = " + Param(req_no) + " ";
+                    DataTable dt1 = iClass.GetDataTable(_connstring, sqlQuery, "SQL Server", "wcf", TakeParams());
                     if (dt1.Rows.Count > 0)
                     {
                         for (int z = 0; z < dt1.Rows.Count; z++)
@@ -180,10 +180,10 @@ namespace ThaiReferSync
                             {
                                 DateTime timeH = Convert.ToDateTime(dt1.Rows[z]["makedate"].ToString());
                                 string md = iClass.GetFormatDate(timeH, true, ConfigDB.GetSelfDBType());
-                                conStr = "insert into hist_treat(hcode, refer_no, hn, subsuffix, makedate, stockname) values(";
-                                conStr += Param(hcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(dt1.Rows[z]["subsuffix"].ToString()) + ", " + Param(md) + ", ";
-                                conStr += Param(dt1.Rows[z]["stockname"].ToString().Replace("'", "")) + ") ";
-                                iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
+                                sqlQuery = "insert into hist_treat(hcode, refer_no, hn, subsuffix, makedate, stockname) values(";
+                                sqlQuery += Param(hcode) + "," + Param(req_no) + ", " + Param(hn) + ", " + Param(dt1.Rows[z]["subsuffix"].ToString()) + ", " + Param(md) + ", ";
+                                sqlQuery += Param(dt1.Rows[z]["stockname"].ToString().Replace("'", "")) + ") ";
+                                iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
                             }
                         }
                     }
@@ -202,16 +202,16 @@ namespace ThaiReferSync
             {
                 try
                 {
-                    String conStr = "";
+                    String sqlQuery = "";
 
                     if (_db_referoutDW.refer_no.Substring(0, 5) != ThaiReferSync.Properties.Settings.Default.Self_Hospcode)
                     {
                         return;
                     }
 
-                    string v1 = iClass.GetFormatDate(_db_referoutDW.refer_date.Value, false, ConfigDB.GetSelfDBType());
-                    string v2 = iClass.GetFormatDate(_db_referoutDW.expire_date.Value, false, ConfigDB.GetSelfDBType());
-                    string v3 = Param(iClass.GetFormatDate(System.DateTime.Now, false, ConfigDB.GetSelfDBType()));
+                    string referDate = iClass.GetFormatDate(_db_referoutDW.refer_date.Value, false, ConfigDB.GetSelfDBType());
+                    string expireDate = iClass.GetFormatDate(_db_referoutDW.expire_date.Value, false, ConfigDB.GetSelfDBType());
+                    string downloadDate = Param(iClass.GetFormatDate(System.DateTime.Now, false, ConfigDB.GetSelfDBType()));
                     string conscious = "";
                     string e = "";
                     string v = _db_referoutDW.v;
@@ -346,41 +346,41 @@ namespace ThaiReferSync
                         ClinicSub = _db_referoutDW.ClinicSub.ToString();
                     }
 
-                    conStr = "insert into referout";
-                    conStr += "(refer_no, refertype_id, refer_date, refer_time, station_id, station_name, location_id, location_name, cid, hn, pname, ";
-                    conStr += " fname, lname, age, sex, addrpart, moopart, tmbpart, amppart, chwpart, pttype_id,pttype_name, pttypeno, ";
-                    conStr += " hospmain, hospsub, typept_id, strength_id, doctor_id, doctor_name, refer_hospcode, cause_referout_id, ";
-                    conStr += " expire_date, loads_id, is_coordinate_not, is_coordinate_no, is_coordinate_doctor, is_coordinate_nurse, ";
-                    conStr += " is_dead_refer, is_dead_er, is_dead_ward , ";
-                    conStr += " coordinate_id, memo, memodiag, drugallergy, cc,vn,user_save, ";
-                    conStr += " conscious, e, v, m, evm_total, pupil_right, pupil_left,t,p,r,bp,spo2, ";
-                    conStr += " Send_spclty_id,load_date,load_time,clinicgroup,clinicsub,father,mother,from_hospcode,is_upload) ";
-                    conStr += " values(" + Param(_db_referoutDW.refer_no) + "," + Param(_db_referoutDW.refertype_id) + ", " + Param(v1) + ", ";
-                    conStr += " " + Param(_db_referoutDW.refer_time) + ", " + Param(_db_referoutDW.station_id) + ", " + Param(_db_referoutDW.station_name) + ", ";
-                    conStr += " " + Param(_db_referoutDW.location_id) + ", " + Param(_db_referoutDW.location_name) + ", ";
-                    conStr += " " + Param(_db_referoutDW.cid) + ", " + Param(_db_referoutDW.hn) + ", ";
-                    conStr += " " + Param(_db_referoutDW.pname) + ", " + Param(_db_referoutDW.fname) + "," + Param(_db_referoutDW.lname) + ", ";
-                    conStr += " " + Param(_db_referoutDW.age) + ", " + Param(_db_referoutDW.sex) + ", " + Param(_db_referoutDW.addrpart) + ", " + Param(_db_referoutDW.moopart) + ", ";
-                    conStr += " " + Param(_db_referoutDW.tmbpart) + ", " + Param(_db_referoutDW.amppart) + ", " + Param(_db_referoutDW.chwpart) + ", ";
-                    conStr += " " + Param(_db_referoutDW.pttype_id) + ", " + Param(_db_referoutDW.pttype_name) + ", ";
-                    conStr += " " + Param(_db_referoutDW.pttypeno) + ", " + Param(_db_referoutDW.hospmain) + ", ";
-                    conStr += " " + Param(_db_referoutDW.hospsub) + ", " + Param(_db_referoutDW.typept_id) + ", " + Param(_db_referoutDW.strength_id) + ", ";
-                    conStr += " " + Param(_db_referoutDW.doctor_id) + "," + Param(_db_referoutDW.doctor_name) + ", ";
-                    conStr += " " + Param(_db_referoutDW.refer_hospcode) + ", " + Param(_db_referoutDW.cause_referout_id) + ", ";
-                    conStr += " " + Param(v2) + ", " + Param(_db_referoutDW.loads_id) + ", " + Param(_db_referoutDW.is_coordinate_not) + ", ";
-                    conStr += " " + Param(_db_referoutDW.is_coordinate_no) + ", " + Param(_db_referoutDW.is_coordinate_doctor) + ", ";
-                    conStr += " " + Param(_db_referoutDW.is_coordinate_nurse) + ", " + Param(_db_referoutDW.is_dead_refer) + ", ";
-                    conStr += " " + Param(_db_referoutDW.is_dead_er) + ", " + Param(_db_referoutDW.is_dead_ward) + ", ";
-                    conStr += " " + Param(_db_referoutDW.coordinate_id) + ", " + Param(_db_referoutDW.memo.Replace("'", "")) + ", ";
-                    conStr += " " + Param(_db_referoutDW.memodiag.Replace("'", "")) + ", " + Param(_db_referoutDW.drugallergy) + ", " + Param(_db_referoutDW.cc) + ", ";
-                    conStr += " " + Param(_db_referoutDW.vn) + ", " + Param(_db_referoutDW.user_save) + ", ";
-                    conStr += " " + Param(conscious) + "," + Param(e) + "," + Param(v) + "," + Param(m) + ", ";
-                    conStr += " " + Param(evm) + "," + Param(pupilr) + "," + Param(pupill) + "," + Param(t) + "," + Param(p) + "," + Param(r) + "," + Param(bp) + "," + Param(spo2) + ", ";
-                    conStr += " " + Param(Send_spclty_id) + "," + v3 + "," + Param(Load_time) + "," + Param(clinicgroup) + "," + Param(ClinicSub) + ", ";
-                    conStr += " " + Param(_db_referoutDW.Father) + "," + Param(_db_referoutDW.Mother) + "," + Param(_db_referoutDW.from_hospcode) + ",1) ";
+                    sqlQuery = "insert into referout";
+                    sqlQuery += "(refer_no, refertype_id, refer_date, refer_time, station_id, station_name, location_id, location_name, cid, hn, pname, ";
+                    sqlQuery += " fname, lname, age, sex, addrpart, moopart, tmbpart, amppart, chwpart, pttype_id,pttype_name, pttypeno, ";
+                    sqlQuery += " hospmain, hospsub, typept_id, strength_id, doctor_id, doctor_name, refer_hospcode, cause_referout_id, ";
+                    sqlQuery += " expire_date, loads_id, is_coordinate_not, is_coordinate_no, is_coordinate_doctor, is_coordinate_nurse, ";
+                    sqlQuery += " is_dead_refer, is_dead_er, is_dead_ward , ";
+                    sqlQuery += " coordinate_id, memo, memodiag, drugallergy, cc,vn,user_save, ";
+                    sqlQuery += " conscious, e, v, m, evm_total, pupil_right, pupil_left,t,p,r,bp,spo2, ";
+                    sqlQuery += " Send_spclty_id,load_date,load_time,clinicgroup,clinicsub,father,mother,from_hospcode,is_upload) ";
+                    sqlQuery += " values(" + Param(_db_referoutDW.refer_no) + "," + Param(_db_referoutDW.refertype_id) + ", " + Param(referDate) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.refer_time) + ", " + Param(_db_referoutDW.station_id) + ", " + Param(_db_referoutDW.station_name) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.location_id) + ", " + Param(_db_referoutDW.location_name) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.cid) + ", " + Param(_db_referoutDW.hn) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.pname) + ", " + Param(_db_referoutDW.fname) + "," + Param(_db_referoutDW.lname) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.age) + ", " + Param(_db_referoutDW.sex) + ", " + Param(_db_referoutDW.addrpart) + ", " + Param(_db_referoutDW.moopart) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.tmbpart) + ", " + Param(_db_referoutDW.amppart) + ", " + Param(_db_referoutDW.chwpart) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.pttype_id) + ", " + Param(_db_referoutDW.pttype_name) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.pttypeno) + ", " + Param(_db_referoutDW.hospmain) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.hospsub) + ", " + Param(_db_referoutDW.typept_id) + ", " + Param(_db_referoutDW.strength_id) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.doctor_id) + "," + Param(_db_referoutDW.doctor_name) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.refer_hospcode) + ", " + Param(_db_referoutDW.cause_referout_id) + ", ";
+                    sqlQuery += " " + Param(expireDate) + ", " + Param(_db_referoutDW.loads_id) + ", " + Param(_db_referoutDW.is_coordinate_not) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.is_coordinate_no) + ", " + Param(_db_referoutDW.is_coordinate_doctor) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.is_coordinate_nurse) + ", " + Param(_db_referoutDW.is_dead_refer) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.is_dead_er) + ", " + Param(_db_referoutDW.is_dead_ward) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.coordinate_id) + ", " + Param(_db_referoutDW.memo.Replace("'", "")) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.memodiag.Replace("'", "")) + ", " + Param(_db_referoutDW.drugallergy) + ", " + Param(_db_referoutDW.cc) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.vn) + ", " + Param(_db_referoutDW.user_save) + ", ";
+                    sqlQuery += " " + Param(conscious) + "," + Param(e) + "," + Param(v) + "," + Param(m) + ", ";
+                    sqlQuery += " " + Param(evm) + "," + Param(pupilr) + "," + Param(pupill) + "," + Param(t) + "," + Param(p) + "," + Param(r) + "," + Param(bp) + "," + Param(spo2) + ", ";
+                    sqlQuery += " " + Param(Send_spclty_id) + "," + downloadDate + "," + Param(Load_time) + "," + Param(clinicgroup) + "," + Param(ClinicSub) + ", ";
+                    sqlQuery += " " + Param(_db_referoutDW.Father) + "," + Param(_db_referoutDW.Mother) + "," + Param(_db_referoutDW.from_hospcode) + ",1) ";
 
-                    int v4 = iClass.ExecuteQuery(conStr, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
-                    if (v4 > 0)
+                    int referSaved = iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
+                    if (referSaved > 0)
                     {
                         wsServiceClient.wsUpdate_ReferOut_forward(_db_referoutDW.hcode, _db_referoutDW.refer_no);
                     }

@@ -129,12 +129,12 @@ namespace ThaiReferSync
                 DateTime dateTime = DateTime.Now;
                 var saveDateconvert = this.iClass.GetFormatDate(dateTime, false, ConfigDB.GetSelfDBType());
 
-                string qyury2;
+                string sqlQuery;
 
-                qyury2 = "delete from referback_reply where referback_no = " + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
-                this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
+                sqlQuery = "delete from referback_reply where referback_no = " + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
+                this.iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
 
-                qyury2 = "insert into referback_reply (hcode, referback_no, referout_no, referback_date, referback_time, cid, " +
+                sqlQuery = "insert into referback_reply (hcode, referback_no, referout_no, referback_date, referback_time, cid, " +
                     " pname, fname, lname, doctor_id, doctor_name, refer_hospcode, cause_referback_id, hhc_detail, age, sex, memo, memodiag, drugallergy, " +
                     " telephone,patient_move,O2,Suction,Respirator,nurse,doctor,etc,patient_move_etc,conscious,e,v,m,evm_total,pupil_right,pupil_left,t,p,r,bp, " +
                     " spo2,load_detail,pick_drug,get_drug,ward,rightname, hn,location_id,location_name,memofollowup, " +
@@ -194,19 +194,19 @@ namespace ThaiReferSync
                     " " + Param(Dt.Rows[0]["referback_patient_type"].ToString()) + ", ";
                 if (Dt.Rows[0]["admitdate"].ToString() != "")
                 {
-                    qyury2 = qyury2 + Param(request_dateadmit_dbconvert) + ", ";
+                    sqlQuery = sqlQuery + Param(request_dateadmit_dbconvert) + ", ";
                 }
-                else { qyury2 += "NULL, "; }
+                else { sqlQuery += "NULL, "; }
                 if (Dt.Rows[0]["dischdate"].ToString() != "")
                 {
-                    qyury2 = qyury2 + Param(request_datedsc_dbconvert) + ", ";
+                    sqlQuery = sqlQuery + Param(request_datedsc_dbconvert) + ", ";
                 }
-                else { qyury2 += "NULL, "; }
-                qyury2 = qyury2 +
+                else { sqlQuery += "NULL, "; }
+                sqlQuery = sqlQuery +
                     Param(saveDateconvert) + ", " +
                     " " + Param(DateTime.Now.ToShortTimeString()) + "," +
                     Param(Dt.Rows[0]["warfarin_note"].ToString()) + ")";
-                int row = this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
+                int row = this.iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
 
 
                 if (row > 0)
@@ -222,13 +222,13 @@ namespace ThaiReferSync
                             s = sr.ReadToEnd();
                             var Dt_ReferBackDiag = JsonConvert.DeserializeObject<DataTable>(s);
                             Cnt_Diag = 5;
-                            qyury2 = "delete from referback_reply_diag where hcode=" + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no=" + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
-                            this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
+                            sqlQuery = "delete from referback_reply_diag where hcode=" + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no=" + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
+                            this.iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
                             for (int i = 0; i < Dt_ReferBackDiag.Rows.Count; i++)
                             {
                                 try
                                 {
-                                    qyury2 =
+                                    sqlQuery =
                                         "insert into referback_reply_diag (hcode, rec_no, referback_no, icd10, diagtype_id) " +
                                         " values(" +
                                         Param(Dt_ReferBackDiag.Rows[i]["hcode"].ToString()) + ", " +
@@ -236,7 +236,7 @@ namespace ThaiReferSync
                                         " " + Param(Dt_ReferBackDiag.Rows[i]["refer_no"].ToString()) + ", " +
                                         " " + Param(Dt_ReferBackDiag.Rows[i]["icd10"].ToString()) + ", " +
                                         " " + Param(Dt_ReferBackDiag.Rows[i]["diagtype_id"].ToString()) + ") ";
-                                    this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
+                                    this.iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
 
                                 }
                                 catch (Exception exDiag) { }
@@ -254,14 +254,14 @@ namespace ThaiReferSync
                     {
                         var dataSetJson_ReferBack_Medical = new List<ws.DB_ReferBack_Medical>(wsServiceClient.wsGetData_ReferBack_Medical(Dt.Rows[0]["hcode"].ToString(), Dt.Rows[0]["refer_no"].ToString()));
 
-                        qyury2 = "delete from referback_reply_medical where hcode=" + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no=" + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
-                        this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
+                        sqlQuery = "delete from referback_reply_medical where hcode=" + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no=" + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
+                        this.iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
 
                         foreach (var d in dataSetJson_ReferBack_Medical)
                         {
                             try
                             {
-                                qyury2 =
+                                sqlQuery =
                                     "insert into referback_reply_medical(hcode, referback_no, hn, suffix, treatdetail, treattype) " +
                                     " values(" +
                                     Param(d.hcode) + "," +
@@ -270,7 +270,7 @@ namespace ThaiReferSync
                                     Param(d.suffix) + "," +
                                     Param(d.treatdetail) + "," +
                                     Param(d.treattype) + ")";
-                                int row_ReferBack_Medical = this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
+                                int row_ReferBack_Medical = this.iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
                             }
                             catch (Exception ex1)
                             {
@@ -298,8 +298,8 @@ namespace ThaiReferSync
                             Cnt_ReferOut_Drug = 3; // Set Cnt = 3 for while exit    
 
                             // ลบ
-                            qyury2 = "delete from referback_reply_drug where hcode = " + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no = " + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
-                            this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
+                            sqlQuery = "delete from referback_reply_drug where hcode = " + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no = " + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
+                            this.iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
                             // เพิ่ม
                             for (int i = 0; i < Dt_ReferBackDrug.Rows.Count; i++)
                             {
@@ -307,7 +307,7 @@ namespace ThaiReferSync
                                 {
                                     var request_convertdatemake = Convert.ToDateTime(Dt_ReferBackDrug.Rows[i]["makedate"].ToString());
                                     var var_request_datemake = this.iClass.GetFormatDate(request_convertdatemake, false, ConfigDB.GetSelfDBType());
-                                    qyury2 =
+                                    sqlQuery =
                                             "insert into referback_reply_drug (hcode, referback_no, hn, subsuffix, makedate, stockname, touse, toorder, memo1, memo2) " +
                                             " values(" +
                                             Param(Dt_ReferBackDrug.Rows[i]["hcode"].ToString()) + ", " +
@@ -320,7 +320,7 @@ namespace ThaiReferSync
                                             " " + Param(Dt_ReferBackDrug.Rows[i]["toorder"].ToString()) + ", " +
                                             " " + Param(Dt_ReferBackDrug.Rows[i]["memo1"].ToString()) + ", " +
                                             " " + Param(Dt_ReferBackDrug.Rows[i]["memo2"].ToString()) + ")";
-                                    this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
+                                    this.iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
 
                                 }
                                 catch (Exception ex) { }
@@ -343,8 +343,8 @@ namespace ThaiReferSync
                             var dataSetJson_ReferBack_Treat = new List<ws.DB_ReferOut_Treat>(wsServiceClient.wsGetData_ReferBack_Treat(Dt.Rows[0]["hcode"].ToString(), Dt.Rows[0]["refer_no"].ToString()));
 
                             // ลบ
-                            qyury2 = "delete from referback_reply_treat where hcode = " + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no = " + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
-                            this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
+                            sqlQuery = "delete from referback_reply_treat where hcode = " + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no = " + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
+                            this.iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
                             Cnt_data_ReferBack_Treat = 3; // Set Cnt = 3 for while exit    
                             // เพิ่ม
                             foreach (var d in dataSetJson_ReferBack_Treat)
@@ -355,7 +355,7 @@ namespace ThaiReferSync
                                 {
                                     var request_datemake = this.iClass.GetFormatDate(d.makedate.Value, false, ConfigDB.GetSelfDBType());
 
-                                    qyury2 =
+                                    sqlQuery =
                                         "insert into referback_reply_treat (hcode, referback_no, hn, subsuffix, makedate, stockname) " +
                                         " values(" +
                                         Param(d.hcode) + ", " +
@@ -364,7 +364,7 @@ namespace ThaiReferSync
                                         " " + Param(d.subsuffix) + ", " +
                                         " " + Param(request_datemake) + ", " +
                                         " " + Param(d.stockname) + ") ";
-                                    this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
+                                    this.iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
                                 }
                                 catch (Exception ex1) { }
                             }
@@ -388,8 +388,8 @@ namespace ThaiReferSync
                             Cnt_ReferBackLab = 3; // Set Cnt = 3 for while exit    
 
                             // ลบ
-                            qyury2 = "delete from referback_reply_lab where hcode = " + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no = " + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
-                            this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
+                            sqlQuery = "delete from referback_reply_lab where hcode = " + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no = " + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
+                            this.iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
                             // เพิ่ม
                             for (int i = 0; i < Dt_ReferBackLab.Rows.Count; i++)
                             {
@@ -399,7 +399,7 @@ namespace ThaiReferSync
                                     var request_datelab = Convert.ToDateTime(Dt_ReferBackLab.Rows[i]["resdate"].ToString());
                                     var var_request_datelab = this.iClass.GetFormatDate(request_datelab, false, ConfigDB.GetSelfDBType());
 
-                                    qyury2 =
+                                    sqlQuery =
                                         "insert into referback_reply_lab (hcode, referback_no, hn, labroom, reqno, labname, resvalue, norvalue, resdate) " +
                                         " values(" +
                                         Param(Dt_ReferBackLab.Rows[i]["hcode"].ToString()) + ", " +
@@ -411,7 +411,7 @@ namespace ThaiReferSync
                                         " " + Param(Dt_ReferBackLab.Rows[i]["resvalue"].ToString()) + ", " +
                                         " " + Param(Dt_ReferBackLab.Rows[i]["norvalue"].ToString()) + ", " +
                                         " " + Param(var_request_datelab) + ")";
-                                    this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
+                                    this.iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
 
                                 }
                                 catch (Exception ex1)
@@ -431,8 +431,8 @@ namespace ThaiReferSync
                             var data_Dt_ReferBackXray = new List<ws.DB_ReferOut_Xray>(wsServiceClient.wsGetData_ReferBack_Xray(Dt.Rows[0]["hcode"].ToString(), Dt.Rows[0]["refer_no"].ToString()));
 
                             // ลบ
-                            qyury2 = "delete from referback_reply_xray where hcode = " + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no = " + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
-                            this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
+                            sqlQuery = "delete from referback_reply_xray where hcode = " + Param(Dt.Rows[0]["hcode"].ToString()) + " and referback_no = " + Param(Dt.Rows[0]["refer_no"].ToString()) + " ";
+                            this.iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
                             Cnt_ReferBack_Xray = 3; // Set Cnt = 3 for while exit    
 
                             // เพิ่ม
@@ -444,7 +444,7 @@ namespace ThaiReferSync
                                 {
                                     var request_Xray = this.iClass.GetFormatDate(d.resdate.Value, false, ConfigDB.GetSelfDBType());
 
-                                    qyury2 =
+                                    sqlQuery =
                                         "insert into referback_reply_xray (hcode, referback_no, hn, xrayroom, reqno, resvalue, resdate) " +
                                         " values(" +
                                         Param(d.hcode) + ", " +
@@ -454,7 +454,7 @@ namespace ThaiReferSync
                                         " " + Param(d.reqno) + ", " +
                                         " " + Param(d.resvalue) + ", " +
                                         " " + Param(request_Xray) + ")";
-                                    this.iClass.ExecuteQuery(qyury2, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
+                                    this.iClass.ExecuteQuery(sqlQuery, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), this.iClass.GetReferConfig("conntype"), TakeParams());
 
                                 }
                                 catch (Exception ex1)

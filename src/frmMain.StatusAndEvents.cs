@@ -56,19 +56,19 @@ namespace ThaiReferSync
                     Stream responseStream = new MemoryStream(pageData);
                     StreamReader streamRead = new StreamReader(responseStream);
 
-                    string testString = streamRead.ReadToEnd();
+                    string replyText = streamRead.ReadToEnd();
 
                     // The service returns a JSON string, so the surrounding quotes are stripped,
                     // e.g. "\"2\"" becomes 2.
-                    string A = testString.Replace("\"", "");
+                    string stateText = replyText.Replace("\"", "");
 
                     int downloadState;
                     // "0" means the warehouse has nothing new, so nothing is written. The TryParse
-                    // check matters because A goes into the UPDATE unquoted, so only an integer
-                    // may reach the SQL.
-                    if (A != "0" && int.TryParse(A, out downloadState))
+                    // check matters because stateText goes into the UPDATE unquoted, so only an
+                    // integer may reach the SQL.
+                    if (stateText != "0" && int.TryParse(stateText, out downloadState))
                     {
-                        SQL = "update referout set is_download= " + A + " where from_hospcode = " + Param(row["from_hospcode"].ToString()) + " and refer_no = " + Param(row["refer_no"].ToString()) + " ";
+                        SQL = "update referout set is_download= " + stateText + " where from_hospcode = " + Param(row["from_hospcode"].ToString()) + " and refer_no = " + Param(row["refer_no"].ToString()) + " ";
 
                         int ret = iClass.ExecuteQuery(SQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
@@ -111,16 +111,16 @@ namespace ThaiReferSync
                     Stream responseStream = new MemoryStream(pageData);
                     StreamReader streamRead = new StreamReader(responseStream);
 
-                    string testString = streamRead.ReadToEnd();
+                    string replyText = streamRead.ReadToEnd();
 
-                    string A = testString.Replace("\"", "");
+                    string stateText = replyText.Replace("\"", "");
 
                     int downloadState;
                     // Same rule as the referout check: skip "0", and only an integer is written
                     // unquoted.
-                    if (A != "0" && int.TryParse(A, out downloadState))
+                    if (stateText != "0" && int.TryParse(stateText, out downloadState))
                     {
-                        SQL = "update referout_consult set is_download= " + A + " where from_hospcode = " + Param(row["from_hospcode"].ToString()) + " and refer_no = " + Param(row["refer_no"].ToString()) + " ";
+                        SQL = "update referout_consult set is_download= " + stateText + " where from_hospcode = " + Param(row["from_hospcode"].ToString()) + " and refer_no = " + Param(row["refer_no"].ToString()) + " ";
 
                         int ret = iClass.ExecuteQuery(SQL, ConfigDB.GetConnectionString(), ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"), TakeParams());
 
@@ -157,12 +157,12 @@ namespace ThaiReferSync
             }
 
 
-            DataTable dt_test = iClass.GetDataTable(ConfigDB.GetConnectionString(), SQL, ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
+            DataTable dtPending = iClass.GetDataTable(ConfigDB.GetConnectionString(), SQL, ConfigDB.GetSelfDBType(), iClass.GetReferConfig("conntype"));
             
             // The web service is only called when a candidate row exists.
-            if (dt_test.Rows.Count != 0)
+            if (dtPending.Rows.Count != 0)
             {
-                string x = wsServiceClient.CheckReferOut_IsForward_DW_to_Client_NEW(dt_test.Rows[0]["from_hospcode"].ToString(), dt_test.Rows[0]["refer_no"].ToString());
+                string x = wsServiceClient.CheckReferOut_IsForward_DW_to_Client_NEW(dtPending.Rows[0]["from_hospcode"].ToString(), dtPending.Rows[0]["refer_no"].ToString());
                 if (x != "")
                 {
                     // The reply is expected as "hospcode|flag|refer_no" with a 5-character
@@ -542,24 +542,24 @@ namespace ThaiReferSync
             Stream responseStream = new MemoryStream(pageData);
             StreamReader streamRead = new StreamReader(responseStream);
 
-            string testString = streamRead.ReadToEnd();
+            string replyText = streamRead.ReadToEnd();
 
             // The follow-up warehouse updates run only when UpOuttoDW answers exactly "1". Their
             // own responses are read but not checked.
-            if (testString == "1")
+            if (replyText == "1")
             {
                 pageData = client.DownloadData(iClass.GetSysconfig("103", "service_address") + @"/UpOutStrengthtoDW/" + hcode + "/" + referout_no + "/05");
                 responseStream = new MemoryStream(pageData);
 
                 streamRead = new StreamReader(responseStream);
-                testString = streamRead.ReadToEnd();
+                replyText = streamRead.ReadToEnd();
 
                 //รักษาไว้
                 pageData = client.DownloadData(iClass.GetSysconfig("103", "service_address") + @"/UpOutTypePtDW/" + hcode + "/" + referout_no + "/2");
                 responseStream = new MemoryStream(pageData);
 
                 streamRead = new StreamReader(responseStream);
-                testString = streamRead.ReadToEnd();
+                replyText = streamRead.ReadToEnd();
 
 
                 //Day ปัจจุบัน
@@ -572,7 +572,7 @@ namespace ThaiReferSync
                     pageData = client.DownloadData(iClass.GetSysconfig("103", "service_address") + @"/UpOutLoaddateDW/" + hcode + "/" + referout_no + "/" + todayText);
                     responseStream = new MemoryStream(pageData);
                     streamRead = new StreamReader(responseStream);
-                    testString = streamRead.ReadToEnd();
+                    replyText = streamRead.ReadToEnd();
                 }
 
                 //อาการตอนส่ง
@@ -590,14 +590,14 @@ namespace ThaiReferSync
                     pageData = client.DownloadData(iClass.GetSysconfig("103", "service_address") + @"/UpOutMemoDiagDW/" + hcode + "/" + referout_no + "/" + memoDiag2);
                     responseStream = new MemoryStream(pageData);
                     streamRead = new StreamReader(responseStream);
-                    testString = streamRead.ReadToEnd();
+                    replyText = streamRead.ReadToEnd();
                 }
 
                 pageData = client.DownloadData(iClass.GetSysconfig("103", "service_address") + @"/UpOutReceiveSpcltyDW/" + hcode + "/" + referout_no + "/01");
                 responseStream = new MemoryStream(pageData);
 
                 streamRead = new StreamReader(responseStream);
-                testString = streamRead.ReadToEnd();
+                replyText = streamRead.ReadToEnd();
             }
         }
 
@@ -649,7 +649,7 @@ namespace ThaiReferSync
                     string makedatetime = iClass.GetFormatDate(System.DateTime.Now, true, ConfigDB.GetSelfDBType());
 
                     string xSpclty = "";
-                    string UsedRigCode = "TH";
+                    string UsedRightCode = "TH";
                     string AppMainNew = "";
 
                     // This finds the highest existing number in the THA series, which is used to
@@ -707,7 +707,7 @@ namespace ThaiReferSync
                         clinicsub = dt1.Rows[0][0].ToString();
                     }
 
-                    string xTadTender = clinicgroup;
+                    string xClinic = clinicgroup;
 
                     // For these hospitals, surgery referrals use the sub-clinic name, so surgical
                     // sub-specialties map to their own codes.
@@ -715,13 +715,13 @@ namespace ThaiReferSync
                     {
                         if (clinicgroup == "ศัลยกรรม" && clinicgroup != "")
                         {
-                            xTadTender = clinicsub;
+                            xClinic = clinicsub;
                         }
                     }
 
                     // Clinic names map to HIS specialty codes. Any name not listed falls back to
                     // "0003".
-                    switch (xTadTender)
+                    switch (xClinic)
                     {
                         case "อายุรกรรม":
                             xSpclty = "0100";
@@ -843,7 +843,7 @@ namespace ThaiReferSync
                     SQL += ",'" + (DateIn.Replace("0:00:00", startTime1)) + "' ";
                     SQL += ",'0' "; //หมอ เอาคนที่ref ไปเอง
                     SQL += ",'" + xSpclty + "' ";
-                    SQL += ",'" + UsedRigCode + "' ";
+                    SQL += ",'" + UsedRightCode + "' ";
                     SQL += ",'' ";
                     SQL += ",'TR' "; //ป้องกันหาใน งานOpd2/57... นัดไป รพ.แม่ข่าย
                     SQL += ",'1' ";
