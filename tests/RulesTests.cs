@@ -5,7 +5,7 @@ using Xunit;
 
 namespace ThaiReferSync.Tests
 {
-    /// <summary>The rules the jobs rest on, through the program's own classes.</summary>
+    /// <summary>Rules of the downloads and history requests, through the program's own classes.</summary>
     [Collection("database")]
     public class RulesTests
     {
