@@ -315,7 +315,7 @@ namespace ThaiReferSync
                 return;
             }
 
-            string sql = "select * from histlog where to_hos = '" + SqlText(Properties.Settings.Default.Self_Hospcode) + "' and status = 'req'";
+            string sql = "select * from histlog where to_hos = '" + SqlQuote(Properties.Settings.Default.Self_Hospcode) + "' and status = 'req'";
             DataTable dt = iClass.GetDataTable(_connstring, sql, "SQL Server", "wcf");
             if (dt.Rows.Count > 0)
             {

@@ -24,11 +24,6 @@ namespace ThaiReferSync
             InitializeComponent();
         }
 
-        private static string SqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
         // Values of the statement being built: Param puts one in and gives its placeholder, and the
         // ExecuteQuery or GetDataTable call that runs the statement takes them with TakeParams.
         List<object> _params = new List<object>();
@@ -574,11 +569,11 @@ namespace ThaiReferSync
                             sql += "(hcode, req_no, cid, hn, pname, fname, lname, age, sex, addrpart, moopart, tmbpart, ";
                             sql += " amppart, chwpart, pttype_id, pttype_name, pttypeno, hospmain, hospsub, ";
                             sql += " drugallergy, user_save, father, mother) ";
-                            sql += " values('" + SqlText(Properties.Settings.Default.Self_Hospcode) + "','" + SqlText(req_no) + "','" + SqlText(scid) + "','" + SqlText(hn) + "', ";
-                            sql += " '" + SqlText(spname) + "','" + SqlText(sfname) + "','" + SqlText(slname) + "','" + SqlText(sage) + "','" + SqlText(ssex) + "','" + SqlText(saddr) + "', ";
-                            sql += " '" + SqlText(smoo) + "','" + SqlText(stambon) + "','" + SqlText(sdist) + "','" + SqlText(sprov) + "','" + SqlText(spttype) + "', ";
-                            sql += " '" + SqlText(sright_name) + "','" + SqlText(sright_no) + "','" + SqlText(shospmain) + "','" + SqlText(shospsub) + "','" + SqlText(sallergic) + "', ";
-                            sql += " '" + SqlText(sposit) + "','" + SqlText(sfather) + "','" + SqlText(smather) + "')";
+                            sql += " values('" + SqlQuote(Properties.Settings.Default.Self_Hospcode) + "','" + SqlQuote(req_no) + "','" + SqlQuote(scid) + "','" + SqlQuote(hn) + "', ";
+                            sql += " '" + SqlQuote(spname) + "','" + SqlQuote(sfname) + "','" + SqlQuote(slname) + "','" + SqlQuote(sage) + "','" + SqlQuote(ssex) + "','" + SqlQuote(saddr) + "', ";
+                            sql += " '" + SqlQuote(smoo) + "','" + SqlQuote(stambon) + "','" + SqlQuote(sdist) + "','" + SqlQuote(sprov) + "','" + SqlQuote(spttype) + "', ";
+                            sql += " '" + SqlQuote(sright_name) + "','" + SqlQuote(sright_no) + "','" + SqlQuote(shospmain) + "','" + SqlQuote(shospsub) + "','" + SqlQuote(sallergic) + "', ";
+                            sql += " '" + SqlQuote(sposit) + "','" + SqlQuote(sfather) + "','" + SqlQuote(smather) + "')";
 
                             int iSave = iClass.ExecuteQuery(sql, _connstring, "SQL Server", "wcf");
                             if (iSave > 0)
@@ -662,9 +657,9 @@ namespace ThaiReferSync
                                             string sxraydate = iClass.GetFormatDate(xraydate, true, ConfigDB.GetSelfDBType());
 
                                             sql = "insert into hist_xray(hcode, req_no, hn, xrayroom, reqno, resvalue, resdate) values('";
-                                            sql += SqlText(Properties.Settings.Default.Self_Hospcode) + "','" + SqlText(req_no) + "', '" + SqlText(hn) + "', ";
-                                            sql += "'" + SqlText(dtXray.Rows[i]["xrayroom"].ToString()) + "', '" + SqlText(dtXray.Rows[i]["reqno"].ToString()) + "', ";
-                                            sql += "'" + SqlText(dtXray.Rows[i]["resvalue"].ToString().Replace("'", "")) + "', '" + sxraydate + "') ";
+                                            sql += SqlQuote(Properties.Settings.Default.Self_Hospcode) + "','" + SqlQuote(req_no) + "', '" + SqlQuote(hn) + "', ";
+                                            sql += "'" + SqlQuote(dtXray.Rows[i]["xrayroom"].ToString()) + "', '" + SqlQuote(dtXray.Rows[i]["reqno"].ToString()) + "', ";
+                                            sql += "'" + SqlQuote(dtXray.Rows[i]["resvalue"].ToString().Replace("'", "")) + "', '" + sxraydate + "') ";
                                             iClass.ExecuteQuery(sql, _connstring, "SQL Server", "wcf");
                                         }
                                     }
@@ -681,8 +676,8 @@ namespace ThaiReferSync
                                             string streatdate = iClass.GetFormatDate(treatdate, true, ConfigDB.GetSelfDBType());
 
                                             sql = "insert into hist_treat(hcode, refer_no, hn, subsuffix, makedate, stockname) values('";
-                                            sql += SqlText(Properties.Settings.Default.Self_Hospcode) + "','" + SqlText(req_no) + "', '" + SqlText(hn) + "', ";
-                                            sql += "'" + SqlText(dtDxOut.Rows[i]["subsuffix"].ToString()) + "', '" + streatdate + "', '" + SqlText(dtDxOut.Rows[i]["stockname"].ToString().Replace("'", "")) + "') ";
+                                            sql += SqlQuote(Properties.Settings.Default.Self_Hospcode) + "','" + SqlQuote(req_no) + "', '" + SqlQuote(hn) + "', ";
+                                            sql += "'" + SqlQuote(dtDxOut.Rows[i]["subsuffix"].ToString()) + "', '" + streatdate + "', '" + SqlQuote(dtDxOut.Rows[i]["stockname"].ToString().Replace("'", "")) + "') ";
                                             iClass.ExecuteQuery(sql, _connstring, "SQL Server", "wcf");
                                         }
                                     }
