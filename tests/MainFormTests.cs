@@ -32,5 +32,17 @@ namespace ThaiReferSync.Tests
                 Assert.True(download.Enabled);
             }
         }
+
+        [Fact]
+        public void MainForm_CloseButton_EndsTheProgram()
+        {
+            TestDb.Reset();
+            Properties.Settings.Default.Self_Active = false;
+            Properties.Settings.Default.Save();
+            frmMain form = new frmMain();
+            form.Shown += (sender, e) => FormDriver.Click(form, "btnClose");
+            Application.Run(form);
+            Assert.True(form.IsDisposed);
+        }
     }
 }
